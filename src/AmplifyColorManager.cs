@@ -1,0 +1,61 @@
+using UnityEngine;
+using AmplifyColor;
+using UnityStandardAssets.ImageEffects;
+using DG.Tweening;
+
+public class AmplifyColorManager : MonoBehaviour
+{
+    private AmplifyColorEffect toxicGreenEffect;
+    public MotionBlur motionBlur;
+
+    private void Awake()
+    {
+        // Find and cache the Toxic Green effect
+        foreach (var effect in GetComponents<AmplifyColorEffect>())
+        {
+            if (effect.LutTexture != null && effect.LutTexture.name == "Toxic Green")
+            {
+                toxicGreenEffect = effect;
+                Debug.Log("Toxic Green effect found and cached.");
+                break;
+            }
+        }
+
+        if (toxicGreenEffect == null)
+        {
+            Debug.LogError("No AmplifyColorEffect with 'Toxic Green' LUT found.");
+        }
+    }
+
+    public void ActivateToxicGreen()
+    {
+        // A null reference is skipped, so both methods can be called safely even when the lookup
+        // failed.
+        if (toxicGreenEffect != null)
+        {
+            toxicGreenEffect.enabled = true;
+            Debug.Log("Toxic Green effect activated.");
+        }
+
+        if (motionBlur != null)
+        {
+            motionBlur.enabled = true;
+            Debug.Log("Motion blur enabled.");
+        }
+    }
+
+    public void DeactivateToxicGreen()
+    {
+        if (toxicGreenEffect != null)
+        {
+            toxicGreenEffect.enabled = false;
+            Debug.Log("Toxic Green effect deactivated.");
+        }
+
+        if (motionBlur != null)
+        {
+            motionBlur.enabled = false;
+            Debug.Log("Motion blur disabled.");
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it holds no behaviour.
+/// </summary>
+public class ObjectSound : MonoBehaviour
+{
+   
+}

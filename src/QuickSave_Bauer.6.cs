@@ -1,0 +1,738 @@
+using UnityEngine;
+
+public partial class QuickSave_Bauer : MonoBehaviour
+{
+	/// <summary>
+	/// Records every table piece named "rigidB" that has lost at least one joint as a triple of ID,
+	/// joint1 flag and joint2 flag, where 0 means the joint is gone and 1 means it is still there.
+	/// For example, table 12 with only joint1 broken adds 12, 0, 1. Intact tables add nothing.
+	/// </summary>
+	public void SaveWoodenTables(int id)
+	{
+		int num = 0;
+		BreakTable[] array = FindObjectsOfType<BreakTable>();
+		foreach (BreakTable breakTable in array)
+		{
+			BreakTable component = ((Component)breakTable).GetComponent<BreakTable>();
+			// A destroyed joint compares equal to null through Unity's Object equality, so this
+			// also catches joints removed earlier in play.
+			if (((Object)component).name == "rigidB" && ((Object)component.joint1 == (Object)null || (Object)component.joint2 == (Object)null))
+			{
+				myWoodBreak[num] = component.ID;
+				num++;
+				if ((Object)component.joint1 == (Object)null)
+				{
+					myWoodBreak[num] = 0;
+				}
+				else
+				{
+					myWoodBreak[num] = 1;
+				}
+				num++;
+				if ((Object)component.joint2 == (Object)null)
+				{
+					myWoodBreak[num] = 0;
+				}
+				else
+				{
+					myWoodBreak[num] = 1;
+				}
+				num++;
+			}
+		}
+		// The same array goes to two places: first the quick-save file under MySave, then the copy
+		// in the named save folder below.
+		if (id == 1)
+		{
+			int[] obj = myWoodBreak;
+			ES3.Save("BENEATH_Tables", obj, "MySave/Bauer_saveTb1.txt");
+		}
+		if (id == 2)
+		{
+			int[] obj2 = myWoodBreak;
+			ES3.Save("BENEATH_Tables", obj2, "MySave/Bauer_saveTb2.txt");
+		}
+		if (id == 3)
+		{
+			int[] obj3 = myWoodBreak;
+			ES3.Save("BENEATH_Tables", obj3, "MySave/Bauer_saveTb3.txt");
+		}
+		// Only the listed values of currentSaveID give a folder name. Any other value leaves text
+		// empty, so the path becomes Path_to_Save followed directly by "/Bauer_saveTb…".
+		string text = "";
+		if (currentSaveID == 1)
+		{
+			text = "Bauer_1";
+		}
+		if (currentSaveID == 3)
+		{
+			text = "Bauer_3";
+		}
+		if (currentSaveID == 4)
+		{
+			text = "Bauer_4";
+		}
+		if (currentSaveID == 5)
+		{
+			text = "Bauer_5";
+		}
+		if (currentSaveID == 7)
+		{
+			text = "Bauer_7";
+		}
+		if (currentSaveID == 8)
+		{
+			text = "Bauer_8";
+		}
+		if (currentSaveID == 9)
+		{
+			text = "Bauer_9";
+		}
+		if (currentSaveID == 10)
+		{
+			text = "Bauer_10";
+		}
+		if (id == 1)
+		{
+			int[] obj4 = myWoodBreak;
+			string text2 = Path_to_Save + text + "/Bauer_saveTb1.txt";
+			ES3.Save("BENEATH_Tables", obj4, text2);
+		}
+		if (id == 2)
+		{
+			int[] obj5 = myWoodBreak;
+			string text3 = Path_to_Save + text + "/Bauer_saveTb2.txt";
+			ES3.Save("BENEATH_Tables", obj5, text3);
+		}
+		if (id == 3)
+		{
+			int[] obj6 = myWoodBreak;
+			string text4 = Path_to_Save + text + "/Bauer_saveTb3.txt";
+			ES3.Save("BENEATH_Tables", obj6, text4);
+		}
+	}
+
+	/// <summary>
+	/// Reads the cement list either from the quick-save slot or, when Load_Custom_Level is set,
+	/// from folder MySaves/Bauer/Bauer_N, where N comes from Load_Custom_Slot (1–10). It then
+	/// strips every listed piece from the scene. If id or the slot is outside these ranges, the
+	/// array already held by myCementBreak is used.
+	/// </summary>
+	public void LoadCE_Break(int id)
+	{
+		if (!Load_Custom_Level)
+		{
+			if (id == 1)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySave/Bauer_saveCementB1.txt");
+			}
+			else if (id == 2)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySave/Bauer_saveCementB2.txt");
+			}
+			else if (id == 3)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySave/Bauer_saveCementB3.txt");
+			}
+		}
+		else if (id == 1)
+		{
+			if (Load_Custom_Slot == 1)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_1/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 2)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_2/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 3)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_3/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 4)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_4/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 5)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_5/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 6)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_6/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 7)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_7/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 8)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_8/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 9)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_9/Bauer_saveCementB1.txt");
+			}
+			if (Load_Custom_Slot == 10)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_10/Bauer_saveCementB1.txt");
+			}
+		}
+		else if (id == 2)
+		{
+			if (Load_Custom_Slot == 1)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_1/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 2)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_2/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 3)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_3/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 4)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_4/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 5)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_5/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 6)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_6/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 7)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_7/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 8)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_8/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 9)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_9/Bauer_saveCementB2.txt");
+			}
+			if (Load_Custom_Slot == 10)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_10/Bauer_saveCementB2.txt");
+			}
+		}
+		else if (id == 3)
+		{
+			if (Load_Custom_Slot == 1)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_1/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 2)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_2/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 3)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_3/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 4)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_4/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 5)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_5/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 6)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_6/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 7)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_7/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 8)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_8/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 9)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_9/Bauer_saveCementB3.txt");
+			}
+			if (Load_Custom_Slot == 10)
+			{
+				myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Bauer/Bauer_10/Bauer_saveCementB3.txt");
+			}
+		}
+		// Every object with an id component is checked against the first 290 entries, so the
+		// loaded array must hold at least 290 values or the indexing throws.
+		global::id[] array = FindObjectsOfType<global::id>();
+		foreach (global::id obj in array)
+		{
+			global::id component = ((Component)obj).GetComponent<global::id>();
+			for (int j = 0; j < 290; j++)
+			{
+				if (myCementBreak[j] == component.ID)
+				{
+					// Object.Destroy only takes effect at the end of the frame, so the Collider is
+					// still found by the lookups after it is destroyed. The piece ends up with no
+					// physics, no collision, no culling tag and no renderer, which is the state
+					// SaveCE_Break later reads as broken.
+					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Rigidbody>());
+					Object.Destroy((Object)((Component)component).GetComponent<Collider>());
+					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<global::Koenigz.PerfectCulling.PerfectCullingRendererTag>());
+					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Renderer>());
+					j++;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// A cement piece counts as broken when it is named "cement_break" and has no Renderer left,
+	/// matching what LoadCE_Break removes. Only the IDs are stored, one per entry. Entries after
+	/// the last written index keep whatever the array held before.
+	/// </summary>
+	public void SaveCE_Break(int id)
+	{
+		int num = 0;
+		global::id[] array = FindObjectsOfType<global::id>();
+		foreach (global::id item in array)
+		{
+			global::id component = ((Component)item).GetComponent<global::id>();
+			// The name check keeps other id objects, such as wood pieces, out of the cement list
+			// even when their renderer is gone.
+			if (((Object)component).name == "cement_break" && (Object)((Component)item).GetComponent<Renderer>() == (Object)null)
+			{
+				myCementBreak[num] = component.ID;
+				num++;
+			}
+		}
+		if (id == 1)
+		{
+			int[] obj = myCementBreak;
+			ES3.Save("BENEATH_Cement", obj, "MySave/Bauer_saveCementB1.txt");
+		}
+		else if (id == 2)
+		{
+			int[] obj2 = myCementBreak;
+			ES3.Save("BENEATH_Cement", obj2, "MySave/Bauer_saveCementB2.txt");
+		}
+		else if (id == 3)
+		{
+			int[] obj3 = myCementBreak;
+			ES3.Save("BENEATH_Cement", obj3, "MySave/Bauer_saveCementB3.txt");
+		}
+		// Folder names follow the same mapping as in SaveWoodenTables. Unlisted values of
+		// currentSaveID leave the name empty.
+		string text = "";
+		if (currentSaveID == 1)
+		{
+			text = "Bauer_1";
+		}
+		if (currentSaveID == 3)
+		{
+			text = "Bauer_3";
+		}
+		if (currentSaveID == 4)
+		{
+			text = "Bauer_4";
+		}
+		if (currentSaveID == 5)
+		{
+			text = "Bauer_5";
+		}
+		if (currentSaveID == 7)
+		{
+			text = "Bauer_7";
+		}
+		if (currentSaveID == 8)
+		{
+			text = "Bauer_8";
+		}
+		if (currentSaveID == 9)
+		{
+			text = "Bauer_9";
+		}
+		if (currentSaveID == 10)
+		{
+			text = "Bauer_10";
+		}
+		if (id == 1)
+		{
+			int[] obj4 = myCementBreak;
+			string text2 = Path_to_Save + text + "/Bauer_saveCementB1.txt";
+			ES3.Save("BENEATH_Cement", obj4, text2);
+		}
+		else if (id == 2)
+		{
+			int[] obj5 = myCementBreak;
+			string text3 = Path_to_Save + text + "/Bauer_saveCementB2.txt";
+			ES3.Save("BENEATH_Cement", obj5, text3);
+		}
+		else if (id == 3)
+		{
+			int[] obj6 = myCementBreak;
+			string text4 = Path_to_Save + text + "/Bauer_saveCementB3.txt";
+			ES3.Save("BENEATH_Cement", obj6, text4);
+		}
+	}
+
+	/// <summary>
+	/// Collects the ID of every "Wood"-tagged object that still has a Renderer, one ID per entry,
+	/// then writes the list to the quick slot and the named folder under key BENEATH_Wood.
+	/// </summary>
+	public void SaveWood(int id)
+	{
+		int num = 0;
+		GameObject[] array = GameObject.FindGameObjectsWithTag("Wood");
+		foreach (GameObject gameObject in array)
+		{
+			if ((Object)gameObject.GetComponent<Renderer>() != (Object)null)
+			{
+				// Each counted wood object must carry an id component, because its ID is read
+				// without a null check.
+				global::id component = gameObject.GetComponent<global::id>();
+				myWood[num] = component.ID;
+				num++;
+			}
+		}
+		if (id == 1)
+		{
+			int[] obj = myWood;
+			ES3.Save("BENEATH_Wood", obj, "MySave/Bauer_saveW1.txt");
+		}
+		else if (id == 2)
+		{
+			int[] obj2 = myWood;
+			ES3.Save("BENEATH_Wood", obj2, "MySave/Bauer_saveW2.txt");
+		}
+		else if (id == 3)
+		{
+			int[] obj3 = myWood;
+			ES3.Save("BENEATH_Wood", obj3, "MySave/Bauer_saveW3.txt");
+		}
+		string text = "";
+		if (currentSaveID == 1)
+		{
+			text = "Bauer_1";
+		}
+		if (currentSaveID == 3)
+		{
+			text = "Bauer_3";
+		}
+		if (currentSaveID == 4)
+		{
+			text = "Bauer_4";
+		}
+		if (currentSaveID == 5)
+		{
+			text = "Bauer_5";
+		}
+		if (currentSaveID == 7)
+		{
+			text = "Bauer_7";
+		}
+		if (currentSaveID == 8)
+		{
+			text = "Bauer_8";
+		}
+		if (currentSaveID == 9)
+		{
+			text = "Bauer_9";
+		}
+		if (currentSaveID == 10)
+		{
+			text = "Bauer_10";
+		}
+		if (id == 1)
+		{
+			int[] obj4 = myWood;
+			string text2 = Path_to_Save + text + "/Bauer_saveW1.txt";
+			ES3.Save("BENEATH_Wood", obj4, text2);
+		}
+		else if (id == 2)
+		{
+			int[] obj5 = myWood;
+			string text3 = Path_to_Save + text + "/Bauer_saveW2.txt";
+			ES3.Save("BENEATH_Wood", obj5, text3);
+		}
+		else if (id == 3)
+		{
+			int[] obj6 = myWood;
+			string text4 = Path_to_Save + text + "/Bauer_saveW3.txt";
+			ES3.Save("BENEATH_Wood", obj6, text4);
+		}
+	}
+
+	/// <summary>
+	/// Uses the same slot selection as LoadCE_Break: quick slot MySave/Bauer_saveW{id}, or
+	/// MySaves/Bauer/Bauer_N when Load_Custom_Level is set.
+	/// </summary>
+	public void LoadWood(int id)
+	{
+		if (!Load_Custom_Level)
+		{
+			if (id == 1)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySave/Bauer_saveW1.txt");
+			}
+			else if (id == 2)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySave/Bauer_saveW2.txt");
+			}
+			else if (id == 3)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySave/Bauer_saveW3.txt");
+			}
+		}
+		else if (id == 1)
+		{
+			if (Load_Custom_Slot == 1)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_1/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 2)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_2/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 3)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_3/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 4)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_4/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 5)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_5/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 6)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_6/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 7)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_7/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 8)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_8/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 9)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_9/Bauer_saveW1.txt");
+			}
+			if (Load_Custom_Slot == 10)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_10/Bauer_saveW1.txt");
+			}
+		}
+		else if (id == 2)
+		{
+			if (Load_Custom_Slot == 1)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_1/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 2)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_2/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 3)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_3/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 4)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_4/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 5)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_5/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 6)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_6/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 7)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_7/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 8)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_8/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 9)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_9/Bauer_saveW2.txt");
+			}
+			if (Load_Custom_Slot == 10)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_10/Bauer_saveW2.txt");
+			}
+		}
+		else if (id == 3)
+		{
+			if (Load_Custom_Slot == 1)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_1/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 2)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_2/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 3)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_3/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 4)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_4/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 5)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_5/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 6)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_6/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 7)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_7/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 8)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_8/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 9)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_9/Bauer_saveW3.txt");
+			}
+			if (Load_Custom_Slot == 10)
+			{
+				myWood = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Bauer/Bauer_10/Bauer_saveW3.txt");
+			}
+		}
+		GameObject[] array = GameObject.FindGameObjectsWithTag("Wood");
+		foreach (GameObject gameObject in array)
+		{
+			global::id component = gameObject.GetComponent<global::id>();
+			// Wood objects without an id component are skipped, because they cannot be matched to
+			// a saved entry.
+			if (!((Object)component != (Object)null))
+			{
+				continue;
+			}
+			// Scans the first 590 entries, so the loaded array must be at least that long.
+			for (int j = 0; j < 590; j++)
+			{
+				_ = myWood[j];
+				if (myWood[j] == component.ID)
+				{
+					// Removal works as in LoadCE_Break. The deferred Destroy keeps the Collider
+					// reachable for the lookups that follow.
+					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Rigidbody>());
+					Object.Destroy((Object)((Component)component).GetComponent<Collider>());
+					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<global::Koenigz.PerfectCulling.PerfectCullingRendererTag>());
+					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Renderer>());
+					j++;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Stores each locker as a pair of ID and open flag, where 1 means its tag is "Untagged" and 0
+	/// means any other tag. For example, locker 7 with no tag adds 7, 1. mySaveCabinets must hold
+	/// two entries per Cabinet1 in the scene.
+	/// </summary>
+	public void SaveLockers(int id)
+	{
+		int num = 0;
+		Cabinet1[] array = FindObjectsOfType<Cabinet1>();
+		foreach (Cabinet1 cabinet in array)
+		{
+			Cabinet1 component = ((Component)cabinet).GetComponent<Cabinet1>();
+			mySaveCabinets[num] = component.ID;
+			num++;
+			if (((Component)component).tag == "Untagged")
+			{
+				mySaveCabinets[num] = 1;
+			}
+			else
+			{
+				mySaveCabinets[num] = 0;
+			}
+			num++;
+		}
+		if (id == 1)
+		{
+			int[] obj = mySaveCabinets;
+			ES3.Save("BENEATH_Cabinets", obj, "MySave/Bauer_saveCa1.txt");
+		}
+		else if (id == 2)
+		{
+			int[] obj2 = mySaveCabinets;
+			ES3.Save("BENEATH_Cabinets", obj2, "MySave/Bauer_saveCa2.txt");
+		}
+		else if (id == 3)
+		{
+			int[] obj3 = mySaveCabinets;
+			ES3.Save("BENEATH_Cabinets", obj3, "MySave/Bauer_saveCa3.txt");
+		}
+		// Folder names follow the same currentSaveID mapping as the other save methods.
+		string text = "";
+		if (currentSaveID == 1)
+		{
+			text = "Bauer_1";
+		}
+		if (currentSaveID == 3)
+		{
+			text = "Bauer_3";
+		}
+		if (currentSaveID == 4)
+		{
+			text = "Bauer_4";
+		}
+		if (currentSaveID == 5)
+		{
+			text = "Bauer_5";
+		}
+		if (currentSaveID == 7)
+		{
+			text = "Bauer_7";
+		}
+		if (currentSaveID == 8)
+		{
+			text = "Bauer_8";
+		}
+		if (currentSaveID == 9)
+		{
+			text = "Bauer_9";
+		}
+		if (currentSaveID == 10)
+		{
+			text = "Bauer_10";
+		}
+		if (id == 1)
+		{
+			int[] obj4 = mySaveCabinets;
+			string text2 = Path_to_Save + text + "/Bauer_saveCa1.txt";
+			ES3.Save("BENEATH_Cabinets", obj4, text2);
+		}
+		else if (id == 2)
+		{
+			int[] obj5 = mySaveCabinets;
+			string text3 = Path_to_Save + text + "/Bauer_saveCa2.txt";
+			ES3.Save("BENEATH_Cabinets", obj5, text3);
+		}
+		else if (id == 3)
+		{
+			int[] obj6 = mySaveCabinets;
+			string text4 = Path_to_Save + text + "/Bauer_saveCa3.txt";
+			ES3.Save("BENEATH_Cabinets", obj6, text4);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using FMODUnity;
+using UnityEngine.AI;
+
+/// <summary>
+/// No behaviour; attaching it adds nothing.
+/// </summary>
+public class _wormShoot : MonoBehaviour
+{
+    
+    
+    
+    
+    
+    
+    
+    
+    
+    
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using TMPro;
+
+public class checkInvKey : MonoBehaviour
+{
+    public player_manager myPlayer;
+    public GameObject myKey;
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Sends the inventory binding name every frame. Unity logs an error if myKey has no
+        // UpdateText receiver.
+        myKey.SendMessage("UpdateText", myPlayer.KYB_Inventory.ToString());
+    }
+}

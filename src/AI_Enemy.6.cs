@@ -4,35 +4,15 @@ using UnityEngine.UI;
 using TMPro;
 using Andtech.ProTracer;
 
-public class AI_Enemy : MonoBehaviour
+public partial class AI_Enemy : MonoBehaviour
 {
 
-    public bool AI_Paused;
-    public StudioEventEmitter	Shoot_SFX;
-	public Bullet bulletPrefab;
-	public SmokeTrail smokeTrailPrefab;
-	public SmokeTrail smokeTrailPrefab2;
-    public bool Dead;
-    public GameObject	WeaponMuzzleFX;
-    public GameObject	WeaponMuzzleP;
-    public GameObject	MuzzleLight;
 
-	public GameObject _myRightArm;
 
-    public GameObject OriginTracing;
 
-    Vector3 theHitPosition;
-    Vector3 Impact;
-    float rndF2;
 
-    bool AI_AlreadyShot;
-    public int _Relax;
 
-    public float BulletSpeed;
-    public float smokeTrailSpeed;
 
-    public int WeaponID;
-    public int CurrentAmmo;
 
     void shoot_DrawTracer(Vector3 Impact_position)
 	{

@@ -5,16 +5,14 @@ using XInputDotNetPure;
 /// Saves and restores per-chapter world state with Easy Save 3. Chapters are 3, 4 and 5. The main
 /// save lives under "MySave/" and custom-level saves under numbered "Mivazo_N" slot folders.
 /// </summary>
-public class QuickSave : MonoBehaviour
+public partial class QuickSave : MonoBehaviour
 {
-    public int currentSaveID;
     /// <summary>
     /// When true, every Load method reads from the slot folder picked by Load_Custom_Slot instead
     /// of the main "MySave/" files.
     /// </summary>
     private bool Load_Custom_Level = false; //Whether it's a custom level or not
 
-    private ItemsPick myItemPick;
     /// <summary>
     /// Flat list of pairs laid out as [cabinet ID, state, cabinet ID, state, ...], where state 1
     /// means open and 0 means closed.

@@ -13,7 +13,7 @@ using Koenigz.PerfectCulling;
 /// under MySave and, when currentSaveID is a known slot, a second copy under Path_to_Save. Level
 /// ids other than 3, 4 and 5 read and write no file.
 /// </summary>
-public class QuickSave : MonoBehaviour
+public partial class QuickSave : MonoBehaviour
 {
 	/// <summary>
 	/// Pickup parents for each level. SavePickups hides the two folders of the other levels while
@@ -29,25 +29,19 @@ public class QuickSave : MonoBehaviour
 	/// </summary>
 	public int currentSaveID;
 
-	private bool Load_Custom_Level = false;
 
 	/// <summary>
 	/// These buffers are filled by index and never resized, so each must be long enough for
 	/// everything written into it. Entries past the last one written keep whatever an earlier save
 	/// or load left there.
 	/// </summary>
-	public int[] mySaveCabinets;
-	public int[] mySaveMonitors;
 	public int[] myCementBreak;
-	public int[] myGlass;
 	/// <summary>
 	/// Must hold at least 5000 floats, because SavePickups pads up to index 4999.
 	/// </summary>
 	public float[] myPickups;
 
 
-	public string Path_to_Save;
-	private int Load_Custom_Slot;
 
 	/// <summary>
 	/// Loads the list of broken glass IDs for the level, then hides every tagged glass piece whose

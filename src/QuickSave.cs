@@ -7,19 +7,14 @@ public partial class QuickSave : MonoBehaviour
     bool preloaded_5done = false;
     public GameObject SavingIcon;
     public GameObject theBlack;
-    bool Load_Custom_Level = false;
     //-------------SAVE INFO-----------
     public GameObject myCulling_lv3;
-    public GameObject myLevel3PickupFolder;
     public GameObject myCulling_lv4;
-    public GameObject myLevel4PickupFolder;
     public GameObject myCulling_lv5;
-    public GameObject myLevel5PickupFolder;
 
     public GameObject myPlayer;
     public GameObject fpsPlayer;
     public GameObject myUI;
-    public int currentSaveID = 0;
     public int currentFloor = 0;
     public int currentLevel = 0;
     public player_manager PlayerDetails;

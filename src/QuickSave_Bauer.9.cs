@@ -8,7 +8,6 @@ public partial class QuickSave_Bauer : MonoBehaviour
     /// Fixed-size buffers; filling past a length throws IndexOutOfRangeException rather than
     /// growing.
     /// </summary>
-    public int[] mySave = new int[100];
     public int[] mySaveLights = new int[600];
     public int[] mySaveBarrelExplode = new int[300];
     public int[] mySaveCabinets = new int[200];

@@ -792,7 +792,7 @@ PlayerDetails._Mp9.active =true;
   /// Flat integer save record read by index in LoadData; 1 and 0 stand for true and false in flag
   /// slots.
   /// </summary>
-  public int[] mySave;
+  public int[] mySave = new int[100];
      private ItemsPick myItemPick;
    
 

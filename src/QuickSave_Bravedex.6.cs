@@ -8,54 +8,24 @@ using UnityEngine.SceneManagement;
 /// which maps to the "3", "4" and "5" files and pickup folders. Each save goes to a fixed file
 /// under MySave, and also to a copy in the current slot folder when currentSaveID has a slot.
 /// </summary>
-public class QuickSave_Bravedex : MonoBehaviour
+public partial class QuickSave_Bravedex : MonoBehaviour
 {
-    public GameObject myLevel3PickupFolder;
-    public GameObject myLevel4PickupFolder;
-    public GameObject myLevel5PickupFolder;
-    public int currentSaveID;
-    public GameObject _Drugs;
-    public GameObject _Glock;
-    public GameObject _Beretta;
-    public GameObject _Shotgun;
-    public GameObject _DoubleShotgun;
-    public GameObject _Scar;
-    public GameObject _HK416;
-    public GameObject _AK15;
-    public GameObject _PistolAmmo_Box;
-    public GameObject _ShotgunAmmoBox;
-    public GameObject _Grenades;
-    public GameObject _Smg10mm_Ammo;
-    public GameObject _Weapon_Parts1;
-    public GameObject _Weapon_Parts2;
-    public GameObject _Weapon_Parts3;
-    public GameObject _PaintParts;
-    public GameObject _Uzi;
-    public GameObject _MP5;
-    public GameObject _MP9;
-    public GameObject Pipe1;
-    public GameObject Pipe2;
-    public GameObject Pipe3;
-    public GameObject Pipe4;
-    bool Load_Custom_Level;
-    int Load_Custom_Slot;
-    public string Path_to_Save;
 
     /// <summary>
     /// Pairs of ints, one pair per cabinet found: the cabinet ID, then 1 if its tag is "Untagged"
     /// or 0 otherwise. The array must hold twice the number of active cabinets.
     /// </summary>
-    public int[] mySaveCabinets;
+    public int[] mySaveCabinets = new int[200];
     /// <summary>
     /// Four pipe flags, 0 for inactive and 1 for active, in the order Pipe1 to Pipe4.
     /// </summary>
-    public int[] myGameLogic;
+    public int[] myGameLogic = new int[20];
     /// <summary>
     /// Flat pickup records of 8 floats each: item id, SaveID, position x/y/z, euler x/y/z.
     /// SavePickups writes through index 4999, so this array must hold at least 5000 entries.
     /// </summary>
-    public float[] myPickups;
-    public bool canPickup;
+    public float[] myPickups = new float[400];
+    public bool canPickup = true;
 
     /// <summary>
     /// Only id 2 with currentSaveID 12 writes anything; every other combination returns without

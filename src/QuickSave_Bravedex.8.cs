@@ -10,7 +10,6 @@ public string Path_to_Save = "MySaves/Bravedex/";
 public int[] mySave = new int[100];
 public int[] mySaveLights = new int[600];
 public int[] mySaveBarrelExplode = new int[300];
-public int[] mySaveCabinets = new int[200];
 public int[] mySaveMonitors = new int[1000];
 public float[] mySavePipes = new float[5000];
 public int[] myCementBreak = new int[300];
@@ -18,10 +17,7 @@ public int[] myGlass = new int[1000];
 public int[] myWoodd = new int[1200];
 public int[] myWoodBreak = new int[300];
 public float[] myAI = new float[200];
-public int[] myGameLogic = new int[20];
-public float[] myPickups = new float[400];
 public bool[] mySafes = new bool[10];
-public bool canPickup = true;
 
 public void SaveLights(int id)
 {

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using DG.Tweening;
 using UnityEngine.UI;
 
-public class QuickSave_Cysatro : MonoBehaviour
+public partial class QuickSave_Cysatro : MonoBehaviour
 {
     /// <summary>
     /// Fixed-size buffers that are flattened into Easy Save 3 arrays. Each save method packs
@@ -40,7 +40,6 @@ public class QuickSave_Cysatro : MonoBehaviour
     /// </summary>
     private int Load_Custom_Slot = -1;
 
-    public int currentSaveID;
 
     /// <summary>
     /// Root folder for the per-level copies. Each level writes to a subfolder such as Cysatro_1.
@@ -48,8 +47,6 @@ public class QuickSave_Cysatro : MonoBehaviour
     public string Path_to_Save = "MySaves/Cysatro/";
     public bool canPickup = true;
 
-    public GameObject myCulling;
-    private bool Load_Custom_Level = false;
 
     /// <summary>
     /// Stores monitors as [ID, done] pairs, with done as 1 or 0. The 1000-slot array holds at most

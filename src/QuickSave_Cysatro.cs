@@ -239,8 +239,6 @@ public partial class QuickSave_Cysatro : MonoBehaviour {
     private bool Load_Custom_Level =false;
     private bool preloaded_5done;
     private ItemsPick myItemPick;
-    private Vector3 thePos;
-    private Vector3 theRot;
 
 
     //This function receives the ID number of the save performed

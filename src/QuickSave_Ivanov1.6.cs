@@ -6,15 +6,8 @@ using UnityEngine.UI;
 /// from an int array. Each level id (3, 4 or 5) has one quick-save file and one file in each custom
 /// slot folder.
 /// </summary>
-public class QuickSave_Ivanov1 : MonoBehaviour
+public partial class QuickSave_Ivanov1 : MonoBehaviour
 {
-    public GameObject PickupFolder;
-    public int currentSaveID;
-    public GameObject _MetalScrap1, _MetalScrap2, _MetalScrap3, _PaintParts, _Battery;
-    public GameObject _Drugs;
-    public GameObject _Glock, _Beretta, _Shotgun, _Scar, _HK416, _AK15; //weapons...
-    public GameObject _PistolAmmo_Box, _ShotgunAmmoBox, _Machinegun_Clip, _Grenades,
-        _10mmClip, _UZI, _MP9, _MP5;
 
 
     /// <summary>
@@ -27,29 +20,29 @@ public class QuickSave_Ivanov1 : MonoBehaviour
     /// and 1 means it is intact. For example, table 12 with only joint1 broken is stored as 12, 0,
     /// 1.
     /// </summary>
-    public int[] myWoodBreak;
+    public int[] myWoodBreak = new int[300];
     /// <summary>
     /// Flat list of 8-float records: type code, save ID, position x, y, z, then euler rotation x,
     /// y, z. For example, a record starting at index 16 fills indices 16 to 23, and the next record
     /// starts at 24.
     /// </summary>
-    public float[] myPickups;
+    public float[] myPickups = new float[400];
 
     /// <summary>
     /// The slot folder name is appended directly to this, so it needs its own trailing separator.
     /// Loading always reads "MySaves/Ivanov/Ivanov_N/", so a custom save is found on load only when
     /// this path points there.
     /// </summary>
-    public string Path_to_Save;
+    public string Path_to_Save = "MySaves/Ivanov/";
     /// <summary>
     /// Only slots 1, 3, 5 and 6 have files. Any other value leaves check false, so the scene is
     /// left unchanged.
     /// </summary>
-    int Load_Custom_Slot;
+    int Load_Custom_Slot = -1;
     /// <summary>
     /// Guards only the quick-save branch. Custom slot loading ignores this flag.
     /// </summary>
-    public bool canPickup; //protection from loading after reloaded lifes
+    public bool canPickup = true; //protection from loading after reloaded lifes
     /// <summary>
     /// Loads the pickup array for level id and, if a file was found, swaps every live pickup in the
     /// scene for the saved ones. An id other than 3, 4 or 5, or a missing file, leaves the scene

@@ -5,26 +5,16 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using XInputDotNetPure;
 
-public class QuickSave_Ivanov1 : MonoBehaviour
+public partial class QuickSave_Ivanov1 : MonoBehaviour
 {
-	public int currentSaveID;
-	public GameObject myCulling;
 
-	private bool Load_Custom_Level;
 
-	private ItemsPick myItemPick;
 
-	public int[] mySaveBarrelExplode;
 
-	public int[] mySaveCabinets;
 
-	public int[] myCementBreak;
 
-	public int[] myWood;
 
-	public string Path_to_Save;
 
-	private int Load_Custom_Slot;
 
 	public void LoadCE_Break(int id)
 	{

@@ -4,36 +4,20 @@ using TMPro;
 using Steamworks;
 using Andtech.ProTracer;
 
-public class QuickSave_Ivanov1 : MonoBehaviour
+public partial class QuickSave_Ivanov1 : MonoBehaviour
 {
 	/// <summary>
 	/// Chooses which custom folder (Ivanov_1, 3, 5 or 6) gets the second copy of each save. Lights
 	/// also use it to choose where a custom load reads from.
 	/// </summary>
-	public int currentSaveID;
-    public GameObject myCulling;
 
-    /// <summary>
-    /// Never set in this file, so it stays false unless assigned elsewhere; while false, every load
-    /// reads the MySave quick-save files.
-    /// </summary>
-    private bool Load_Custom_Level;
 
-    private Vector3 thePos;
-    private Vector3 theRot;
-    public int[] mySaveLights;
-    public int[] mySaveBarrelExplode;
-    public int[] mySaveMonitors;
-    public float[] mySavePipes;
-    public int[] myTentacles;
 
-	public string Path_to_Save;
 
     /// <summary>
     /// Selects the fixed MySaves/Ivanov/Ivanov_N folder for custom barrel, monitor and pipe loads.
     /// Only 1, 3, 5 and 6 are matched.
     /// </summary>
-    private int Load_Custom_Slot;
 
     public void LoadBarrelsExplode(int id)
 	{

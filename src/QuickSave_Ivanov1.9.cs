@@ -22,13 +22,8 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
   public int[] myTentacles = new int[100];
   public int[] myGlass = new int[600];
   public int[] myWood = new int[600];
-  public int[] myWoodBreak = new int[300];
   public float[] myAI = new float[200];
   public int[] myGameLogic = new int[20];
-  public float[] myPickups = new float[400];
-  public string Path_to_Save = "MySaves/Ivanov/";
-  private int Load_Custom_Slot = -1;
-  public bool canPickup = true;
 	  /// <summary>
 	  /// Reads the broken-glass IDs for level 3, 4 or 5 and strips the collider, culling tag and
 	  /// renderer from each matching pane.

@@ -203,7 +203,6 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
     public GameObject Portal9_1;
     public GameObject Portal9_2;
     private bool preloaded_5done;
-    private bool Load_Custom_Level;
     private ZombieManager tempSquad;
     private SquadManager tempSquadSoldiers;
     private ItemsPick myItemPick;
@@ -251,7 +250,6 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
  
   
 
-    public int[] mySave;
     private Vector3 thePos;
     private Vector3 theRot;
 

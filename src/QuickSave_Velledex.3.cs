@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using Andtech.ProTracer;
 using UnityEngine.AI;
 using Rewired;
-using static WorkBench;
+using static Workbench;
 using static ItemListContains;
 using UnityEngine.UI;
 using ES3Types;

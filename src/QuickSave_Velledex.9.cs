@@ -12,7 +12,6 @@ using XInputDotNetPure;
 
 public partial class QuickSave_Velledex : MonoBehaviour {
 
-   public int[] mySave = new int[100];
 
    public int[] mySaveLights = new int[600];
    public int[] mySaveBarrelExplode = new int[300];

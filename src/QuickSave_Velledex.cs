@@ -375,7 +375,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
     /// mySave is the source that LoadData reads. It has to be filled and at least 99 entries long
     /// before LoadData runs.
     /// </summary>
-    public int[] mySave;
+    public int[] mySave = new int[100];
 
 
     /// <summary>

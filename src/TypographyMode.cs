@@ -1,0 +1,10 @@
+public enum TypographyMode
+{
+    Auto,
+    ForceChinese,
+    ForceJapanese,
+    ForceGerman,
+    ForceFrench,
+    ForceRussian,
+    ForceOthers
+}

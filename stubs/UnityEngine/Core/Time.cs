@@ -1,0 +1,30 @@
+// Stand-in for the Unity engine's Time (UnityEngine): the clock of the host's frame loop (UnityEngine.Host.Runtime).
+namespace UnityEngine
+{
+    public static class Time
+    {
+        internal static double timeValue, unscaledTimeValue, fixedTimeValue, levelLoadTime;
+        internal static float deltaValue, unscaledDeltaValue;
+        internal static bool inFixedStep;
+        internal static int frames;
+        static float scale = 1f, fixedDelta = 1f / 60f;
+
+        internal static void Reset()
+        {
+            timeValue = unscaledTimeValue = fixedTimeValue = levelLoadTime = 0.0;
+            deltaValue = unscaledDeltaValue = 0f;
+            inFixedStep = false; frames = 0; scale = 1f; fixedDelta = 1f / 60f;
+        }
+
+        public static float deltaTime { get { return inFixedStep ? fixedDelta : deltaValue; } }
+        public static float fixedDeltaTime { get { return fixedDelta; } set { if (value > 0f) fixedDelta = value; } }
+        public static float time { get { return (float)(inFixedStep ? fixedTimeValue : timeValue); } }
+        public static float timeScale { get { return scale; } set { scale = value < 0f ? 0f : value; } }
+        public static float unscaledDeltaTime { get { return unscaledDeltaValue; } }
+        public static float unscaledTime { get { return (float)unscaledTimeValue; } }
+        public static float realtimeSinceStartup { get { return (float)unscaledTimeValue; } }
+        public static float timeSinceLevelLoad { get { return (float)(timeValue - levelLoadTime); } }
+        public static float smoothDeltaTime { get { return deltaValue; } }
+        public static int frameCount { get { return frames; } }
+    }
+}

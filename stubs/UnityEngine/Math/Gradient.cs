@@ -1,0 +1,103 @@
+// Stand-in for the Unity engine's Gradient (UnityEngine): colour and alpha keys, evaluated by
+// blending between keys (or stepping, in Fixed mode).
+using System;
+
+namespace UnityEngine
+{
+    public struct GradientColorKey
+    {
+        public Color color;
+        public float time;
+        public GradientColorKey(Color col, float time) { color = col; this.time = time; }
+    }
+
+    public struct GradientAlphaKey
+    {
+        public float alpha;
+        public float time;
+        public GradientAlphaKey(float alpha, float time) { this.alpha = alpha; this.time = time; }
+    }
+
+    public enum GradientMode
+    {
+        Blend = 0,
+        Fixed = 1,
+        PerceptualBlend = 2
+    }
+
+    [Serializable]
+    public class Gradient
+    {
+        GradientColorKey[] m_ColorKeys = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
+        GradientAlphaKey[] m_AlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
+
+        public GradientMode mode = GradientMode.Blend;
+
+        public GradientColorKey[] colorKeys
+        {
+            get { return (GradientColorKey[])m_ColorKeys.Clone(); }
+            set { m_ColorKeys = Sorted(value); }
+        }
+        public GradientAlphaKey[] alphaKeys
+        {
+            get { return (GradientAlphaKey[])m_AlphaKeys.Clone(); }
+            set { m_AlphaKeys = Sorted(value); }
+        }
+
+        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
+        {
+            this.colorKeys = colorKeys;
+            this.alphaKeys = alphaKeys;
+        }
+
+        static GradientColorKey[] Sorted(GradientColorKey[] keys)
+        {
+            GradientColorKey[] k = (GradientColorKey[])(keys ?? new GradientColorKey[0]).Clone();
+            Array.Sort(k, (a, b) => a.time.CompareTo(b.time));
+            return k;
+        }
+        static GradientAlphaKey[] Sorted(GradientAlphaKey[] keys)
+        {
+            GradientAlphaKey[] k = (GradientAlphaKey[])(keys ?? new GradientAlphaKey[0]).Clone();
+            Array.Sort(k, (a, b) => a.time.CompareTo(b.time));
+            return k;
+        }
+
+        public Color Evaluate(float time)
+        {
+            time = Mathf.Clamp01(time);
+            Color c = Color.white;
+            int n = m_ColorKeys.Length;
+            if (n > 0)
+            {
+                int i = 0;
+                while (i < n && m_ColorKeys[i].time < time) i++;
+                if (i == 0) c = m_ColorKeys[0].color;
+                else if (i == n) c = m_ColorKeys[n - 1].color;
+                else if (mode == GradientMode.Fixed) c = m_ColorKeys[i].color;
+                else
+                {
+                    GradientColorKey a = m_ColorKeys[i - 1], b = m_ColorKeys[i];
+                    c = Color.LerpUnclamped(a.color, b.color, (time - a.time) / (b.time - a.time));
+                }
+            }
+            float alpha = 1f;
+            int m = m_AlphaKeys.Length;
+            if (m > 0)
+            {
+                int i = 0;
+                while (i < m && m_AlphaKeys[i].time < time) i++;
+                if (i == 0) alpha = m_AlphaKeys[0].alpha;
+                else if (i == m) alpha = m_AlphaKeys[m - 1].alpha;
+                else if (mode == GradientMode.Fixed) alpha = m_AlphaKeys[i].alpha;
+                else
+                {
+                    GradientAlphaKey a = m_AlphaKeys[i - 1], b = m_AlphaKeys[i];
+                    alpha = a.alpha + (b.alpha - a.alpha) * (time - a.time) / (b.time - a.time);
+                }
+            }
+            c.a = alpha;
+            return c;
+        }
+    }
+}

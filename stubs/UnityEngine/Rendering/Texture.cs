@@ -1,0 +1,56 @@
+// Stand-in for the Unity engine's assets Texture, Texture2D, RenderTexture, Sprite, Mesh, Font and TextAsset
+// (UnityEngine): they keep what is set on them (a texture's pixels, a text asset's text); nothing is drawn.
+namespace UnityEngine
+{
+    public class Texture : Object
+    {
+        public int width { get; protected set; }
+        public int height { get; protected set; }
+    }
+
+    public class Texture2D : Texture
+    {
+        Color[] pixels;
+
+        Texture2D() { }   // for the engine's loader (a blank texture)
+        public Texture2D(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+            pixels = new Color[width * height];
+        }
+
+        public void SetPixels(Color[] colors)
+        {
+            if (colors == null) return;
+            var p = new Color[width * height];
+            System.Array.Copy(colors, p, System.Math.Min(colors.Length, p.Length));
+            pixels = p;
+        }
+
+        // Uploads to the graphics card in the engine; nothing to upload here.
+        public void Apply() { }
+    }
+
+    public class RenderTexture : Texture { }
+
+    public sealed class Sprite : Object { }
+
+    public sealed class Font : Object { }
+
+    public class TextAsset : Object
+    {
+        string content;
+        public TextAsset() { }
+        public TextAsset(string text) { content = text; }
+        public string text { get { return content ?? ""; } }
+    }
+
+    // A mesh with no sub-mesh data: counts and offsets are 0.
+    public sealed class Mesh : Object
+    {
+        public uint GetIndexCount(int submesh) { return 0; }
+        public uint GetIndexStart(int submesh) { return 0; }
+        public uint GetBaseVertex(int submesh) { return 0; }
+    }
+}

@@ -20,7 +20,7 @@ public partial class AI_Enemy : MonoBehaviour
 					// 1225 is 35 squared, so the soldier relaxes once the player is more than 35
 					// units away. While relaxed, the whole behaviour block under the _Relax check
 					// is skipped.
-					if (this.SqrDistance(base.transform.position, this.thePlayer.transform.position) > 1225f)
+					if (SqrDistance(base.transform.position, this.thePlayer.transform.position) > 1225f)
 					{
 						this._Relax = 1;
 					}
@@ -35,7 +35,7 @@ public partial class AI_Enemy : MonoBehaviour
 					if (this.tTimeMusic >= 0.4f)
 					{
 						this.tTimeMusic = 0f;
-						if (this.SqrDistance(base.transform.position, this.thePlayer.transform.position) < 64f)
+						if (SqrDistance(base.transform.position, this.thePlayer.transform.position) < 64f)
 						{
 						}
 					}
@@ -78,7 +78,7 @@ public partial class AI_Enemy : MonoBehaviour
 						this.TimeToRoot = 0f;
 						// Outside RootCullingDistance of the camera the root object is
 						// deactivated; inside it, or in combat, it stays active.
-						if (this.SqrDistance(base.transform.position, this.myCamera.transform.position) >= this.RootCullingDistance * this.RootCullingDistance)
+						if (SqrDistance(base.transform.position, this.myCamera.transform.position) >= this.RootCullingDistance * this.RootCullingDistance)
 						{
 							if (this.theRoot)
 							{
@@ -138,7 +138,7 @@ public partial class AI_Enemy : MonoBehaviour
 						this.FMOD_TALK.Stop();
 					}
 					// 16 is 4 squared, so melee ends once the player is at least 4 units away.
-					if (this.Melee && this.SqrDistance(base.transform.position, this.thePlayer.transform.position) >= 16f)
+					if (this.Melee && SqrDistance(base.transform.position, this.thePlayer.transform.position) >= 16f)
 					{
 						this.Melee = false;
 						this.myAnimator.SetBool("Melee", false);

@@ -297,7 +297,7 @@ public partial class AI_Enemy : MonoBehaviour
 	/// Squared distance, cheaper than Vector3.Distance because it skips the square root; compare it
 	/// against a squared radius, e.g. a 5 m radius means comparing against 25.
 	/// </summary>
-	public float SqrDistance(Vector3 a, Vector3 b)
+	public static float SqrDistance(Vector3 a, Vector3 b)
 	{
 		float num = a.x - b.x;
 		float num2 = a.y - b.y;

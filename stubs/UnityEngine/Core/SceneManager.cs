@@ -13,7 +13,16 @@ namespace UnityEngine.SceneManagement
         internal string sceneName;
         internal int handle;
         public string name { get { return sceneName ?? ""; } }
-        public int buildIndex { get { return sceneName == null ? -1 : Host.Scenes.BuildList.IndexOf(sceneName); } }
+        public int buildIndex
+        {
+            get
+            {
+                if (sceneName == null) return -1;
+                int i = Host.Scenes.BuildList.IndexOf(sceneName);
+                if (i < 0 && sceneName.StartsWith("scene") && int.TryParse(sceneName.Substring(5), out i) && i >= Host.Scenes.BuildList.Count) return i;
+                return i < 0 ? -1 : i;
+            }
+        }
         public bool isLoaded { get { if (!IsValid()) return false; foreach (var s in SceneManager.loaded) if (s.handle == handle) return true; return false; } }
         public bool IsValid() { return handle != 0; }
         public GameObject[] GetRootGameObjects()

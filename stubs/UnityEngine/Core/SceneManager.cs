@@ -18,9 +18,9 @@ namespace UnityEngine.SceneManagement
             get
             {
                 if (sceneName == null) return -1;
-                int i = Host.Scenes.BuildList.IndexOf(sceneName);
-                if (i < 0 && sceneName.StartsWith("scene") && int.TryParse(sceneName.Substring(5), out i) && i >= Host.Scenes.BuildList.Count) return i;
-                return i < 0 ? -1 : i;
+                int i = Host.Scenes.BuildList.IndexOf(sceneName), n;
+                if (i < 0 && sceneName.StartsWith("scene") && int.TryParse(sceneName.Substring(5), out n) && n >= Host.Scenes.BuildList.Count) return n;
+                return i;
             }
         }
         public bool isLoaded { get { if (!IsValid()) return false; foreach (var s in SceneManager.loaded) if (s.handle == handle) return true; return false; } }

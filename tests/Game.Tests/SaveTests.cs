@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.Host;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The per-chapter checkpoint saves: QuickSave_Sierra as an OnSave checkpoint reaches it,
+    /// from_saveSierra loading it back, and the EndBauer slot save shown by its load menu.
+    /// </summary>
+    public class SaveTests : World
+    {
+        const string SaveFile = "MySave/save.txt";
+
+        [Fact]
+        public void A_Sierra_checkpoint_saves_the_chapter_for_resume_and_the_broken_world_loads_back()
+        {
+            QuickSave_Sierra save = SierraScene(out DynaLights lamp, out ExplosiveBarrel barrel);
+            for (int i = 0; i < 5; i++)
+                lamp.SendMessage("blowup");       // shot out
+            barrel.SendMessage("InputExplode");   // a grenade blast
+
+            WalkInto(Checkpoint(save, 26, 1, 66));
+
+            int[] saved = ES3.Load<int[]>("BENEATH", SaveFile);
+            Assert.Equal(new[] { 66, 1, 26 }, new[] { saved[0], saved[1], saved[2] });
+            MainMenu menu = StartMenu();
+            menu.gameObject.SendMessage("Lets_ResumeGame");
+            Seconds(6f);
+            Assert.Equal("LoadSierra", SceneManager.GetActiveScene().name);
+
+            // The chapter's scene opens again, whole, and its start restores checkpoint 26.
+            QuickSave_Sierra again = SierraScene(out DynaLights freshLamp, out ExplosiveBarrel freshBarrel);
+            SceneBuilder.Create<from_saveSierra>("from_save").myCamera = again.gameObject;
+            Runtime.Frame();
+
+            Assert.True(freshLamp.Damaged);
+            Assert.Equal(5, freshLamp.LightHit);
+            Assert.False(freshLamp.theLight.enabled);
+            Assert.Equal("Exploded", freshBarrel.name);
+        }
+
+        [Fact]
+        public void The_player_slots_saved_at_a_checkpoint_load_back_and_draw_the_saved_gun()
+        {
+            QuickSave_Sierra save = SierraScene(out _, out _);
+            player_manager player = save.PlayerDetails;
+            player.Glock_Active = true;
+            player.ActiveGun = 0;
+            player.Pistol_Total_Ammo = 37;
+            player.myHealth = 57.9f;
+            WalkInto(Checkpoint(save, 26, 1, 66));
+
+            player.Glock_Active = false;
+            player.Pistol_Total_Ammo = 0;
+            player.myHealth = 100f;
+            player._Pistol.SetActive(false);    // no gun drawn
+            save.SendMessage("QuickLoad_ID", 26);   // as from_saveSierra sends it
+
+            Assert.True(player.Glock_Active);
+            Assert.Equal(37, player.Pistol_Total_Ammo);
+            Assert.Equal(57f, player.myHealth);
+            Assert.True(player._Pistol.activeSelf);
+        }
+
+        [Theory]
+        [InlineData(26, "Sierra_0")]
+        [InlineData(27, null)]
+        public void Only_the_slot_checkpoints_write_a_custom_slot_folder(int checkpoint, string folder)
+        {
+            QuickSave_Sierra save = SierraScene(out _, out _);
+
+            WalkInto(Checkpoint(save, checkpoint, 1, 66));
+
+            Assert.True(ES3.FileExists(SaveFile));
+            if (folder == null)
+            {
+                Assert.False(Directory.Exists(Path.Combine(DataPath, "MySaves")));
+            }
+            else
+            {
+                Assert.Equal(ES3.Load<int[]>("BENEATH", SaveFile), ES3.Load<int[]>("BENEATH", "MySaves/Sierra/" + folder + "/save.txt"));
+                Assert.True(ES3.FileExists("MySaves/Sierra/" + folder + "/sierra_saveL1.txt"));
+            }
+        }
+
+        [Fact]
+        public void A_load_with_no_world_files_leaves_the_lights_and_barrels_as_they_are()
+        {
+            QuickSave_Sierra save = SierraScene(out DynaLights lamp, out ExplosiveBarrel barrel);
+            lamp.SendMessage("blowup");
+
+            save.LoadLevelData(1);
+
+            Assert.Equal(1, lamp.LightHit);
+            Assert.True(lamp.theLight.enabled);
+            Assert.Equal("Barrel_Explode", barrel.name);
+        }
+
+        [Fact]
+        public void A_slot_save_stamps_the_time_at_60_to_64_and_the_EndBauer_menu_shows_it()
+        {
+            QuickSave_BauerEnd save = SceneBuilder.Create<QuickSave_BauerEnd>("Main Camera");
+            save.SendMessage("SetSaveID", 1);
+            save.SendMessage("SetSaveFloor", 1);
+            save.SendMessage("SetSaveLevel", 20);
+            DateTime before = DateTime.Now;
+            save.SendMessage("QuickSaveN");
+            DateTime after = DateTime.Now;
+
+            int[] slot = ES3.Load<int[]>("BENEATH", "MySaves/EndBauer/EndBauer_0/save.txt");
+            DateTime stamped = new DateTime(slot[62], slot[61], slot[60], slot[63], slot[64], 0);
+            Assert.InRange(stamped, new DateTime(before.Year, before.Month, before.Day, before.Hour, before.Minute, 0), after);
+            Assert.Equal(stamped.ToString("yyyy/M/d   H:mm"), EndBauerMenuLabel());
+        }
+
+        [Theory]
+        [InlineData(5, "2026/3/9   7:05")]
+        [InlineData(42, "2026/3/9   7:42")]
+        public void The_EndBauer_menu_shows_minutes_in_two_digits(int minute, string shown)
+        {
+            int[] slot = new int[100];
+            slot[(int)save_locations.current_day] = 9;
+            slot[(int)save_locations.current_month] = 3;
+            slot[(int)save_locations.current_year] = 2026;
+            slot[(int)save_locations.current_hour] = 7;
+            slot[(int)save_locations.current_minute] = minute;
+            ES3.Save<int[]>("BENEATH", slot, "MySaves/EndBauer/EndBauer_0/save.txt");
+
+            Assert.Equal(shown, EndBauerMenuLabel());
+        }
+
+        /// <summary>
+        /// Sierra's save object (on the camera, as OnSave and from_saveSierra message it), with one
+        /// breakable lamp and one explosive barrel, sized and wired as the scene holds them.
+        /// </summary>
+        static QuickSave_Sierra SierraScene(out DynaLights lamp, out ExplosiveBarrel barrel)
+        {
+            QuickSave_Sierra save = SceneBuilder.Create<QuickSave_Sierra>("Main Camera");
+            save.myPickups = new float[5000];   // SavePickups fills and LoadPickups reads 5000 slots
+            save.fpsPlayer.AddComponent<CharacterController>();
+
+            lamp = SceneBuilder.Create<DynaLights>("Lamp");
+            lamp.tag = "LightsBlow";
+            lamp.ID = 7;
+            lamp.theRenderer2 = null;           // a one-renderer lamp
+            lamp.theRenderer3 = null;
+            lamp.theRenderer4 = null;
+
+            barrel = SceneBuilder.Create<ExplosiveBarrel>("Barrel_Explode");
+            barrel.ID = 3;
+            return save;
+        }
+
+        static OnSave Checkpoint(QuickSave_Sierra save, int id, int floor, int level)
+        {
+            OnSave checkpoint = SceneBuilder.Create<OnSave>("Save_Point");
+            checkpoint.thePlayer = save.gameObject;
+            checkpoint.saveID = id;
+            checkpoint.saveFloorID = floor;
+            checkpoint.saveLevelID = level;
+            return checkpoint;
+        }
+
+        static void WalkInto(OnSave checkpoint)
+        {
+            BoxCollider player = SceneBuilder.Create<BoxCollider>("Player");
+            player.tag = "Player";
+            checkpoint.SendMessage("OnTriggerEnter", player);
+        }
+
+        /// <summary>Opens the EndBauer load menu and returns slot 0's date label.</summary>
+        static string EndBauerMenuLabel()
+        {
+            logT label = SceneBuilder.Create<logT>("data0");
+            GameObject menuObject = SceneBuilder.CreateObject("LoadMenu");
+            menuObject.SetActive(false);
+            LoadEndBauer menu = menuObject.AddComponent<LoadEndBauer>();
+            SceneBuilder.Fill(menu);
+            menu._button0_data = label.gameObject;
+            menuObject.SetActive(true);
+            return label.txt_new.text;
+        }
+    }
+}

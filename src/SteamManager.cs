@@ -21,4 +21,14 @@ public class SteamManager : MonoBehaviour
             return false;
         return SteamApps.BIsDlcInstalled(new AppId_t(appId));
     }
+
+    /// <summary>
+    /// Reached by SendMessage("UnlockAchievement", name) from the scripts that see a goal met: sets
+    /// the achievement and stores the stats.
+    /// </summary>
+    public void UnlockAchievement(string name)
+    {
+        SteamUserStats.SetAchievement(name);
+        SteamUserStats.StoreStats();
+    }
 }

@@ -25,9 +25,6 @@ namespace Steamworks
     {
         // No DLC is owned.
         public static bool BIsDlcInstalled(AppId_t appID) { return false; }
-
-        // No app is owned.
-        public static bool BIsSubscribedApp(AppId_t appID) { return false; }
     }
 
     public static class SteamUserStats

@@ -40,11 +40,10 @@ public partial class QuickSave_Velledex : MonoBehaviour
         string file = "/velledex_saveL" + (id + 2) + ".txt";
         ES3.Save<int[]>("BENEATH_Lights", mySaveLights, "MySave" + file);
 
-        int[] slots = { 2, 4, 7, 9, 11, 13, 15, 17, 19, 21, 24, 25 };
-        int n = System.Array.IndexOf(slots, currentSaveID);
-        if (n >= 0)
+        string slotFile = SlotFile(currentSaveID, file);
+        if (slotFile != "")
         {
-            ES3.Save<int[]>("BENEATH_Lights", mySaveLights, Path_to_Save + "Velledex_" + (n + 1) + file);
+            ES3.Save<int[]>("BENEATH_Lights", mySaveLights, slotFile);
         }
     }
 
@@ -63,9 +62,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         string path = "MySave" + file;
         if (Load_Custom_Level)
         {
-            int[] slots = { 2, 4, 7, 9, 11, 13, 15, 17, 19, 21, 24, 25 };
-            int n = System.Array.IndexOf(slots, Load_Custom_Slot);
-            path = n >= 0 ? Path_to_Save + "Velledex_" + (n + 1) + file : "";
+            path = SlotFile(Load_Custom_Slot, file);
         }
         if (path == "" || !ES3.FileExists(path))
         {
@@ -150,11 +147,10 @@ public partial class QuickSave_Velledex : MonoBehaviour
         string file = "/velledex_savePI" + (id + 2) + ".txt";
         ES3.Save<float[]>("BENEATH_Pipes", mySavePipes, "MySave" + file);
 
-        int[] slots = { 2, 4, 7, 9, 11, 13, 15, 17, 19, 21, 24, 25 };
-        int n = System.Array.IndexOf(slots, currentSaveID);
-        if (n >= 0)
+        string slotFile = SlotFile(currentSaveID, file);
+        if (slotFile != "")
         {
-            ES3.Save<float[]>("BENEATH_Pipes", mySavePipes, Path_to_Save + "Velledex_" + (n + 1) + file);
+            ES3.Save<float[]>("BENEATH_Pipes", mySavePipes, slotFile);
         }
     }
 
@@ -174,9 +170,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         string path = "MySave" + file;
         if (Load_Custom_Level)
         {
-            int[] slots = { 2, 4, 7, 9, 11, 13, 15, 17, 19, 21, 24, 25 };
-            int n = System.Array.IndexOf(slots, Load_Custom_Slot);
-            path = n >= 0 ? Path_to_Save + "Velledex_" + (n + 1) + file : "";
+            path = SlotFile(Load_Custom_Slot, file);
         }
         if (path == "" || !ES3.FileExists(path))
         {
@@ -237,5 +231,16 @@ public partial class QuickSave_Velledex : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         SavingIcon.active = false;
+    }
+
+    /// <summary>
+    /// The file's path in the checkpoint folder of a save id: ids 2, 4, 7, 9, 11, 13, 15, 17, 19,
+    /// 21, 24 and 25 have the folders Velledex_1 to Velledex_12; any other id has none ("").
+    /// </summary>
+    string SlotFile(int saveID, string file)
+    {
+        int[] slots = { 2, 4, 7, 9, 11, 13, 15, 17, 19, 21, 24, 25 };
+        int n = System.Array.IndexOf(slots, saveID);
+        return n >= 0 ? Path_to_Save + "Velledex_" + (n + 1) + file : "";
     }
 }

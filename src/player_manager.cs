@@ -471,4 +471,190 @@ public class player_manager : MonoBehaviour
     public void setSmg_SMG_HCMagazine(bool boolme) { Smg_HCMagazine = boolme; }
     public void setSmg_SMG_PolishBolt(bool boolme) { Smg_PolishBolt = boolme; }
     public void setSmg_SMG_ArmorPiercing(bool boolme) { SMG_ArmorPiercing = boolme; }
+
+    // ---- the workbench: what is bought there goes to the weapon out ----
+    // Opening the bench hides the first-person weapons (HideFpsWeapons), and a message does not
+    // reach an inactive object, so these call the weapon's upgrade script directly.
+
+    /// <summary>
+    /// The first-person weapon out, picked as setActiveWeapons picks it (ActiveGun with the model
+    /// flag of its kind); null for the crowbar or none.
+    /// </summary>
+    GameObject HeldWeapon()
+    {
+        if (ActiveGun == 0)
+            return Glock_Active ? _Pistol : Beretta_Active ? _Beretta : Magnum_Active ? _Magnum : null;
+        if (ActiveGun == 1)
+            return DoubleS_Active ? _DoubleBarrelShotgun : SingleS_Active ? _Shotgun : null;
+        if (ActiveGun == 2)
+            return Scar_Active ? _Machinegun : HK416_Active ? _Machinegun_HK416 : AK15_Active ? _Machinegun_AK12 : null;
+        if (ActiveGun == 4)
+            return Uzi_Active ? _Uzi : MP5_Active ? _Mp5 : MP9_Active ? _Mp9 : null;
+        return null;
+    }
+
+    /// <summary>The upgrade script of type T on the weapon out, or null when it has none.</summary>
+    T HeldUpgrades<T>() where T : Component
+    {
+        GameObject w = HeldWeapon();
+        return w ? w.GetComponent<T>() : null;
+    }
+
+    /// <summary>
+    /// The workbench asks for the set-up of the weapon out: the bench shows its copy of that
+    /// weapon (its Enable message, which also makes the first-person model active again) and the
+    /// weapon's upgrade script sends the bench its colour, parts and upgrades, so the bench marks
+    /// what is owned. Nothing for the Magnum, the crowbar or no weapon.
+    /// </summary>
+    public void GetWeaponConfig(GameObject bench)
+    {
+        GameObject w = HeldWeapon();
+        if (bench == null || w == null)
+            return;
+        if (w == _Pistol || w == _Beretta)
+        {
+            bench.SendMessage(w == _Pistol ? "EnableGlock" : "EnableBeretta");
+            pistol_upgd p = w.GetComponent<pistol_upgd>();
+            if (p && w == _Pistol) p.SendConfig_Glock(bench);
+            else if (p) p.SendConfig_Beretta(bench);
+        }
+        else if (w == _Shotgun || w == _DoubleBarrelShotgun)
+        {
+            bench.SendMessage(w == _Shotgun ? "EnableShotgun" : "EnableDouble_Shotgun");
+            shotgun_upgd s = w.GetComponent<shotgun_upgd>();
+            if (s && w == _Shotgun) s.SendConfig_Shotgun(bench);
+            else if (s) s.SendConfig_DoubleShotgun(bench);
+        }
+        else if (w == _Machinegun || w == _Machinegun_HK416 || w == _Machinegun_AK12)
+        {
+            bench.SendMessage(w == _Machinegun ? "EnableScar" : w == _Machinegun_HK416 ? "EnableHK416" : "EnableAK12");
+            smg_upgd r = w.GetComponent<smg_upgd>();
+            if (r && w == _Machinegun) r.SendConfig_Scar(bench);
+            else if (r && w == _Machinegun_HK416) r.SendConfig_HK416(bench);
+            else if (r) r.SendConfig_AK15(bench);
+        }
+        else if (w == _Uzi || w == _Mp5 || w == _Mp9)
+        {
+            bench.SendMessage(w == _Uzi ? "Enable_UZI" : w == _Mp5 ? "Enable_MP5" : "Enable_MP9");
+            uzis_upgd u = w.GetComponent<uzis_upgd>();
+            if (u && w == _Uzi) u.SendConfig_Uzi(bench);
+            else if (u && w == _Mp5) u.SendConfig_MP5(bench);
+            else if (u) u.SendConfig_MP9(bench);
+        }
+    }
+
+    /// <summary>Counts a weapon upgrade bought (achievements counter, saved at 94).</summary>
+    public void Weapon_Upgraded() { _A_weaponUpgrade++; }
+
+    /// <summary>Counts a skin painted (achievements counter, saved at 95).</summary>
+    public void Use_Paint() { _A_weapontPaint++; }
+
+    // pistol upgrades (Glock or Beretta)
+    public void SetPistol_ExtraAmmo() { pistol_upgd p = HeldUpgrades<pistol_upgd>(); if (p) p.SetExtraAmmo(); }
+    public void SetPistol_ExtraMagWell() { pistol_upgd p = HeldUpgrades<pistol_upgd>(); if (p) p.SetMagWell(); }
+    public void SetPistol_PolishedBarrel() { pistol_upgd p = HeldUpgrades<pistol_upgd>(); if (p) p.SetPolishBarrel(); }
+    public void SetPistol_PolishedBolt() { pistol_upgd p = HeldUpgrades<pistol_upgd>(); if (p) p.SetPolishBolt(); }
+
+    /// <summary>
+    /// Fits the pistol's suppressor (its Muffler part, which its config reports to the bench as
+    /// owned). The pistol script has no setter for it.
+    /// </summary>
+    public void SetPistol_Surpressor()
+    {
+        pistol_upgd p = HeldUpgrades<pistol_upgd>();
+        if (p && p.Muffler)
+            p.Muffler.SetActive(true);
+    }
+
+    // rifle upgrades (SCAR, HK416, AK)
+    public void SetA_WeaponStocks() { smg_upgd r = HeldUpgrades<smg_upgd>(); if (r) r.SetExtraStock(); }
+    public void SetA_WeaponBarrels() { smg_upgd r = HeldUpgrades<smg_upgd>(); if (r) r.SetExtraBarrel(); }
+    public void SetA_Weapon_HClips() { smg_upgd r = HeldUpgrades<smg_upgd>(); if (r) r.SetExtraClips(); }
+    public void SetA_Weapon_HRTimes() { smg_upgd r = HeldUpgrades<smg_upgd>(); if (r) r.SetHRTimes(); }
+    public void SetA_Weapon_Ammunitions() { smg_upgd r = HeldUpgrades<smg_upgd>(); if (r) r.SetAmmunitions(); }
+
+    // shotgun upgrades (single or double barrel)
+    public void SetA_Shot_SideAmmo() { shotgun_upgd s = HeldUpgrades<shotgun_upgd>(); if (s) s.SetExtra_Sadle(); }
+    public void SetA_Shot_MagazineWell() { shotgun_upgd s = HeldUpgrades<shotgun_upgd>(); if (s) s.setMagazineWell(); }
+    public void SetA_Shot_ModReceiver() { shotgun_upgd s = HeldUpgrades<shotgun_upgd>(); if (s) s.setModReceiver(); }
+    public void SetA_ShotgunStock() { shotgun_upgd s = HeldUpgrades<shotgun_upgd>(); if (s) s.ShowStock(); }
+    public void SetA_DShotgunIShells() { shotgun_upgd s = HeldUpgrades<shotgun_upgd>(); if (s) s.setIncendiary_Shells(); }
+
+    // SMG upgrades (Uzi, MP5, MP9)
+    public void SetSMG_Weapon_HClips() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetExtraClips(); }
+    public void SetSMG_Weapon_HCMagazine() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetHC_Magazine(); }
+    public void SetSMG_Weapon_MuzzleBreak() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetMuzzler(); }
+    public void SetSMG_Weapon_Polish() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetHC_Polish(); }
+    public void SetSMG_Weapon_ArmorPiercing() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetHC_ArmorP(); }
+
+    /// <summary>
+    /// Paints the weapon out with the skin the bench previews or sells, by that weapon's own
+    /// colour method: the rifles count from 0 (-1 meaning 0), the others from 1.
+    /// </summary>
+    public void SetA_Colors(int id)
+    {
+        GameObject w = HeldWeapon();
+        if (w == null)
+            return;
+        pistol_upgd p = w.GetComponent<pistol_upgd>();
+        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
+        uzis_upgd u = w.GetComponent<uzis_upgd>();
+        smg_upgd r = w.GetComponent<smg_upgd>();
+        if (p) p.glock_color(id);
+        else if (s) s.shotgun_Color(id);
+        else if (u) u.W_Color(id);
+        else if (r && w == _Machinegun_HK416) r.hk416_Color(id);
+        else if (r && w == _Machinegun_AK12) r.AK_Color(id);
+        else if (r) r.scar_Color(id);
+    }
+
+    /// <summary>Records a skin bought at the bench as owned by the weapon out.</summary>
+    public void Skin_ABought(int id)
+    {
+        GameObject w = HeldWeapon();
+        if (w == null)
+            return;
+        pistol_upgd p = w.GetComponent<pistol_upgd>();
+        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
+        uzis_upgd u = w.GetComponent<uzis_upgd>();
+        smg_upgd r = w.GetComponent<smg_upgd>();
+        if (p) p.Skin_ABought(id);
+        else if (s) s.Skin_ABought(id);
+        else if (u) u.Skin_SMGBought(id);
+        else if (r && w == _Machinegun_HK416) r.Skin_HKBought(id);
+        else if (r && w == _Machinegun_AK12) r.Skin_AKBought(id);
+        else if (r) r.Skin_ABought(id);
+    }
+
+    /// <summary>The weapon out answers the bench whether its shown skin is owned (Defaultw_ID).</summary>
+    public void CanIuse_this_Skin(GameObject bench)
+    {
+        GameObject w = HeldWeapon();
+        if (bench == null || w == null)
+            return;
+        pistol_upgd p = w.GetComponent<pistol_upgd>();
+        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
+        uzis_upgd u = w.GetComponent<uzis_upgd>();
+        smg_upgd r = w.GetComponent<smg_upgd>();
+        if (p) p.CanIuse_this_Skin(bench);
+        else if (s) s.CanIuse_this_Skin(bench);
+        else if (u) u.CanIuse_this_Skin_SMG(bench);
+        else if (r) r.CanIuse_this_Skin(bench);
+    }
+
+    /// <summary>The weapon out tells the bench the price of its shown skin (_Price: owned or not).</summary>
+    public void CanIuse_this_Skin_price(GameObject bench)
+    {
+        GameObject w = HeldWeapon();
+        if (bench == null || w == null)
+            return;
+        pistol_upgd p = w.GetComponent<pistol_upgd>();
+        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
+        uzis_upgd u = w.GetComponent<uzis_upgd>();
+        smg_upgd r = w.GetComponent<smg_upgd>();
+        if (p) p.SkinPrice(bench);
+        else if (s) s.SkinPrice(bench);
+        else if (u) u.SkinPrice_smg(bench);
+        else if (r) r.SkinPrice(bench);
+    }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the FMOD low-level API types (namespace FMOD) that the scripts use: RESULT, VECTOR, ATTRIBUTES_3D.
+// Stand-in for the FMOD low-level API types (namespace FMOD) that the scripts use: RESULT, ATTRIBUTES_3D
+// (scripts only pass it on, reading none of its fields, so it holds none).
 namespace FMOD
 {
     public enum RESULT
@@ -7,18 +8,7 @@ namespace FMOD
         ERR_INVALID_HANDLE
     }
 
-    public struct VECTOR
-    {
-        public float x;
-        public float y;
-        public float z;
-    }
-
     public struct ATTRIBUTES_3D
     {
-        public VECTOR position;
-        public VECTOR velocity;
-        public VECTOR forward;
-        public VECTOR up;
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the FMOD Studio API (namespace FMOD.Studio): an EventInstance is a handle over a shared
-// state that keeps its playback state, volume and 3D attributes; nothing is played. A Bus keeps its volume by path.
+// state that keeps its playback state and volume; nothing is played. A Bus keeps its volume by path.
 using System.Collections.Generic;
 
 namespace FMOD.Studio
@@ -20,11 +20,9 @@ namespace FMOD.Studio
     // The state that every copy of one EventInstance handle shares.
     internal sealed class EventState
     {
-        public string path;
         public PLAYBACK_STATE playbackState = PLAYBACK_STATE.STOPPED;
         public float volume = 1f;
         public bool released;
-        public ATTRIBUTES_3D attributes;
     }
 
     public struct EventInstance
@@ -34,7 +32,6 @@ namespace FMOD.Studio
         internal EventInstance(string path)
         {
             state = new EventState();
-            state.path = path;
         }
 
         // A released instance stays valid while it plays, and is gone once it has stopped.
@@ -101,9 +98,7 @@ namespace FMOD.Studio
 
         public RESULT set3DAttributes(ATTRIBUTES_3D attributes)
         {
-            if (!isValid()) return RESULT.ERR_INVALID_HANDLE;
-            state.attributes = attributes;
-            return RESULT.OK;
+            return isValid() ? RESULT.OK : RESULT.ERR_INVALID_HANDLE;
         }
     }
 

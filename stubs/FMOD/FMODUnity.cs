@@ -14,34 +14,9 @@ namespace FMODUnity
 
     public static class RuntimeUtils
     {
-        public static FMOD.VECTOR ToFMODVector(Vector3 vec)
-        {
-            FMOD.VECTOR v;
-            v.x = vec.x;
-            v.y = vec.y;
-            v.z = vec.z;
-            return v;
-        }
-
-        // A position alone: no velocity, facing the world's forward with the world's up.
-        public static FMOD.ATTRIBUTES_3D To3DAttributes(Vector3 pos)
-        {
-            FMOD.ATTRIBUTES_3D attributes = new FMOD.ATTRIBUTES_3D();
-            attributes.forward = ToFMODVector(Vector3.forward);
-            attributes.up = ToFMODVector(Vector3.up);
-            attributes.position = ToFMODVector(pos);
-            return attributes;
-        }
-
-        // The object's position and facing; it has no velocity.
-        public static FMOD.ATTRIBUTES_3D To3DAttributes(GameObject go)
-        {
-            FMOD.ATTRIBUTES_3D attributes = new FMOD.ATTRIBUTES_3D();
-            attributes.forward = ToFMODVector(go.transform.forward);
-            attributes.up = ToFMODVector(go.transform.up);
-            attributes.position = ToFMODVector(go.transform.position);
-            return attributes;
-        }
+        // Nothing is placed in a sound space here, and nothing reads the attributes.
+        public static FMOD.ATTRIBUTES_3D To3DAttributes(Vector3 pos) { return new FMOD.ATTRIBUTES_3D(); }
+        public static FMOD.ATTRIBUTES_3D To3DAttributes(GameObject go) { return new FMOD.ATTRIBUTES_3D(); }
     }
 
     public static class RuntimeManager

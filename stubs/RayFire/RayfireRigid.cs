@@ -26,13 +26,11 @@ namespace RayFire
         public DemolitionType demolitionType;
         public ObjectType objectType;
 
-        public bool initialized { get; private set; }
         // Sum of the damage values applied; nothing demolishes here.
         public float damage { get; private set; }
 
         public void Initialize()
         {
-            initialized = true;
         }
 
         // Returns whether the damage demolished the object: never, here.

@@ -7,11 +7,8 @@ namespace Steamworks
 {
     public struct AppId_t
     {
-        public uint m_AppId;
-
         public AppId_t(uint value)
         {
-            m_AppId = value;
         }
     }
 

@@ -16,8 +16,6 @@ namespace TMPro
 
             public OptionData() { }
             public OptionData(string text) { m_Text = text; }
-
-            public string text { get { return m_Text; } set { m_Text = value; } }
         }
 
         [System.Serializable]
@@ -27,12 +25,6 @@ namespace TMPro
         private List<OptionData> m_Options = new List<OptionData>();
 
         public DropdownEvent onValueChanged = new DropdownEvent();
-
-        public List<OptionData> options
-        {
-            get { return m_Options; }
-            set { m_Options = value ?? new List<OptionData>(); RefreshShownValue(); }
-        }
 
         public int value
         {

@@ -1,4 +1,4 @@
-// Stand-in for TextMeshPro's text components (TMPro): TMP_Text, TextMeshProUGUI and TextMeshPro keep
+// Stand-in for TextMeshPro's text components (TMPro): TMP_Text and TextMeshProUGUI keep
 // their text, font and style. ForceMeshUpdate parses the text as TMP does for its character count
 // (rich-text tags are not characters; white space is not visible) and makes a mesh of four vertices a
 // visible character, in the text's colour, all at the origin: no glyph layout is done.
@@ -11,14 +11,13 @@ namespace TMPro
     [System.Flags]
     public enum FontStyles
     {
-        Normal = 0, Bold = 1, Italic = 2, Underline = 4, LowerCase = 8, UpperCase = 16, SmallCaps = 32,
-        Strikethrough = 64, Superscript = 128, Subscript = 256, Highlight = 512
+        Normal = 0, Bold = 1
     }
 
     [System.Flags]
     public enum TMP_VertexDataUpdateFlags
     {
-        None = 0, Vertices = 1, Uv0 = 2, Uv2 = 4, Uv4 = 8, Colors32 = 16, All = 255
+        None = 0, Vertices = 1, Colors32 = 16
     }
 
     public struct TMP_CharacterInfo
@@ -104,10 +103,6 @@ namespace TMPro
     }
 
     public class TextMeshProUGUI : TMP_Text
-    {
-    }
-
-    public class TextMeshPro : TMP_Text
     {
     }
 }

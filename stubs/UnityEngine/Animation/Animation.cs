@@ -23,11 +23,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public float time { get; set; }
         public float length { get { return clip == null ? 0f : clip.length; } }
-        public float normalizedTime
-        {
-            get { return length > 0f ? time / length : 0f; }
-            set { time = value * length; }
-        }
     }
 
     public class Animation : Behaviour
@@ -55,7 +50,6 @@ namespace UnityEngine
         public AnimationState this[string name] { get { return Get(name); } }
 
         public bool isPlaying { get { foreach (AnimationState s in states) if (s.playing) return true; return false; } }
-        public bool IsPlaying(string name) { AnimationState s = Find(name); return s != null && s.playing; }
 
         public bool Play() { return clip != null && Play(clip.name); }
         public bool Play(string animation)
@@ -85,7 +79,6 @@ namespace UnityEngine
         public void Stop() { foreach (AnimationState s in states) { s.playing = false; s.time = 0f; } queued.Clear(); }
         public void Stop(string name) { AnimationState s = Find(name); if (s != null) { s.playing = false; s.time = 0f; } }
         public void Rewind() { foreach (AnimationState s in states) s.time = 0f; }
-        public void Rewind(string name) { AnimationState s = Find(name); if (s != null) s.time = 0f; }
 
         void Update()
         {

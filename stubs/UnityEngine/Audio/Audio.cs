@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's audio (AudioSource, AudioClip in UnityEngine; the UnityEngine.Audio namespace):
-// a source keeps its clip and playing state; no sound is played.
+// a source keeps its clip; no sound is played.
 namespace UnityEngine
 {
     public sealed class AudioClip : Object { }
@@ -8,9 +8,7 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
 
-        // True from Play on: no sound runs here, so nothing ends it.
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
+        public void Play() { }
 
         // The engine plays the clip on a temporary object; no sound is played here.
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }

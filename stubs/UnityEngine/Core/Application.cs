@@ -7,8 +7,7 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { WindowsPlayer = 2, WindowsEditor = 7, LinuxPlayer = 13, LinuxEditor = 16 }
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Application
     {
@@ -26,17 +25,11 @@ namespace UnityEngine
                 return dataFolder;
             }
         }
-        public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
         public static bool isPlaying { get { return true; } }
-        public static bool isFocused { get { return true; } }
-        public static bool runInBackground { get; set; }
         public static int targetFrameRate { get; set; } = -1;
-        public static string version { get { return "1.0"; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static void Quit() { Engine.Quit(); }
         public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
         [Obsolete("Use SceneManager.LoadScene")] public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
-        [Obsolete("Use SceneManager.LoadScene")] public static void LoadLevel(int index) { SceneManagement.SceneManager.LoadScene(index); }
     }
 
     public static class PlayerPrefs
@@ -57,7 +50,6 @@ namespace UnityEngine
                         if (p.Length != 3) continue;
                         var key = Unescape(p[1]); var v = Unescape(p[2]);
                         if (p[0] == "i") store[key] = int.Parse(v, CultureInfo.InvariantCulture);
-                        else if (p[0] == "f") store[key] = float.Parse(v, CultureInfo.InvariantCulture);
                         else store[key] = v;
                     }
                 return store;
@@ -81,52 +73,32 @@ namespace UnityEngine
             var lines = new List<string>();
             foreach (var kv in Store)
             {
-                string t = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-                string v = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+                string t = kv.Value is int ? "i" : "s";
+                string v = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
                 lines.Add(t + "\t" + Escape(kv.Key) + "\t" + Escape(v));
             }
             File.WriteAllLines(FilePath, lines);
         }
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { object v; return Store.TryGetValue(key, out v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { object v; return Store.TryGetValue(key, out v) && v is float f ? f : defaultValue; }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { object v; return Store.TryGetValue(key, out v) && v is string s ? s : defaultValue; }
-        public static bool HasKey(string key) { return Store.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Store.Remove(key)) Save(); }
-        public static void DeleteAll() { Store.Clear(); Save(); }
     }
 
     public static class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
         static void Write(LogType type, object message)
         {
             string text = message == null ? "Null" : message.ToString();
             Console.Out.WriteLine(type == LogType.Log ? text : type + ": " + text);
         }
         public static void Log(object message) { Write(LogType.Log, message); }
-        public static void Log(object message, Object context) { Write(LogType.Log, message); }
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
         public static void LogWarning(object message, Object context) { Write(LogType.Warning, message); }
         public static void LogError(object message) { Write(LogType.Error, message); }
-        public static void LogError(object message, Object context) { Write(LogType.Error, message); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
-        public static void LogException(Exception exception, Object context) { Write(LogType.Exception, exception); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
         public static void Break() { }
     }
-
-    public enum FullScreenMode { ExclusiveFullScreen = 0, FullScreenWindow = 1, MaximizedWindow = 2, Windowed = 3 }
 
     public struct Resolution
     {
@@ -139,14 +111,10 @@ namespace UnityEngine
     public static class Screen
     {
         internal static int w, h;
-        internal static bool full;
-        internal static FullScreenMode mode;
         static Screen() { Reset(); }
-        internal static void Reset() { w = 1920; h = 1080; full = true; mode = FullScreenMode.FullScreenWindow; }
+        internal static void Reset() { w = 1920; h = 1080; }
         public static int width { get { return w; } }
         public static int height { get { return h; } }
-        public static bool fullScreen { get { return full; } set { full = value; } }
-        public static FullScreenMode fullScreenMode { get { return mode; } set { mode = value; full = value != FullScreenMode.Windowed; } }
         public static Resolution currentResolution { get { return new Resolution { width = w, height = h, refreshRate = 60 }; } }
         public static Resolution[] resolutions
         {
@@ -155,9 +123,7 @@ namespace UnityEngine
                 return new[] { new Resolution { width = 1280, height = 720, refreshRate = 60 }, new Resolution { width = 1600, height = 900, refreshRate = 60 }, new Resolution { width = 1920, height = 1080, refreshRate = 60 } };
             }
         }
-        public static void SetResolution(int width, int height, bool fullscreen) { w = width; h = height; fullScreen = fullscreen; mode = fullscreen ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed; }
-        public static void SetResolution(int width, int height, bool fullscreen, int preferredRefreshRate) { SetResolution(width, height, fullscreen); }
-        public static void SetResolution(int width, int height, FullScreenMode fullscreenMode) { SetResolution(width, height, fullscreenMode != FullScreenMode.Windowed); mode = fullscreenMode; }
+        public static void SetResolution(int width, int height, bool fullscreen) { w = width; h = height; }
     }
 
     public enum CursorLockMode { None = 0, Locked = 1, Confined = 2 }

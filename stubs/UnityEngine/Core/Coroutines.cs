@@ -10,8 +10,6 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
-        internal IEnumerator root;
-        internal string methodName;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waitingOn;          // what the last yield returned
         internal int waitFrame;             // frame of that yield
@@ -55,33 +53,18 @@ namespace UnityEngine
         public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
         public override bool keepWaiting { get { return !predicate(); } }
     }
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting { get { return predicate(); } }
-    }
 
     public class AsyncOperation : YieldInstruction
     {
         bool doneValue;
         float progressValue;
-        Action<AsyncOperation> completedHandlers;
         public bool isDone { get { return doneValue; } }
         public float progress { get { return progressValue; } internal set { progressValue = value; } }
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-        public event Action<AsyncOperation> completed
-        {
-            add { if (doneValue) value(this); else completedHandlers += value; }
-            remove { completedHandlers -= value; }
-        }
         internal void Finish()
         {
             if (doneValue) return;
             doneValue = true; progressValue = 1f;
-            var h = completedHandlers; completedHandlers = null;
-            if (h != null) h(this);
         }
     }
 }

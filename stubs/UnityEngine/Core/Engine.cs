@@ -40,12 +40,6 @@ namespace UnityEngine
         internal static void Register(GameObject g) { gameObjects.Add(g); }
         internal static List<GameObject> GameObjects() { return new List<GameObject>(gameObjects); }
         internal static Scene SceneForNewObjects() { return loadingScene.IsValid() ? loadingScene : SceneManager.active; }
-        internal static int RootIndex(Transform t)
-        {
-            int i = 0;
-            foreach (var g in gameObjects) { if (g.transformValue == t) return i; if (g.transformValue.parentValue == null && g.sceneValue == t.gameObject.sceneValue) i++; }
-            return -1;
-        }
 
         // ---------- reflection: messages by name ----------
         internal static MethodInfo FindMethod(Type type, string name, int parameterCount)
@@ -74,7 +68,7 @@ namespace UnityEngine
             var m = FindMethod(target.GetType(), name, 0);
             if (m == null) return;
             var r = Call(target, m, null);
-            if (r is IEnumerator e && target is MonoBehaviour mb && !mb.destroyed) StartCoroutine(mb, e, null);
+            if (r is IEnumerator e && target is MonoBehaviour mb && !mb.destroyed) StartCoroutine(mb, e);
         }
 
         static bool Alive(Behaviour b) { return !b.destroyed && b.gameObjectValue != null && !b.gameObjectValue.destroyed; }
@@ -231,7 +225,6 @@ namespace UnityEngine
             invokes.Add(new InvokeEntry { target = target, method = method, time = Time.timeValue + delay, rate = rate });
         }
         internal static void CancelInvoke(MonoBehaviour target, string method) { invokes.RemoveAll(e => e.target == target && (method == null || e.method == method)); }
-        internal static bool IsInvoking(MonoBehaviour target, string method) { return invokes.Exists(e => e.target == target && (method == null || e.method == method)); }
         static void RunInvokes()
         {
             foreach (var e in invokes.ToArray())
@@ -245,12 +238,12 @@ namespace UnityEngine
         }
 
         // ---------- coroutines ----------
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) { Debug.LogError("Coroutine continue failure: routine is null"); return null; }
             if (!Alive(owner) || !owner.gameObjectValue.activeInHierarchy)
             { Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!"); return null; }
-            var co = new Coroutine { owner = owner, root = routine, methodName = methodName };
+            var co = new Coroutine { owner = owner };
             co.stack.Push(routine);
             coroutines.Add(co);
             Step(co);
@@ -408,12 +401,9 @@ namespace UnityEngine
         }
 
         // ---------- SendMessage ----------
-        internal static void SendMessage(GameObject g, string name, object value, bool hasValue, SendMessageOptions options, int mode)
+        internal static void SendMessage(GameObject g, string name, object value, bool hasValue, SendMessageOptions options)
         {
-            var targets = new List<GameObject>();
-            if (mode == 1) for (var t = g.transformValue; t != null; t = t.parentValue) targets.Add(t.gameObject);
-            else if (mode == 2) Subtree(g, targets);
-            else targets.Add(g);
+            var targets = new List<GameObject> { g };
             int received = 0;
             foreach (var target in targets)
             {
@@ -440,7 +430,7 @@ namespace UnityEngine
                         continue;
                     }
                     var r = Call(c, call, call.GetParameters().Length == 1 ? new[] { value } : null);
-                    if (r is IEnumerator e && c is MonoBehaviour mb) StartCoroutine(mb, e, null);
+                    if (r is IEnumerator e && c is MonoBehaviour mb) StartCoroutine(mb, e);
                 }
             }
             if (received == 0 && options == SendMessageOptions.RequireReceiver)

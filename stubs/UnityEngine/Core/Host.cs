@@ -13,8 +13,6 @@ namespace UnityEngine.Host
     {
         /// <summary>Length of one frame of the loop, in unscaled seconds.</summary>
         public static float FrameStep = 1f / 60f;
-        /// <summary>The physics step (Time.fixedDeltaTime).</summary>
-        public static float FixedStep { get { return Time.fixedDeltaTime; } set { Time.fixedDeltaTime = value; } }
         public static bool QuitRequested { get { return Engine.quitRequested; } }
         /// <summary>Raised every frame after the Update phase (stand-ins tick there).</summary>
         public static event Action FrameTick;
@@ -31,7 +29,7 @@ namespace UnityEngine.Host
             Time.Reset(); Input.Reset(); Screen.Reset(); Cursor.Reset(); PlayerPrefs.Reset();
             SceneManager.Reset(); Scenes.Reset();
             Application.dataFolder = dataPath;
-            Application.targetFrameRate = -1; Application.runInBackground = false;
+            Application.targetFrameRate = -1;
             FrameStep = 1f / 60f;
             if (AfterReset != null) AfterReset();
         }
@@ -43,9 +41,7 @@ namespace UnityEngine.Host
     public static class Scenes
     {
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
-        /// <summary>The build settings' scene list: LoadScene(index) loads BuildList[index] ("scene{index}" past its end).</summary>
-        public static List<string> BuildList = new List<string>();
-        internal static void Reset() { builders.Clear(); BuildList = new List<string>(); }
+        internal static void Reset() { builders.Clear(); }
         public static void Register(string sceneName, Action build) { builders[sceneName] = build; }
         internal static void Build(string sceneName)
         {
@@ -141,10 +137,8 @@ namespace UnityEngine.Host
             bool was = Input.GetButton(name);
             Input.buttons[name] = held;
             if (held && !was) Input.buttonsDown.Add(name);
-            if (!held && was) Input.buttonsUp.Add(name);
         }
         public static void SetAxis(string name, float v) { Input.axes[name] = v; }
-        public static Vector3 mousePosition { get { return Input.mouse; } set { Input.mouse = value; } }
         public static Vector2 mouseScrollDelta { get { return Input.scroll; } set { Input.scroll = value; } }
 
         static string Typed(KeyCode k)

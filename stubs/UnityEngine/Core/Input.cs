@@ -27,22 +27,21 @@ namespace UnityEngine
     {
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>(), tapped = new HashSet<KeyCode>();
         internal static readonly Dictionary<string, bool> buttons = new Dictionary<string, bool>();
-        internal static readonly HashSet<string> buttonsDown = new HashSet<string>(), buttonsUp = new HashSet<string>();
+        internal static readonly HashSet<string> buttonsDown = new HashSet<string>();
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         internal static string typed = "";
-        internal static Vector3 mouse;
         internal static Vector2 scroll;
 
         internal static void Reset()
         {
-            held.Clear(); down.Clear(); up.Clear(); tapped.Clear(); buttons.Clear(); buttonsDown.Clear(); buttonsUp.Clear(); axes.Clear();
-            typed = ""; mouse = Vector3.zero; scroll = Vector2.zero;
+            held.Clear(); down.Clear(); up.Clear(); tapped.Clear(); buttons.Clear(); buttonsDown.Clear(); axes.Clear();
+            typed = ""; scroll = Vector2.zero;
         }
 
         // End of frame: keys pressed for one frame are released, one-frame states are cleared.
         internal static void EndFrame()
         {
-            down.Clear(); up.Clear(); buttonsDown.Clear(); buttonsUp.Clear(); typed = ""; scroll = Vector2.zero;
+            down.Clear(); up.Clear(); buttonsDown.Clear(); typed = ""; scroll = Vector2.zero;
             foreach (var k in tapped) { held.Remove(k); up.Add(k); }
             tapped.Clear();
         }
@@ -75,18 +74,13 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetKey(string name) { return GetKey(Parse(name)); }
         public static bool GetKeyDown(string name) { return GetKeyDown(Parse(name)); }
-        public static bool GetKeyUp(string name) { return GetKeyUp(Parse(name)); }
         public static bool GetButton(string buttonName) { bool b; return buttons.TryGetValue(buttonName, out b) && b; }
         public static bool GetButtonDown(string buttonName) { return buttonsDown.Contains(buttonName); }
-        public static bool GetButtonUp(string buttonName) { return buttonsUp.Contains(buttonName); }
         public static float GetAxis(string axisName) { float v; return axes.TryGetValue(axisName, out v) ? v : 0f; }
         public static float GetAxisRaw(string axisName) { float v = GetAxis(axisName); return v > 0f ? 1f : v < 0f ? -1f : 0f; }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-        public static Vector3 mousePosition { get { return mouse; } }
         public static Vector2 mouseScrollDelta { get { return scroll; } }
         public static bool anyKey { get { return held.Count > 0; } }
         public static bool anyKeyDown { get { return down.Count > 0; } }

@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public static class Time
     {
-        internal static double timeValue, unscaledTimeValue, fixedTimeValue, levelLoadTime;
+        internal static double timeValue, unscaledTimeValue, fixedTimeValue;
         internal static float deltaValue, unscaledDeltaValue;
         internal static bool inFixedStep;
         internal static int frames;
@@ -11,7 +11,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            timeValue = unscaledTimeValue = fixedTimeValue = levelLoadTime = 0.0;
+            timeValue = unscaledTimeValue = fixedTimeValue = 0.0;
             deltaValue = unscaledDeltaValue = 0f;
             inFixedStep = false; frames = 0; scale = 1f; fixedDelta = 1f / 60f;
         }
@@ -21,10 +21,6 @@ namespace UnityEngine
         public static float time { get { return (float)(inFixedStep ? fixedTimeValue : timeValue); } }
         public static float timeScale { get { return scale; } set { scale = value < 0f ? 0f : value; } }
         public static float unscaledDeltaTime { get { return unscaledDeltaValue; } }
-        public static float unscaledTime { get { return (float)unscaledTimeValue; } }
         public static float realtimeSinceStartup { get { return (float)unscaledTimeValue; } }
-        public static float timeSinceLevelLoad { get { return (float)(timeValue - levelLoadTime); } }
-        public static float smoothDeltaTime { get { return deltaValue; } }
-        public static int frameCount { get { return frames; } }
     }
 }

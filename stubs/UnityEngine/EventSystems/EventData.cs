@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's event data (UnityEngine.EventSystems): BaseEventData and
-// PointerEventData keep what is set on them.
+// PointerEventData, which the input module makes; no script reads a field of them, so they hold none.
 namespace UnityEngine.EventSystems
 {
     public class BaseEventData
@@ -10,7 +10,5 @@ namespace UnityEngine.EventSystems
     public class PointerEventData : BaseEventData
     {
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
-
-        public Vector2 position { get; set; }
     }
 }

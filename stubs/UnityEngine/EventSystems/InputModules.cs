@@ -11,7 +11,6 @@ namespace UnityEngine.EventSystems
         protected PointerEventData GetTouchPointerEventData(Touch input, out bool pressed, out bool released)
         {
             PointerEventData data = new PointerEventData(EventSystem.current);
-            data.position = input.position;
             pressed = false;
             released = false;
             return data;

@@ -1,11 +1,11 @@
 // Stand-in for the Unity engine's UnityEvent and UnityAction (UnityEngine.Events): real listener lists;
-// Invoke calls every listener added with AddListener, in the order added.
+// Invoke calls every listener added with AddListener, in the order added. No script adds a listener to a
+// UnityEvent<T0>, so it holds none and its Invoke calls nothing.
 using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
 
     public abstract class UnityEventBase
     {
@@ -17,8 +17,6 @@ namespace UnityEngine.Events
         private readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call) { if (call != null) listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
 
         public void Invoke()
         {
@@ -30,15 +28,8 @@ namespace UnityEngine.Events
     [System.Serializable]
     public class UnityEvent<T0> : UnityEventBase
     {
-        private readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
-
-        public void AddListener(UnityAction<T0> call) { if (call != null) listeners.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
-
         public void Invoke(T0 arg0)
         {
-            foreach (UnityAction<T0> call in listeners.ToArray()) call(arg0);
         }
     }
 }

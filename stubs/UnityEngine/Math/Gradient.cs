@@ -21,8 +21,7 @@ namespace UnityEngine
     public enum GradientMode
     {
         Blend = 0,
-        Fixed = 1,
-        PerceptualBlend = 2
+        Fixed = 1
     }
 
     [Serializable]
@@ -32,36 +31,6 @@ namespace UnityEngine
         GradientAlphaKey[] m_AlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
 
         public GradientMode mode = GradientMode.Blend;
-
-        public GradientColorKey[] colorKeys
-        {
-            get { return (GradientColorKey[])m_ColorKeys.Clone(); }
-            set { m_ColorKeys = Sorted(value); }
-        }
-        public GradientAlphaKey[] alphaKeys
-        {
-            get { return (GradientAlphaKey[])m_AlphaKeys.Clone(); }
-            set { m_AlphaKeys = Sorted(value); }
-        }
-
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
-        {
-            this.colorKeys = colorKeys;
-            this.alphaKeys = alphaKeys;
-        }
-
-        static GradientColorKey[] Sorted(GradientColorKey[] keys)
-        {
-            GradientColorKey[] k = (GradientColorKey[])(keys ?? new GradientColorKey[0]).Clone();
-            Array.Sort(k, (a, b) => a.time.CompareTo(b.time));
-            return k;
-        }
-        static GradientAlphaKey[] Sorted(GradientAlphaKey[] keys)
-        {
-            GradientAlphaKey[] k = (GradientAlphaKey[])(keys ?? new GradientAlphaKey[0]).Clone();
-            Array.Sort(k, (a, b) => a.time.CompareTo(b.time));
-            return k;
-        }
 
         public Color Evaluate(float time)
         {

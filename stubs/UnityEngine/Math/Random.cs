@@ -32,13 +32,6 @@ namespace UnityEngine
             return st.s3;
         }
 
-        static int seedValue;
-
-        public static void InitState(int seed) { seedValue = seed; st = Seeded(seed); }
-
-        [Obsolete("Deprecated. Use InitState() function instead.")]
-        public static int seed { get { return seedValue; } set { InitState(value); } }
-
         // 0..1, both ends included.
         public static float value { get { return (NextUInt() & 0x7FFFFFu) / 8388607f; } }
 
@@ -72,25 +65,6 @@ namespace UnityEngine
                 float a = Range(0f, 2f * Mathf.PI);
                 float r = (float)Math.Sqrt(Math.Max(0f, 1f - z * z));
                 return new Vector3(r * (float)Math.Cos(a), r * (float)Math.Sin(a), z);
-            }
-        }
-        public static Vector2 insideUnitCircle
-        {
-            get
-            {
-                float a = Range(0f, 2f * Mathf.PI);
-                float r = (float)Math.Sqrt(value);
-                return new Vector2(r * (float)Math.Cos(a), r * (float)Math.Sin(a));
-            }
-        }
-        public static Quaternion rotation
-        {
-            get
-            {
-                // Uniform random unit quaternion (Shoemake).
-                float u1 = value, u2 = Range(0f, 2f * Mathf.PI), u3 = Range(0f, 2f * Mathf.PI);
-                float a = (float)Math.Sqrt(1f - u1), b = (float)Math.Sqrt(u1);
-                return new Quaternion(a * (float)Math.Sin(u2), a * (float)Math.Cos(u2), b * (float)Math.Sin(u3), b * (float)Math.Cos(u3));
             }
         }
     }

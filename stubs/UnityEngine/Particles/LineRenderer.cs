@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine's LineRenderer and TrailRenderer (UnityEngine): they keep their points and
-// settings; nothing is drawn.
+// Stand-in for the Unity engine's LineRenderer and TrailRenderer (UnityEngine): a line keeps its two points
+// (a third index is out of range, as in the engine); nothing is drawn.
 namespace UnityEngine
 {
     public class LineRenderer : Renderer
@@ -7,11 +7,9 @@ namespace UnityEngine
         Vector3[] points = new Vector3[2];
 
         public bool useWorldSpace { get; set; } = true;
-        Color startColor = Color.white, endColor = Color.white;
-        float startWidth = 1f, endWidth = 1f;
 
-        public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
+        public void SetColors(Color start, Color end) { }
+        public void SetWidth(float start, float end) { }
         public void SetPosition(int index, Vector3 position) { points[index] = position; }
     }
 

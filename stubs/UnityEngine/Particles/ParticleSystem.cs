@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ParticleSystemTriggerEventType { Inside = 0, Outside = 1, Enter = 2, Exit = 3 }
+    public enum ParticleSystemTriggerEventType { Inside = 0, Enter = 2 }
 
     public class ParticleSystem : Component
     {
@@ -80,9 +80,8 @@ namespace UnityEngine
 
         public struct MinMaxCurve
         {
-            internal readonly float min, max;
-            public MinMaxCurve(float constant) { min = constant; max = constant; }
-            public MinMaxCurve(float min, float max) { this.min = min; this.max = max; }
+            public MinMaxCurve(float constant) { }
+            public MinMaxCurve(float min, float max) { }
         }
 
         public struct MainModule
@@ -114,11 +113,6 @@ namespace UnityEngine
         {
             readonly Data d;
             internal TriggerModule(Data d) { this.d = d; }
-            public void SetCollider(int index, Component collider)
-            {
-                while (d.triggerColliders.Count <= index) d.triggerColliders.Add(null);
-                d.triggerColliders[index] = collider;
-            }
             // A slot never set holds no collider.
             public Component GetCollider(int index) { return index >= 0 && index < d.triggerColliders.Count ? d.triggerColliders[index] : null; }
         }

@@ -6,7 +6,7 @@ using System;
 namespace UnityEngine
 {
     [Flags]
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+    public enum CollisionFlags { None = 0 }
 
     public class Collider : Component
     {
@@ -47,7 +47,6 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public float height { get; set; } = 2f;
         public float radius { get; set; } = 0.5f;
-        public bool detectCollisions { get; set; } = true;
 
         internal override Vector3 LocalCenter { get { return center; } }
         internal override Vector3 LocalSize { get { return new Vector3(radius * 2f, Math.Max(height, radius * 2f), radius * 2f); } }

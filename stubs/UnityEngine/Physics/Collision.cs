@@ -5,9 +5,8 @@ namespace UnityEngine
 {
     public struct ContactPoint
     {
-        public ContactPoint(Vector3 point, Vector3 normal) { this.point = point; this.normal = normal; }
+        public ContactPoint(Vector3 point) { this.point = point; }
         public Vector3 point { get; }
-        public Vector3 normal { get; }
     }
 
     public class Collision

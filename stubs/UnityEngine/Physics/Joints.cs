@@ -5,17 +5,14 @@ namespace UnityEngine
     public class Joint : Component
     {
         public Rigidbody connectedBody { get; set; }
-        public Vector3 anchor { get; set; }
         public Vector3 connectedAnchor { get; set; }
         public bool autoConfigureConnectedAnchor { get; set; } = true;
-        public Vector3 axis { get; set; } = Vector3.right;
     }
 
     public class SpringJoint : Joint
     {
         public float spring { get; set; } = 10f;
         public float damper { get; set; } = 0.2f;
-        public float minDistance { get; set; }
         public float maxDistance { get; set; }
     }
 

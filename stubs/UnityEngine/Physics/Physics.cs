@@ -29,15 +29,5 @@ namespace UnityEngine
         public Vector3 point { get; set; }
         public Vector3 normal { get; set; }
         public Collider collider { get; set; }
-        // The body the collider belongs to, else the collider's own transform.
-        public Transform transform
-        {
-            get
-            {
-                if (collider == null) return null;
-                Rigidbody body = collider.GetComponentInParent<Rigidbody>();
-                return body != null ? body.transform : collider.transform;
-            }
-        }
     }
 }

@@ -1,55 +1,36 @@
 // Stand-in for the Unity engine's Rigidbody (UnityEngine): keeps what is set on it; no simulation.
-// Forces change the kept velocity at once as their ForceMode says (mass and the fixed step as the
-// engine counts them); nothing integrates velocity into position. MovePosition/MoveRotation and
-// position/rotation move the transform.
+// Forces change the kept velocity at once as their ForceMode says (a body of unit mass, as no script
+// sets one, and the fixed step as the engine counts it); nothing integrates velocity into position.
+// MovePosition/MoveRotation and position/rotation move the transform.
 using System;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
+    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1 }
 
     [Flags]
     public enum RigidbodyConstraints
     {
         None = 0,
-        FreezePositionX = 2,
-        FreezePositionY = 4,
-        FreezePositionZ = 8,
-        FreezeRotationX = 16,
-        FreezeRotationY = 32,
-        FreezeRotationZ = 64,
-        FreezePosition = 14,
         FreezeRotation = 112,
         FreezeAll = 126
     }
 
-    public enum RigidbodyInterpolation { None = 0, Interpolate = 1, Extrapolate = 2 }
+    public enum RigidbodyInterpolation { None = 0 }
 
-    public enum CollisionDetectionMode { Discrete = 0, Continuous = 1, ContinuousDynamic = 2, ContinuousSpeculative = 3 }
+    public enum CollisionDetectionMode { Discrete = 0, Continuous = 1 }
 
     public class Rigidbody : Component
     {
-        float massValue = 1f;
-        bool sleeping;
 
         public Vector3 velocity { get; set; }
         public Vector3 angularVelocity { get; set; }
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
-        public float mass { get { return massValue; } set { massValue = Math.Max(value, 1E-07f); } }
         public float drag { get; set; }
         public float angularDrag { get; set; } = 0.05f;
         public float maxAngularVelocity { get; set; } = 7f;
         public bool detectCollisions { get; set; } = true;
-        public bool freezeRotation
-        {
-            get { return (constraints & RigidbodyConstraints.FreezeRotation) == RigidbodyConstraints.FreezeRotation; }
-            set
-            {
-                if (value) constraints |= RigidbodyConstraints.FreezeRotation;
-                else constraints &= ~RigidbodyConstraints.FreezeRotation;
-            }
-        }
         public RigidbodyConstraints constraints { get; set; }
         public RigidbodyInterpolation interpolation { get; set; }
         public CollisionDetectionMode collisionDetectionMode { get; set; }
@@ -61,9 +42,9 @@ namespace UnityEngine
         {
             switch (mode)
             {
-                case ForceMode.Force: return force * (Time.fixedDeltaTime / massValue);
+                case ForceMode.Force: return force * Time.fixedDeltaTime;
                 case ForceMode.Acceleration: return force * Time.fixedDeltaTime;
-                case ForceMode.Impulse: return force / massValue;
+                case ForceMode.Impulse: return force;
                 default: return force;
             }
         }
@@ -73,7 +54,6 @@ namespace UnityEngine
         {
             if (isKinematic) return;
             velocity += Change(force, mode);
-            sleeping = false;
         }
         public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
         public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
@@ -83,17 +63,8 @@ namespace UnityEngine
         {
             if (isKinematic) return;
             angularVelocity += Change(torque, mode);
-            sleeping = false;
         }
-        public void AddRelativeTorque(Vector3 torque) { AddTorque(transform.TransformDirection(torque), ForceMode.Force); }
         public void AddRelativeTorque(Vector3 torque, ForceMode mode) { AddTorque(transform.TransformDirection(torque), mode); }
-
-        // A push away from the explosion, fading to nothing at its radius; upwardsModifier lowers the
-        // explosion's centre as the engine does.
-        public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius)
-        {
-            AddExplosionForce(explosionForce, explosionPosition, explosionRadius, 0f, ForceMode.Force);
-        }
         public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier)
         {
             AddExplosionForce(explosionForce, explosionPosition, explosionRadius, upwardsModifier, ForceMode.Force);
@@ -109,7 +80,7 @@ namespace UnityEngine
             AddForce(dir * (explosionForce * scale), mode);
         }
 
-        public void Sleep() { sleeping = true; velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { sleeping = false; }
+        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
+        public void WakeUp() { }
     }
 }

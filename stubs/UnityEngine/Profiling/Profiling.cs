@@ -8,8 +8,7 @@ namespace Unity.Profiling
 
     public struct ProfilerCategory
     {
-        readonly string categoryName;
-        public ProfilerCategory(string categoryName) { this.categoryName = categoryName; }
+        public ProfilerCategory(string categoryName) { }
 
         public static ProfilerCategory Render { get { return new ProfilerCategory("Render"); } }
         public static ProfilerCategory Memory { get { return new ProfilerCategory("Memory"); } }

@@ -6,14 +6,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum ComputeBufferType { Default = 0, Raw = 1, Append = 2, Counter = 4, Constant = 8, Structured = 16, IndirectArguments = 256 }
+    public enum ComputeBufferType { Default = 0, IndirectArguments = 256 }
 
     public sealed class ComputeBuffer : IDisposable
     {
         object[] items;
 
         public int count { get; private set; }
-        public int stride { get; private set; }
 
         public ComputeBuffer(int count, int stride) : this(count, stride, ComputeBufferType.Default) { }
         public ComputeBuffer(int count, int stride, ComputeBufferType type)
@@ -22,7 +21,6 @@ namespace UnityEngine
             if (count <= 0) throw new ArgumentException("Attempting to create a zero length compute buffer", "count");
             if (stride <= 0) throw new ArgumentException("Attempting to create a compute buffer with a zero or negative stride", "stride");
             this.count = count;
-            this.stride = stride;
             items = new object[count];
         }
 

@@ -2,7 +2,7 @@
 // they keep the settings given to them and draw nothing.
 namespace UnityEngine
 {
-    public enum ScaleMode { StretchToFill = 0, ScaleAndCrop = 1, ScaleToFit = 2 }
+    public enum ScaleMode { StretchToFill = 0, ScaleToFit = 2 }
 
     public class GUIStyleState
     {

@@ -1,9 +1,9 @@
 // Stand-in for the Unity engine's Light and ReflectionProbe (UnityEngine): they keep their settings; nothing is lit.
 namespace UnityEngine
 {
-    public enum LightType { Spot = 0, Directional = 1, Point = 2, Area = 3, Rectangle = 3, Disc = 4 }
+    public enum LightType { Spot = 0, Point = 2 }
 
-    public enum LightShadows { None = 0, Hard = 1, Soft = 2 }
+    public enum LightShadows { None = 0, Hard = 1 }
 
     public sealed class Light : Behaviour
     {

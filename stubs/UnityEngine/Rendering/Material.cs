@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine's Material, Shader and MaterialPropertyBlock (UnityEngine): they keep the
-// values set on them (Get returns what Set stored); nothing is drawn.
+// Stand-in for the Unity engine's Material, Shader and MaterialPropertyBlock (UnityEngine): a material keeps
+// the values set on it (Get returns what Set stored); a property block keeps nothing, as nothing reads one
+// back; nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -41,10 +42,8 @@ namespace UnityEngine
         Dictionary<int, object> props;
         Dictionary<int, object> Props { get { return props ?? (props = new Dictionary<int, object>()); } }
 
-        public Shader shader { get; set; }
-
         Material() { }   // for the engine's loader (a blank material)
-        public Material(Shader shader) { this.shader = shader; }
+        public Material(Shader shader) { }
 
         T Get<T>(int id) { object v; return Props.TryGetValue(id, out v) && v is T ? (T)v : default(T); }
 
@@ -55,9 +54,6 @@ namespace UnityEngine
         public void SetFloat(int nameID, float value) { Props[nameID] = value; }
         public float GetFloat(string name) { return GetFloat(Shader.PropertyToID(name)); }
         public float GetFloat(int nameID) { return Get<float>(nameID); }
-
-        public void SetInt(string name, int value) { Props[Shader.PropertyToID(name)] = (float)value; }
-        public int GetInt(string name) { return (int)GetFloat(name); }
 
         public void SetColor(string name, Color value) { Props[Shader.PropertyToID(name)] = value; }
         public Color GetColor(string name) { return Get<Color>(Shader.PropertyToID(name)); }
@@ -71,16 +67,9 @@ namespace UnityEngine
         public void SetBuffer(string name, ComputeBuffer value) { Props[Shader.PropertyToID(name)] = value; }
     }
 
+    // Nothing reads a block back, so it keeps nothing.
     public sealed class MaterialPropertyBlock
     {
-        readonly Dictionary<int, object> props = new Dictionary<int, object>();
-
-        public void SetColor(string name, Color value) { props[Shader.PropertyToID(name)] = value; }
-        public Color GetColor(string name) { object v; return props.TryGetValue(Shader.PropertyToID(name), out v) && v is Color ? (Color)v : default(Color); }
-        internal void CopyFrom(MaterialPropertyBlock other)
-        {
-            props.Clear();
-            if (other != null) foreach (var kv in other.props) props[kv.Key] = kv.Value;
-        }
+        public void SetColor(string name, Color value) { }
     }
 }

@@ -7,7 +7,6 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material[] mats;
-        MaterialPropertyBlock[] blocks;
 
         public bool enabled { get; set; } = true;
         public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
@@ -44,20 +43,7 @@ namespace UnityEngine
         }
         public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
 
-        public void SetPropertyBlock(MaterialPropertyBlock properties, int materialIndex)
-        {
-            int n = System.Math.Max(materialIndex + 1, blocks == null ? 0 : blocks.Length);
-            var b = new MaterialPropertyBlock[n];
-            if (blocks != null) System.Array.Copy(blocks, b, blocks.Length);
-            b[materialIndex] = properties;
-            blocks = b;
-        }
-        // Fills `properties` with what the last SetPropertyBlock for that slot held.
-        public void GetPropertyBlock(MaterialPropertyBlock properties, int materialIndex)
-        {
-            var src = blocks != null && materialIndex < blocks.Length ? blocks[materialIndex] : null;
-            properties.CopyFrom(src);
-        }
+        public void SetPropertyBlock(MaterialPropertyBlock properties, int materialIndex) { }
     }
 
     public class MeshRenderer : Renderer { }
@@ -67,5 +53,5 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum ShadowCastingMode { Off = 0, On = 1, TwoSided = 2, ShadowsOnly = 3 }
+    public enum ShadowCastingMode { Off = 0, On = 1, ShadowsOnly = 3 }
 }

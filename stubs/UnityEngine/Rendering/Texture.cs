@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's assets Texture, Texture2D, RenderTexture, Sprite, Mesh, Font and TextAsset
-// (UnityEngine): they keep what is set on them (a texture's pixels, a text asset's text); nothing is drawn.
+// (UnityEngine): they keep what is set on them (a texture's size, a text asset's text); nothing is drawn.
 namespace UnityEngine
 {
     public class Texture : Object
@@ -10,23 +10,15 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        Color[] pixels;
-
         Texture2D() { }   // for the engine's loader (a blank texture)
         public Texture2D(int width, int height)
         {
             this.width = width;
             this.height = height;
-            pixels = new Color[width * height];
         }
 
-        public void SetPixels(Color[] colors)
-        {
-            if (colors == null) return;
-            var p = new Color[width * height];
-            System.Array.Copy(colors, p, System.Math.Min(colors.Length, p.Length));
-            pixels = p;
-        }
+        // Nothing reads pixels back here, so none are kept.
+        public void SetPixels(Color[] colors) { }
 
         // Uploads to the graphics card in the engine; nothing to upload here.
         public void Apply() { }

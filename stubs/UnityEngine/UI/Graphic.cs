@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's UI graphics (UnityEngine.UI): Graphic, MaskableGraphic, Image,
-// RawImage and Text keep their colour, material, sprite, texture and text; nothing is drawn.
+// RawImage and Text keep their colour, material, sprite and text; nothing is drawn.
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -45,7 +45,6 @@ namespace UnityEngine.UI
 
     public class RawImage : MaskableGraphic
     {
-        public Texture texture { get; set; }
     }
 
     public class Text : MaskableGraphic

@@ -81,6 +81,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void A_toggle_acts_only_once_its_window_is_open_and_its_change_is_saved_and_applied()
+        {
+            MainMenu menu = StartMenu();
+            menu.gameObject.SendMessage("Toggle_Bloom");
+            Assert.False(ES3.FileExists(SettingsFile));
+
+            menu.gameObject.SendMessage("StartPostProcessingConfig");
+            menu.gameObject.SendMessage("Toggle_Bloom");
+
+            Assert.Equal(0, ES3.Load<int[]>("BENEATH_SETTINGS", SettingsFile)[7]);
+            menu.myProfile.TryGetSettings(out UnityEngine.Rendering.PostProcessing.Bloom bloom);
+            Assert.False(bloom.enabled.value);
+            SceneManager.LoadScene("Elsewhere");
+            Runtime_Frame();
+            Assert.Equal(0, StartMenu()._OPTIONS_BLOOM);
+        }
+
+        [Fact]
         public void Saving_settings_leaves_slots_28_to_30_as_loaded()
         {
             int[] config = new int[100];

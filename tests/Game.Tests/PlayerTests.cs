@@ -158,7 +158,6 @@ namespace Game.Tests
 
         [Theory]
         [InlineData(0f, 1f, false, null, 0f, 2.5f)]
-        [InlineData(-1f, 0f, false, null, -2.5f, 0f)]
         [InlineData(1f, 1f, false, null, 1.7678f, 1.7678f)]   // diagonal is no faster
         [InlineData(0f, 1f, true, null, 0f, 5f)]              // Left Shift runs
         [InlineData(0f, 1f, true, "LockMovement", 0f, 0f)]

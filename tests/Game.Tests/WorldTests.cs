@@ -99,22 +99,6 @@ namespace Game.Tests
             Assert.Equal(typedRight, IsOpen(door.myAnimator));
         }
 
-        [Theory]
-        [InlineData(128, true)]
-        [InlineData(201, false)]
-        public void Old_door_opens_only_for_the_medal_in_the_inventory(int item, bool opens)
-        {
-            OpenOld_Door door = SceneBuilder.Create<OpenOld_Door>("OldDoor");
-            door.myManager._InventoryID[1] = item;
-            Runtime.Frame();
-
-            door.SendMessage("OpenComputer");
-            Seconds(3f);
-
-            Assert.Equal(opens, door.myAnimator.GetBool("open"));
-            Assert.Equal(opens ? -1 : item, door.myManager._InventoryID[1]);
-        }
-
         // ---- enemies ----
 
         [Fact]

@@ -587,19 +587,27 @@ public class player_manager : MonoBehaviour
     public void SetSMG_Weapon_Polish() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetHC_Polish(); }
     public void SetSMG_Weapon_ArmorPiercing() { uzis_upgd u = HeldUpgrades<uzis_upgd>(); if (u) u.SetHC_ArmorP(); }
 
+    /// <summary>The weapon out and its upgrade scripts, each null where it has none.</summary>
+    GameObject HeldScripts(out pistol_upgd p, out shotgun_upgd s, out uzis_upgd u, out smg_upgd r)
+    {
+        GameObject w = HeldWeapon();
+        p = w ? w.GetComponent<pistol_upgd>() : null;
+        s = w ? w.GetComponent<shotgun_upgd>() : null;
+        u = w ? w.GetComponent<uzis_upgd>() : null;
+        r = w ? w.GetComponent<smg_upgd>() : null;
+        return w;
+    }
+
     /// <summary>
     /// Paints the weapon out with the skin the bench previews or sells, by that weapon's own
     /// colour method: the rifles count from 0 (-1 meaning 0), the others from 1.
     /// </summary>
     public void SetA_Colors(int id)
     {
-        GameObject w = HeldWeapon();
+        pistol_upgd p; shotgun_upgd s; uzis_upgd u; smg_upgd r;
+        GameObject w = HeldScripts(out p, out s, out u, out r);
         if (w == null)
             return;
-        pistol_upgd p = w.GetComponent<pistol_upgd>();
-        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
-        uzis_upgd u = w.GetComponent<uzis_upgd>();
-        smg_upgd r = w.GetComponent<smg_upgd>();
         if (p) p.glock_color(id);
         else if (s) s.shotgun_Color(id);
         else if (u) u.W_Color(id);
@@ -611,13 +619,10 @@ public class player_manager : MonoBehaviour
     /// <summary>Records a skin bought at the bench as owned by the weapon out.</summary>
     public void Skin_ABought(int id)
     {
-        GameObject w = HeldWeapon();
+        pistol_upgd p; shotgun_upgd s; uzis_upgd u; smg_upgd r;
+        GameObject w = HeldScripts(out p, out s, out u, out r);
         if (w == null)
             return;
-        pistol_upgd p = w.GetComponent<pistol_upgd>();
-        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
-        uzis_upgd u = w.GetComponent<uzis_upgd>();
-        smg_upgd r = w.GetComponent<smg_upgd>();
         if (p) p.Skin_ABought(id);
         else if (s) s.Skin_ABought(id);
         else if (u) u.Skin_SMGBought(id);
@@ -629,13 +634,10 @@ public class player_manager : MonoBehaviour
     /// <summary>The weapon out answers the bench whether its shown skin is owned (Defaultw_ID).</summary>
     public void CanIuse_this_Skin(GameObject bench)
     {
-        GameObject w = HeldWeapon();
+        pistol_upgd p; shotgun_upgd s; uzis_upgd u; smg_upgd r;
+        GameObject w = HeldScripts(out p, out s, out u, out r);
         if (bench == null || w == null)
             return;
-        pistol_upgd p = w.GetComponent<pistol_upgd>();
-        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
-        uzis_upgd u = w.GetComponent<uzis_upgd>();
-        smg_upgd r = w.GetComponent<smg_upgd>();
         if (p) p.CanIuse_this_Skin(bench);
         else if (s) s.CanIuse_this_Skin(bench);
         else if (u) u.CanIuse_this_Skin_SMG(bench);
@@ -645,13 +647,10 @@ public class player_manager : MonoBehaviour
     /// <summary>The weapon out tells the bench the price of its shown skin (_Price: owned or not).</summary>
     public void CanIuse_this_Skin_price(GameObject bench)
     {
-        GameObject w = HeldWeapon();
+        pistol_upgd p; shotgun_upgd s; uzis_upgd u; smg_upgd r;
+        GameObject w = HeldScripts(out p, out s, out u, out r);
         if (bench == null || w == null)
             return;
-        pistol_upgd p = w.GetComponent<pistol_upgd>();
-        shotgun_upgd s = w.GetComponent<shotgun_upgd>();
-        uzis_upgd u = w.GetComponent<uzis_upgd>();
-        smg_upgd r = w.GetComponent<smg_upgd>();
         if (p) p.SkinPrice(bench);
         else if (s) s.SkinPrice(bench);
         else if (u) u.SkinPrice_smg(bench);

@@ -9,7 +9,7 @@ using TMPro;
 /// The QuickSave scripts copy most of these fields to and from the save array; the pickups, the
 /// AI and the workbench read and write them; other scripts reach it by the messages below.
 /// </summary>
-public class player_manager : MonoBehaviour
+public partial class player_manager : MonoBehaviour
 {
     // ---- health, sanity, state ----
     public float MaxHealth = 100f;

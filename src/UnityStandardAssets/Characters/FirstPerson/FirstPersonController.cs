@@ -11,7 +11,7 @@ namespace UnityStandardAssets.Characters.FirstPerson
     /// teleport), the crouch, water and view-limit messages below.
     /// </summary>
     [RequireComponent(typeof(CharacterController))]
-    public class FirstPersonController : MonoBehaviour
+    public partial class FirstPersonController : MonoBehaviour
     {
         public bool m_IsWalking = true;
         public float m_WalkSpeed = 5f;

@@ -43,11 +43,14 @@ public partial class player_manager : MonoBehaviour
     public int _OPTIONS_LANGUAGE_ID = -1;
     public int _OPTIONS_OBJECTIVE_ALWAYS_VISIBLE;
     public int _OPTIONS_WAYPOINT_ALWAYS_VISIBLE;
+    /// <summary>Subtitles on (1) or off (0): slot 16 of the settings, and the set_Subtitles message.</summary>
+    public int _OPTIONS_SUBTITLES = 1;
 
     // ---- key bindings (Setup_Keys reads them from the remapping the options menu stores) ----
     public KeyCode KYB_Interact = KeyCode.E;
     public KeyCode KYB_Inventory = KeyCode.Tab;
     public KeyCode KYB_Flare = KeyCode.Z;
+    public KeyCode KYB_Objectives = KeyCode.O;
 
     // ---- fonts for Russian (7), Chinese (8) and Japanese (9) ----
     public TMP_FontAsset RussianFontB;

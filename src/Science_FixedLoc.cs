@@ -80,6 +80,9 @@ public class Science_FixedLoc : MonoBehaviour
     } 
 
 
+    /// <summary>The puzzle visor's texts (ids 15 and 16), which the text table sends apart: the Visor branch below.</summary>
+    public void Send_Localize_Visor_Text(string myText) { Send_Localize_Text(myText); }
+
     public void Send_Localize_Text(string myText)
     {
         myIncomingString = myText;

@@ -2260,7 +2260,7 @@ public class MainMenu : MonoBehaviour
 
             if (INGAME == true)
             {
-                myCamera.SendMessage("set_Subtitles", _OPTIONS_HXLIGHTS);
+                myCamera.SendMessage("set_Subtitles", _OPTIONS_SUBTITLES);
             }
 
             SaveConfig();

@@ -126,6 +126,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void The_in_game_options_switch_the_subtitles_and_the_HX_lights_leave_them_be()
+        {
+            MainMenu menu = StartMenu();   // the in-game menu, beside the player
+            player = SceneBuilder.Create<player_manager>("Main Camera");
+            menu.INGAME = true;
+            menu.myCamera = player.gameObject;
+            menu.gameObject.SendMessage("StartPostProcessingConfig");   // the options' windows open
+            menu.gameObject.SendMessage("StartGameplayConfig");
+            Seconds(0.1f);
+
+            menu.gameObject.SendMessage("Toggle_HXLights");
+            Assert.Equal(1, player._OPTIONS_SUBTITLES);
+            menu.gameObject.SendMessage("Toggle_Subtitles");
+            Assert.Equal(0, player._OPTIONS_SUBTITLES);
+        }
+
+        [Fact]
         public void A_pickup_tip_shows_with_subtitles_off_and_the_camera_clears_it()
         {
             player = SceneBuilder.Create<player_manager>("Main Camera");

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's native core (UnityEngine): the registry of live objects, the life-cycle
 // messages (found by name, private too), the coroutine and Invoke schedulers, Destroy, Instantiate's clone
-// and SendMessage. Driven one frame at a time by UnityEngine.Host.Runtime.
+// and SendMessage. Driven one frame at a time by UnityEngine.Host.Runtime; the physics contacts are
+// looked at after each fixed step, OnGUI comes after LateUpdate.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -187,7 +188,7 @@ namespace UnityEngine
             {
                 Time.fixedTimeValue += Time.fixedDeltaTime;
                 Time.inFixedStep = true;
-                try { Each(b => b.started, "FixedUpdate"); ResumeCoroutines(2); }
+                try { Each(b => b.started, "FixedUpdate"); Physics.Step(); ResumeCoroutines(2); }
                 finally { Time.inFixedStep = false; }
             }
 
@@ -198,6 +199,7 @@ namespace UnityEngine
             if (frameTick != null)
                 try { frameTick(); } catch (Exception e) { Debug.LogException(e); }
             Each(b => b.started, "LateUpdate");
+            Each(b => b.started, "OnGUI");
             ResumeCoroutines(1);
 
             ProcessDestroyQueue();

@@ -1,12 +1,13 @@
 // Stand-in for the Unity engine's Collider, BoxCollider and CharacterController (UnityEngine): they keep
-// their shape settings; nothing collides. Bounds come from the shape and the transform.
-// CharacterController.Move moves the transform by the motion; nothing stops it, so it is never grounded.
+// their shape settings; bounds come from the shape and the transform, and Physics answers from them.
+// CharacterController.Move moves the transform by the motion as far as the solid colliders let it, and
+// is grounded while the last move stood it on one.
 using System;
 
 namespace UnityEngine
 {
     [Flags]
-    public enum CollisionFlags { None = 0 }
+    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
 
     public class Collider : Component
     {
@@ -51,16 +52,18 @@ namespace UnityEngine
         internal override Vector3 LocalCenter { get { return center; } }
         internal override Vector3 LocalSize { get { return new Vector3(radius * 2f, Math.Max(height, radius * 2f), radius * 2f); } }
 
-        // Nothing is ever touched, so nothing is below it.
-        public bool isGrounded { get { return false; } }
+        public bool isGrounded { get; private set; }
         public Vector3 velocity { get; private set; }
 
         public CollisionFlags Move(Vector3 motion)
         {
+            CollisionFlags flags;
+            motion = Physics.Sweep(this, motion, out flags);
             transform.position += motion;
+            isGrounded = (flags & CollisionFlags.Below) != 0;
             float dt = Time.deltaTime;
             velocity = dt > 0f ? motion / dt : Vector3.zero;
-            return CollisionFlags.None;
+            return flags;
         }
     }
 }

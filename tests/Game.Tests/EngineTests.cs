@@ -42,13 +42,40 @@ namespace Game.Tests
             Assert.Equal(lit, check.inLight);
         }
 
-        [Fact]
-        public void Player_walking_on_a_floor_into_the_lift_opens_it_and_walking_out_closes_it()
+        FirstPersonController PlayerOnAFloor()
         {
             FirstPersonController player = SceneBuilder.Create<FirstPersonController>("Player");
             player.tag = "Player";
             player.transform.position = new Vector3(0f, 1f, 0f);   // its controller, 2 high, stands on the floor
             Box("Floor", new Vector3(0f, -0.5f, 0f), new Vector3(20f, 1f, 40f));
+            return player;
+        }
+
+        [Theory]
+        [InlineData(KeyCode.W, 0f, 1f)]
+        [InlineData(KeyCode.DownArrow, 0f, -1f)]
+        [InlineData(KeyCode.A, -1f, 0f)]
+        [InlineData(KeyCode.RightArrow, 1f, 0f)]
+        public void A_held_key_walks_the_player_along_its_axis(KeyCode key, float x, float z)
+        {
+            FirstPersonController player = PlayerOnAFloor();
+            Runtime.Frame();
+
+            InputState.SetKey(key, true);
+            Seconds(0.5f);
+            InputState.SetKey(key, false);
+            Seconds(0.5f);
+
+            Vector3 walked = player.transform.position - new Vector3(0f, 1f, 0f);
+            Assert.InRange(walked.magnitude, 2.5f, 3f);   // 5 m/s for half a second, then it stops
+            Assert.Equal(x, walked.x / walked.magnitude, 3);
+            Assert.Equal(z, walked.z / walked.magnitude, 3);
+        }
+
+        [Fact]
+        public void Player_walking_on_a_floor_into_the_lift_opens_it_and_walking_out_closes_it()
+        {
+            FirstPersonController player = PlayerOnAFloor();
             OnElevator lift = SceneBuilder.Create<OnElevator>("Lift");
             lift.transform.position = new Vector3(0f, 1f, 5f);
             BoxCollider volume = lift.gameObject.AddComponent<BoxCollider>();
@@ -56,7 +83,7 @@ namespace Game.Tests
             volume.isTrigger = true;
             Runtime.Frame();
 
-            InputState.SetAxis("Vertical", 1f);
+            InputState.SetKey(KeyCode.W, true);
             Seconds(1f);   // 5 m/s: the player is in the lift
 
             Assert.Equal(1f, player.transform.position.y, 3);

@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine's Input and KeyCode (UnityEngine): keys, buttons, axes and the mouse are
-// state set by the host or a test through UnityEngine.Host.InputState; no device is read.
+// state set by the host or a test through UnityEngine.Host.InputState; no device is read. The default input
+// axes and buttons that the scripts read follow the keys held, as a new project's Input Manager maps them
+// (without its smoothing); an axis or button set by name answers where no key of it is held.
 using System;
 using System.Collections.Generic;
 
@@ -30,6 +32,15 @@ namespace UnityEngine
         internal static readonly HashSet<string> buttonsDown = new HashSet<string>();
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         internal static string typed = "";
+        // Each default axis or button: its negative keys, then its positive keys.
+        static readonly Dictionary<string, KeyCode[][]> defaults = new Dictionary<string, KeyCode[][]>
+        {
+            { "Horizontal", new[] { new[] { KeyCode.LeftArrow, KeyCode.A }, new[] { KeyCode.RightArrow, KeyCode.D } } },
+            { "Vertical", new[] { new[] { KeyCode.DownArrow, KeyCode.S }, new[] { KeyCode.UpArrow, KeyCode.W } } },
+            { "Jump", new[] { new KeyCode[0], new[] { KeyCode.Space } } },
+            { "Submit", new[] { new KeyCode[0], new[] { KeyCode.Return, KeyCode.KeypadEnter, KeyCode.Space, KeyCode.JoystickButton0 } } },
+            { "Cancel", new[] { new KeyCode[0], new[] { KeyCode.Escape, KeyCode.JoystickButton1 } } },
+        };
         internal static Vector2 scroll;
 
         internal static void Reset()
@@ -75,9 +86,21 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
         public static bool GetKeyDown(string name) { return GetKeyDown(Parse(name)); }
-        public static bool GetButton(string buttonName) { bool b; return buttons.TryGetValue(buttonName, out b) && b; }
-        public static bool GetButtonDown(string buttonName) { return buttonsDown.Contains(buttonName); }
-        public static float GetAxis(string axisName) { float v; return axes.TryGetValue(axisName, out v) ? v : 0f; }
+        // -1, 0 or 1 from the default axis's keys in the set; 0 for an axis that is not a default one.
+        static float FromKeys(string name, HashSet<KeyCode> keys)
+        {
+            KeyCode[][] k;
+            if (!defaults.TryGetValue(name, out k)) return 0f;
+            return (Array.Exists(k[1], keys.Contains) ? 1f : 0f) - (Array.Exists(k[0], keys.Contains) ? 1f : 0f);
+        }
+        public static bool GetButton(string buttonName) { bool b; return buttons.TryGetValue(buttonName, out b) && b || FromKeys(buttonName, held) != 0f; }
+        public static bool GetButtonDown(string buttonName) { return buttonsDown.Contains(buttonName) || FromKeys(buttonName, down) != 0f; }
+        public static float GetAxis(string axisName)
+        {
+            float v = FromKeys(axisName, held);
+            if (v == 0f) axes.TryGetValue(axisName, out v);
+            return v;
+        }
         public static float GetAxisRaw(string axisName) { float v = GetAxis(axisName); return v > 0f ? 1f : v < 0f ? -1f : 0f; }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }

@@ -38,16 +38,23 @@ namespace UnityEngine.Host
         public static void Frames(int n) { for (int i = 0; i < n && !QuitRequested; i++) Frame(); }
     }
 
+    /// <summary>The builders of the scenes the host makes, found by name without regard to case, as the engine finds scenes.</summary>
     public static class Scenes
     {
-        static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
+        static readonly Dictionary<string, KeyValuePair<string, Action>> builders = new Dictionary<string, KeyValuePair<string, Action>>(StringComparer.OrdinalIgnoreCase);
         internal static void Reset() { builders.Clear(); }
-        public static void Register(string sceneName, Action build) { builders[sceneName] = build; }
+        public static void Register(string sceneName, Action build) { builders[sceneName] = new KeyValuePair<string, Action>(sceneName, build); }
+        /// <summary>The scene's own name: as registered, else as asked for.</summary>
+        internal static string NameOf(string sceneName)
+        {
+            KeyValuePair<string, Action> b;
+            return builders.TryGetValue(sceneName, out b) ? b.Key : sceneName;
+        }
         internal static void Build(string sceneName)
         {
-            Action b;
+            KeyValuePair<string, Action> b;
             if (!builders.TryGetValue(sceneName, out b)) return;
-            try { b(); } catch (Exception e) { Debug.LogException(e); }
+            try { b.Value(); } catch (Exception e) { Debug.LogException(e); }
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's scene management (UnityEngine.SceneManagement). Scenes are not files here:
 // a load takes effect at the end of the frame, destroys every object not kept by DontDestroyOnLoad (single
-// mode), raises sceneLoaded and runs the builder the host registered for the scene (UnityEngine.Host.Scenes).
+// mode), raises sceneLoaded and runs the builder the host registered for the scene (UnityEngine.Host.Scenes),
+// whose name is found without regard to case.
 using System;
 using System.Collections.Generic;
 
@@ -70,7 +71,7 @@ namespace UnityEngine.SceneManagement
                     if (g.transform.parentValue == null && g.sceneValue.handle != dontDestroy.handle) Engine.DestroyNow(g);
                 loaded.Clear();
             }
-            var scene = NewScene(p.name);
+            var scene = NewScene(Host.Scenes.NameOf(p.name));
             loaded.Add(scene);
             if (p.mode == LoadSceneMode.Single) active = scene;
             Engine.loadingScene = scene;

@@ -1,10 +1,11 @@
 using System;
 using System.IO;
+using TMPro;
 using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>The start: the host's typed commands, as a user types them.</summary>
+    /// <summary>The start: the host's scenes, and its typed commands as a user types them.</summary>
     public class HostTests : World
     {
         string RunHost(string typed)
@@ -29,13 +30,43 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Typed_commands_start_a_new_game_and_print_the_scenes()
+        public void A_new_game_goes_through_the_intro_and_the_ship_loading_screen_to_the_ship()
         {
-            string printed = RunHost("frames 30\nclick MainMenu Start_Game_Medium\nclick MainMenu PlayGame\nframes 400\nquit\n");
+            string printed = RunHost("frames 30\nclick MainMenu Start_Game_Medium\nclick MainMenu PlayGame\n"
+                + "frames 1200\nkey Return\nframes 10\nquit\n");
 
-            Assert.Contains("scene MainMenu", printed);
-            Assert.Contains("scene Intro", printed);
+            AssertInOrder(printed, "scene MenuD", "scene Intro", "scene LoadShip", "scene Science_Remake2");
             Assert.True(File.Exists(Path.Combine(DataPath, "MyConfig", "settings.bin")));
+        }
+
+        [Fact]
+        public void Back_to_menu_goes_through_its_loading_scene_to_the_menu()
+        {
+            string printed = RunHost("frames 5\nclick MainMenu ingame_BackMenu\nframes 5\nquit\n");
+
+            AssertInOrder(printed, "scene MenuD", "scene backMainMenu", "scene MenuD");
+        }
+
+        [Fact]
+        public void An_antialiasing_switch_in_the_menu_shows_on_its_label()
+        {
+            MainMenu menu = StartMenu();
+
+            menu.gameObject.SendMessage("StartPostProcessingConfig");   // its window opens
+            menu.gameObject.SendMessage("Switch_Aliasing");   // from FXAA, the default, to the next
+
+            Assert.Equal("SMAA", menu.Text_Aliasing.GetComponent<TextMeshProUGUI>().text);
+        }
+
+        static void AssertInOrder(string printed, params string[] lines)
+        {
+            int at = 0;
+            foreach (string line in lines)
+            {
+                at = printed.IndexOf(line + Environment.NewLine, at, StringComparison.Ordinal);
+                Assert.True(at >= 0, line + " missing, or out of order, in:\n" + printed);
+                at += line.Length;
+            }
         }
 
         [Fact]

@@ -133,7 +133,7 @@ namespace UnityEngine
                 {
                     Collider a = all[i], b = all[j];
                     GameObject ba = Body(a), bb = Body(b);
-                    if ((ba == null && bb == null) || ba == bb || a.gameObject == b.gameObject || !Overlap(a.bounds, b.bounds, -Skin, -1)) continue;
+                    if (ba == bb || a.gameObject == b.gameObject || !Overlap(a.bounds, b.bounds, -Skin, -1)) continue;
                     if (a.instanceId > b.instanceId) { Collider t = a; a = b; b = t; }
                     now[(a, b)] = a.isTrigger || b.isTrigger;
                 }
@@ -143,8 +143,9 @@ namespace UnityEngine
                 if (kv.Value) Touch(kv.Key, was ? "OnTriggerStay" : "OnTriggerEnter", true);
                 else if (!was) Touch(kv.Key, "OnCollisionEnter", false);
             }
+            // As in the engine, a collider disabled, deactivated or destroyed while touching raises no exit.
             foreach (var kv in contacts)
-                if (!now.ContainsKey(kv.Key) && kv.Key.Item1 && kv.Key.Item2) Touch(kv.Key, kv.Value ? "OnTriggerExit" : "OnCollisionExit", kv.Value);
+                if (!now.ContainsKey(kv.Key) && all.Contains(kv.Key.Item1) && all.Contains(kv.Key.Item2)) Touch(kv.Key, kv.Value ? "OnTriggerExit" : "OnCollisionExit", kv.Value);
             contacts.Clear();
             foreach (var kv in now) contacts[kv.Key] = kv.Value;
         }
@@ -158,7 +159,6 @@ namespace UnityEngine
         // The message goes to the collider's object and to its body's, if that is another.
         static void Tell(Collider self, Collider other, string message, bool trigger)
         {
-            if (!self) return;
             object arg = other;
             if (!trigger)
             {

@@ -203,6 +203,12 @@ public class AI_Creature2 : MonoBehaviour
         this.myCamera = theC;
     }
 
+    /// <summary>The point its sight and fireballs aim at (the player body, for a spawned Skarg).</summary>
+    public void setmyTarget(Transform theT)
+    {
+        this.thePlayer_aimAtme = theT.gameObject;
+    }
+
     public Vector3 hit_Point;
     public Vector3 hit_Normal;
 

@@ -735,7 +735,7 @@ public class AI_Enemy2 : MonoBehaviour
 				// react.
 				if (Health <= 80f && Random.Range(0, 100) < 10)
 				{
-					myPlatoon.SendMessage("Fuck", base.transform.position);
+					myPlatoon.SendMessage("Soldier_BHit", base.transform.position);
 				}
 				// A new hit reaction animation plays only when one is not already running.
 				// Repeated hits just keep the agent stopped, while imHitTime keeps counting from

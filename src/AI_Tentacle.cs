@@ -38,6 +38,16 @@ public class AI_Tentacle : MonoBehaviour
 	private int dynamic_damage_Value;
 
 	public float offsetY = 1f;
+
+	/// <summary>
+	/// The tentacle is dead: its animator, whose attack clip shoots at the player (WormShoot), stops.
+	/// </summary>
+	public void ImHit()
+	{
+		Animator a = GetComponent<Animator>();
+		if (a)
+			a.enabled = false;
+	}
 	    
     public void SendHitPoint(Vector3 hitP)
 	{

@@ -1043,6 +1043,16 @@ public class Bauer_FixedLoc : MonoBehaviour
         myUI.SendMessage("GetIObjID_HELP_TEXT", stringID); // Battery Note
     }
 
+    /// <summary>
+    /// Notes 2 to 6: the chapter's strings hold the text of note 1 alone (UI_NOTE1), so these
+    /// notes keep the text the scene gives them.
+    /// </summary>
+    public void Process_Note_TXT_2() { }
+    public void Process_Note_TXT_3() { }
+    public void Process_Note_TXT_4() { }
+    public void Process_Note_TXT_5() { }
+    public void Process_Note_TXT_6() { }
+
     public void Process_Button1() //Delta status verify
     {
         // The locked-button panel is turned on only for the request and always ends hidden.

@@ -474,6 +474,19 @@ public class Bravedex_KickA1 : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// A door button's scripted event (ButtonA.ifActive_Execute): the door opening sets the kick off
+	/// as the player's entry does, once.
+	/// </summary>
+	public void KickIn()
+	{
+		if(done==false)
+		{
+			done=true;
+			StartPart1();
+		}
+	}
+
+	/// <summary>
 	/// done latches on the first Player contact, so later entries are ignored.
 	/// </summary>
 	void OnTriggerEnter(Collider other)

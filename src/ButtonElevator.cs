@@ -36,6 +36,9 @@ public class ButtonElevator : MonoBehaviour
 	}
 	
 	
+	/// <summary>The elevator has power (its computer or a load says so): the button unlocks.</summary>
+	public void setOnline() { Unlock(); }
+
 	public void Open()
 	{
 		

@@ -118,6 +118,15 @@ public class HeliAttack : MonoBehaviour
         myCamera.SendMessage("ShakeStrong_Fast");
         ExitFire2prefab.active = true;
     }
+    /// <summary>
+    /// Stage 3's exit: the second exit explosion goes off, then ExitFire2 shakes the camera and
+    /// starts its fire.
+    /// </summary>
+    public void LetsExplodeExit2()
+    {
+        ExplodeExit2.active = true;
+        StartCoroutine(ExitFire2());
+    }
     public int shooting_N = 0;
     public bool inP1_1;
     private Vector3 heliPosition;

@@ -8,6 +8,11 @@ public class On_gui : MonoBehaviour
 {
     public Texture2D theIcon;
     public float iconSize = 100f;
+    /// <summary>White while the item can be taken, grey while it can't (the pickups' setWhite and setGray).</summary>
+    public Color iconColor = Color.white;
+
+    public void setWhite() { iconColor = Color.white; }
+    public void setGray() { iconColor = Color.gray; }
 
     void OnGUI()
     {

@@ -69,6 +69,16 @@ public class PipesH : MonoBehaviour
 
     }
 
+    /// <summary>
+    /// A blast within reach bursts the pipe at the point given: pipeHit then pipeHit2, with the gas
+    /// pointing up, since the blast gives no surface normal.
+    /// </summary>
+    public void PipeHit_fromExplosion(Vector3 thePos)
+    {
+        pipeHit(thePos);
+        pipeHit2(Vector3.up);
+    }
+
     /// <summary>Pipes the hit2.</summary>
     /// <param name="theNormal">The normal.</param>
     public void pipeHit2(Vector3 theNormal)

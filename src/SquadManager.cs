@@ -1465,6 +1465,12 @@ public class SquadManager : MonoBehaviour
 		eventInstance.release();
 	}
 
+	/// <summary>A soldier throws a grenade: the "grenade out" bark at his position.</summary>
+	private void Boom(Vector3 SPosition)
+	{
+		TGrenade(SPosition);
+	}
+
 	private void Behind_Barrels(Vector3 SPosition)
 	{
 		if (this.BehindBarrelsTime >= 3.0)

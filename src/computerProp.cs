@@ -3,6 +3,14 @@ using UnityEngine;
 public class computerProp : MonoBehaviour
 {
 	public FMODUnity.StudioEventEmitter p1;
+	public MonoBehaviour Flames;
+
+	/// <summary>Switches the prop's flames on (its fire package is lit by SetOnFireFromCenter).</summary>
+	public void LetsBurn()
+	{
+		if (Flames)
+			Flames.enabled = true;
+	}
 
 	public void EnableFire()
 	{

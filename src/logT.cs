@@ -167,6 +167,9 @@ public class logT : MonoBehaviour
         lowerAlpha = true;
     }
 
+    /// <summary>The fade out, under the name the black screens' senders give it.</summary>
+    void update_Alpha_low() { LowerAlpha(); }
+
     void Update()
     {
         if (updateAlpha)

@@ -5,6 +5,17 @@ using FMOD.Studio;
 public class stuckDoorFmod : MonoBehaviour
 {
     /// <summary>
+    /// The player gave up forcing the door: stops this object's animation, whose events play the
+    /// slams.
+    /// </summary>
+    public void StopAll()
+    {
+        Animation a = GetComponent<Animation>();
+        if (a)
+            a.Stop();
+    }
+
+    /// <summary>
     /// Int Range excludes 60, giving 0 to 59. doorSlam1 covers 0 to 10 (11/60), slams 2 to 5 get
     /// 10/60 each, and doorSlam7 takes 51 to 59 (9/60). doorSlam6 and the heavy door are never
     /// drawn here.

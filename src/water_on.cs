@@ -16,4 +16,15 @@ public class water_on : MonoBehaviour
             WaterV.SendMessage("EnterWaterVolume");
         }
     }
+
+    /// <summary>
+    /// Switches this trigger's collider off (sent when a chamber door closes or its flood starts), so
+    /// it no longer sends the player into WaterV.
+    /// </summary>
+    public void setColision_Off()
+    {
+        Collider c = GetComponent<Collider>();
+        if (c)
+            c.enabled = false;
+    }
 }

@@ -564,7 +564,7 @@ public partial class AI_Enemy : MonoBehaviour
                                         if (AimController)
                                         {
                                             AimController.enabled = true;
-                                            StartCoroutine(_setAimController(AimPlayerH));
+                                            _setAimController(AimPlayerH);
                                         }
                                     }
                                 }
@@ -626,7 +626,7 @@ public partial class AI_Enemy : MonoBehaviour
                                                 if (AimController)
                                                 {
                                                     AimController.enabled = true;
-                                                    StartCoroutine(_setAimController(AimPlayerH));
+                                                    _setAimController(AimPlayerH);
                                                 }
                                             }
                                         }
@@ -647,7 +647,8 @@ public partial class AI_Enemy : MonoBehaviour
 	/// The enabled check runs only once at the start. After the wait the target is sent without
 	/// checking again, so the controller could have been disabled in between.
 	/// </summary>
-	private IEnumerator _setAimController(Transform aimMe){
+	private void _setAimController(Transform aimMe){ StartCoroutine(_setAimControllerLater(aimMe)); }
+	private IEnumerator _setAimControllerLater(Transform aimMe){
 		if (!Dead)
         {
             if (AimController.enabled)

@@ -3254,11 +3254,10 @@ void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0.2f)
 	}
 
 	/// <summary>
-	/// A coroutine: calls that do not go through StartCoroutine only create the iterator and never
-	/// send setTarget. When started, the target is sent 0.05 seconds later, and only if the aim
-	/// controller is enabled at that moment.
+	/// The target is sent 0.05 seconds later, and only if the aim controller is enabled at the call.
 	/// </summary>
-	IEnumerator _setAimController(Transform aimMe){
+	void _setAimController(Transform aimMe){ StartCoroutine(_setAimControllerLater(aimMe)); }
+	IEnumerator _setAimControllerLater(Transform aimMe){
 
 		if (AimController.enabled)
 		{

@@ -7,6 +7,10 @@ public class AmplifyColorManager : MonoBehaviour
 {
     private AmplifyColorEffect toxicGreenEffect;
     public MotionBlur motionBlur;
+    /// <summary>The colour gradings the camera's messages switch between; none on is the normal look.</summary>
+    public AmplifyColorEffect otherWorldEffect;
+    public AmplifyColorEffect underwaterEffect;
+    public AmplifyColorEffect indoorEffect;
 
     private void Awake()
     {
@@ -41,6 +45,21 @@ public class AmplifyColorManager : MonoBehaviour
         {
             motionBlur.enabled = true;
             Debug.Log("Motion blur enabled.");
+        }
+    }
+
+    public void setNormalColorCorrection() { Grade(null); }
+    public void setOtherWColorCorrection() { Grade(otherWorldEffect); }
+    public void Enable_UnderwaterCC() { Grade(underwaterEffect); }
+    public void Enable_Indoor_CC() { Grade(indoorEffect); }
+
+    /// <summary>Turns the given grading on and the camera's other gradings off.</summary>
+    void Grade(AmplifyColorEffect on)
+    {
+        foreach (AmplifyColorEffect effect in new[] { otherWorldEffect, underwaterEffect, indoorEffect })
+        {
+            if (effect != null)
+                effect.enabled = effect == on;
         }
     }
 

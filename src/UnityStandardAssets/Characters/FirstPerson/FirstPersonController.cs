@@ -70,8 +70,8 @@ namespace UnityStandardAssets.Characters.FirstPerson
             m_Jumping = false;
         }
 
-        bool CanWalk { get { return following && !movementLocked && canMoveNow; } }
-        bool CanLook { get { return following && (!movementLocked || rotateWhileLocked); } }
+        bool CanWalk { get { return following && !movementLocked && canMoveNow && !Held; } }
+        bool CanLook { get { return following && (!movementLocked || rotateWhileLocked) && !Held; } }
         bool CanJumpOrRun { get { return !inVent && !under && !crouching; } }
 
         void Update()

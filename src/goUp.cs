@@ -241,7 +241,7 @@ public class goUp : MonoBehaviour
 
         oJogador.SendMessage("HideUIObjectives");
 
-        oJogador.SendMessage("SetUnder_false");
+        oJogador.SendMessage("SetUnderwaterFalse");
 
         theHelmet.active = false;
         playerSpotlight.active = false;
@@ -628,7 +628,7 @@ public class goUp : MonoBehaviour
                     fpsPlayer.SendMessage("UnLockMovement");
                     oJogador.SendMessage("ShowFpsWeapons");
                     oJogador.transform.forward = fpsPlayer.transform.forward;
-                    fpsPlayer.SendMessage("Resume_toFollow2");
+                    fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
                     fpsPlayer.SendMessage("canMove");
 
                     oJogador.SendMessage("Interactions");

@@ -60,7 +60,7 @@ public class onTrigger_Amber1 : MonoBehaviour
             if (tTime >= 5.1f)
             {
                 fpsPlayer.SendMessage("canMove");
-                fpsPlayer.SendMessage("Resume_toFollow2");
+                fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
                 oJogador.SendMessage("Interactions");
                 oJogador.SendMessage("UICursor");
                 oJogador.SendMessage("HideFpsWeapons");

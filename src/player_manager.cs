@@ -207,6 +207,7 @@ public partial class player_manager : MonoBehaviour
     void Update()
     {
         Objectives_Key();
+        UpdateBody();
     }
 
     /// <summary>

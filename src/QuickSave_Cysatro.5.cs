@@ -717,7 +717,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 			fpsElevPos.y=(-35.49912f);
 			theElevator.transform.position = fpsElevPos;
 			myElevatorA.Play("Open");
-			BOTAO_ELEVADOR.SendMessage ("IM_DN");	
+			BOTAO_ELEVADOR.SendMessage ("IM_DOWN");	
 			tentaculo_dentro_elevador1.active=false;
 			tentaculo_dentro_elevador2.active=false;
 			Triggers_Lower_Level.active=true;

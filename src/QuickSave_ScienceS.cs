@@ -1626,7 +1626,7 @@ public class QuickSave_ScienceS : MonoBehaviour
             BerettaPickUp.SetActive(false);
             puzzleBoxFake.SetActive(false);
             puzzleBoxReal.SetActive(true);
-            puzzleDoor.SendMessage("OpenfromSave");
+            puzzleDoor.SendMessage("Open_fromSave");
             puzzleDisplay.SendMessage("Visor_fromSave");
             onTriggerRadio.SetActive(false);
 
@@ -2206,7 +2206,7 @@ public class QuickSave_ScienceS : MonoBehaviour
             BerettaPickUp.SetActive(false);
             puzzleBoxFake.SetActive(false);
             puzzleBoxReal.SetActive(true);
-            puzzleDoor.SendMessage("OpenfromSave");
+            puzzleDoor.SendMessage("Open_fromSave");
             puzzleDisplay.SendMessage("Visor_fromSave");
             onTriggerRadio.SetActive(false);
 

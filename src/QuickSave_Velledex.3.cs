@@ -865,7 +865,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			// an inactive object reaches no script.
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			setWaypoint1_1.active = false;
@@ -1005,7 +1005,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			setWaypoint1_1.active = false;
 			ObjectiveController.SendMessage("HideAllWayPoints");
@@ -1076,7 +1076,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			ClimbLadders_Event.active = false;
@@ -1160,7 +1160,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			Worker_Sit_Dead.active = true;
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
@@ -1234,7 +1234,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			_Stinger1.active = false;
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			HideTyping_guy1.active = false;
 			HideTyping_guy2.active = false;
@@ -1329,7 +1329,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			ClimbLadders_Event.active = false;
@@ -1414,7 +1414,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			_Dialog1.active = false;
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
@@ -1516,7 +1516,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
@@ -1590,7 +1590,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			SHOW_POLVO_COMBAT.active = false;
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			_Dialog1.active = false;
@@ -1666,7 +1666,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			_Dialog2.active = false;
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			myPlayer.SendMessage("Pickup_Vial_from_Save");
 
@@ -1743,7 +1743,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			myPlayer.SendMessage("Pickup_Vial_from_Save");
@@ -1832,7 +1832,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			myPlayer.SendMessage("Pickup_Vial_from_Save");
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
@@ -1940,7 +1940,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 
@@ -2039,7 +2039,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			myPlayer.SendMessage("Pickup_Vial_from_Save");
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			_Dialog2.active = false;
@@ -2162,7 +2162,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 			if (Computer_Level3.active)
 			{	//reset
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 
 			PinHeadScare.SendMessage("fromSave");

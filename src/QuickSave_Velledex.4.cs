@@ -657,7 +657,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			// this guard.
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			StartCoroutine(HideDoor_());
 			_Dialog1.active = false;
@@ -769,7 +769,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			StartCoroutine(HideDoor_());
 			setWaypoint1_1.active = false;
@@ -824,7 +824,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			onSanity.active = false;
@@ -888,7 +888,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			setWaypoint1_1.active = false;
 			onSanity.active = false;
@@ -952,7 +952,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			setWaypoint1_1.active = false;
@@ -1017,7 +1017,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			onSanity.active = false;
@@ -1088,7 +1088,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			onSanity.active = false;
@@ -1162,7 +1162,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			onSanity.active = false;
@@ -1220,7 +1220,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			_Dialog1.active = false;
 			setWaypoint1_1.active = false;
@@ -1284,7 +1284,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			_Dialog1.active = false;
 			setWaypoint1_1.active = false;
@@ -1345,7 +1345,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			_Dialog1.active = false;
@@ -1411,7 +1411,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			_Dialog1.active = false;
@@ -1490,7 +1490,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			onSanity.active = false;
@@ -1567,7 +1567,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			ClimbLadders_Event.active = false;
 			// Sent at checkpoints 24 and 25 to restore this scare object's state.
@@ -1664,7 +1664,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			fpsPlayer.SendMessage("Resume_toFollow", fpsPlayer.transform);
 			if (Computer_Level3.active)
 			{
-				Computer_Level3.SendMessage("SetObjective_False");
+				Computer_Level3.SendMessage("SetObjective_false");
 			}
 			setWaypoint1_1.active = false;
 			onSanity.active = false;

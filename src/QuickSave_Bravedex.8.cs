@@ -263,7 +263,7 @@ public void QuickSaveN () {
 	if (currentSaveID > mySave[2]) {
 		advance = true;
 	}
-	if(mySave[0] == 1) {
+	if(mySave[0] == 1 || special) {
     advance = true;
   }
 	Debug.Log (advance);
@@ -632,5 +632,16 @@ public void QuickSaveN () {
  }
 
 }
+
+/// <summary>
+/// The save that ButtonElevatorUp_2 sends before it loads LoadBravedex1 (checkpoint 30, floor 5):
+/// QuickSaveN without the advance test, since the scene it loads resumes from this save.
+/// </summary>
+public void QuickSave_Special () {
+  special = true;
+  QuickSaveN();
+  special = false;
+}
+bool special;
 
 }

@@ -4603,4 +4603,13 @@ public bool advance;
                 this.SaveGameLogic(1);
             }
         }
+
+        /// <summary>
+        /// Sent before QuickSaveN by a checkpoint marked hackGirardsave: the save that also writes
+        /// the record and the weapons into the Bravedex_0 slot, which QuickSaveN_Hack does.
+        /// </summary>
+        public void QuickSaveBravedex()
+        {
+            QuickSaveN_Hack();
+        }
 }

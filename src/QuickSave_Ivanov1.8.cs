@@ -10,14 +10,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 	/// Chooses which custom folder (Ivanov_1, 3, 5 or 6) gets the second copy of each save. Lights
 	/// also use it to choose where a custom load reads from.
 	/// </summary>
-
-
-
-
-    /// <summary>
-    /// Selects the fixed MySaves/Ivanov/Ivanov_N folder for custom barrel, monitor and pipe loads.
-    /// Only 1, 3, 5 and 6 are matched.
-    /// </summary>
+	public int currentSaveID;
 
     public void LoadBarrelsExplode(int id)
 	{

@@ -14,7 +14,6 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 
     public GameObject myPlayer;
     public GameObject fpsPlayer;
-    public int currentSaveID;
     public int currentFloor;
     public int currentLevel;
 

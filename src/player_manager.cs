@@ -204,6 +204,11 @@ public partial class player_manager : MonoBehaviour
         AdjustHealth_Shader();
     }
 
+    void Update()
+    {
+        UpdateInteraction();
+    }
+
     /// <summary>
     /// Reads the options the main menu saved (MyConfig/settings.bin): waypoints at 18, difficulty at
     /// 19, objective and waypoint always visible at 24 and 25, changed difficulty at 26, language at 27.
@@ -278,7 +283,7 @@ public partial class player_manager : MonoBehaviour
     // ---- health ----
 
     /// <summary>Takes damage off the health; at 0 the player is dead. Nothing is taken once dead.</summary>
-    public void MakeDamage(int damage)
+    public void MakeDamage(float damage)
     {
         if (Dead)
             return;

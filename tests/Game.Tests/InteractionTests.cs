@@ -137,6 +137,7 @@ namespace Game.Tests
         {
             BuildPlayer();
             Manager.Pistol_Total_Ammo = 10;
+            Manager._Beretta.SetActive(false);   // put away, as the other models are
             Pickup(-8, noAmmo);
 
             Interact();

@@ -208,6 +208,7 @@ public partial class player_manager : MonoBehaviour
     {
         Objectives_Key();
         UpdateBody();
+        UpdateInteraction();
     }
 
     /// <summary>
@@ -284,7 +285,7 @@ public partial class player_manager : MonoBehaviour
     // ---- health ----
 
     /// <summary>Takes damage off the health; at 0 the player is dead. Nothing is taken once dead.</summary>
-    public void MakeDamage(int damage)
+    public void MakeDamage(float damage)
     {
         if (Dead)
             return;

@@ -2258,11 +2258,6 @@ public class MainMenu : MonoBehaviour
             Change_HXLight(_OPTIONS_HXLIGHTS);
 
 
-            if (INGAME == true)
-            {
-                myCamera.SendMessage("set_Subtitles", _OPTIONS_HXLIGHTS);
-            }
-
             SaveConfig();
         }
     }

@@ -47,8 +47,18 @@ public partial class player_manager : MonoBehaviour
     public int _OPTIONS_SUBTITLES = 1;
 
     // ---- key bindings (Setup_Keys reads them from the remapping the options menu stores) ----
+    public KeyCode KYB_Up = KeyCode.W;
+    public KeyCode KYB_Left = KeyCode.A;
+    public KeyCode KYB_Right = KeyCode.D;
+    public KeyCode KYB_Back = KeyCode.S;
+    public KeyCode KYB_Reload = KeyCode.R;
     public KeyCode KYB_Interact = KeyCode.E;
+    public KeyCode KYB_Grenade = KeyCode.G;
+    public KeyCode KYB_Flash = KeyCode.F;
     public KeyCode KYB_Inventory = KeyCode.Tab;
+    public KeyCode KYB_Seringa = KeyCode.H;
+    public KeyCode KYB_Crouch = KeyCode.LeftControl;
+    public KeyCode KYB_Run = KeyCode.LeftShift;
     public KeyCode KYB_Flare = KeyCode.Z;
     public KeyCode KYB_Objectives = KeyCode.O;
 
@@ -205,8 +215,9 @@ public partial class player_manager : MonoBehaviour
     }
 
     /// <summary>
-    /// Reads the options the main menu saved (MyConfig/settings.bin): waypoints at 18, difficulty at
-    /// 19, objective and waypoint always visible at 24 and 25, changed difficulty at 26, language at 27.
+    /// Reads the options the main menu saved (MyConfig/settings.bin): subtitles at 16, waypoints at
+    /// 18, difficulty at 19, objective and waypoint always visible at 24 and 25, changed difficulty
+    /// at 26, language at 27; then applies the camera, mouse and language options (ApplyOptions).
     /// With no settings file the field values stay.
     /// </summary>
     void LoadOptions()
@@ -216,22 +227,36 @@ public partial class player_manager : MonoBehaviour
         int[] myConfig = ES3.Load<int[]>("BENEATH_SETTINGS", "MyConfig/settings.bin");
         if (myConfig == null || myConfig.Length < 28)
             return;
+        _OPTIONS_SUBTITLES = myConfig[16];
         OPTIONS_WAYPOINT = myConfig[18];
         OPTIONS_DIFFICULTY = myConfig[19];
         _OPTIONS_OBJECTIVE_ALWAYS_VISIBLE = myConfig[24];
         _OPTIONS_WAYPOINT_ALWAYS_VISIBLE = myConfig[25];
         CHANGED_DIFFICULTY = myConfig[26];
         _OPTIONS_LANGUAGE_ID = myConfig[27];
+        ApplyOptions(myConfig);
     }
 
     /// <summary>
-    /// Takes the interact, inventory and flare keys from the names the key remapping stores
-    /// ("E", "TAB", "LEFT SHIFT", "1", "#"...), keeping the default E, TAB and Z when none is stored.
+    /// Takes the 14 keys from the names the key remapping (Keyboard_Redefine) stores ("E", "TAB",
+    /// "LEFT SHIFT", "1", "#"...), with its defaults when none is stored. Keyboard_Redefine sends
+    /// it after each change.
     /// </summary>
     public void Setup_Keys()
     {
+        KYB_Up = KeyFromName(PlayerPrefs.GetString("KeyUp", "W"), KeyCode.W);
+        KYB_Left = KeyFromName(PlayerPrefs.GetString("KeyLeft", "A"), KeyCode.A);
+        KYB_Right = KeyFromName(PlayerPrefs.GetString("KeyRight", "D"), KeyCode.D);
+        KYB_Back = KeyFromName(PlayerPrefs.GetString("KeyBack", "S"), KeyCode.S);
+        KYB_Reload = KeyFromName(PlayerPrefs.GetString("KeyReload", "R"), KeyCode.R);
         KYB_Interact = KeyFromName(PlayerPrefs.GetString("KeyInteract", "E"), KeyCode.E);
+        KYB_Grenade = KeyFromName(PlayerPrefs.GetString("KeyGrenade", "G"), KeyCode.G);
+        KYB_Flash = KeyFromName(PlayerPrefs.GetString("KeyFlash", "F"), KeyCode.F);
+        KYB_Objectives = KeyFromName(PlayerPrefs.GetString("KeyObjectives", "O"), KeyCode.O);
         KYB_Inventory = KeyFromName(PlayerPrefs.GetString("KeyInventory", "TAB"), KeyCode.Tab);
+        KYB_Seringa = KeyFromName(PlayerPrefs.GetString("KeySeringa", "H"), KeyCode.H);
+        KYB_Crouch = KeyFromName(PlayerPrefs.GetString("KeyCrouch", "LEFT CONTROL"), KeyCode.LeftControl);
+        KYB_Run = KeyFromName(PlayerPrefs.GetString("KeyRun", "LEFT SHIFT"), KeyCode.LeftShift);
         KYB_Flare = KeyFromName(PlayerPrefs.GetString("KeyFlare", "Z"), KeyCode.Z);
     }
 
@@ -267,6 +292,7 @@ public partial class player_manager : MonoBehaviour
                 case ']': return KeyCode.RightBracket;
                 case '^': return KeyCode.Caret;
                 case '_': return KeyCode.Underscore;
+                case '`': return KeyCode.BackQuote;
             }
         }
         KeyCode k;

@@ -614,7 +614,7 @@ public class Keyboard_Redefine : MonoBehaviour {
 		Inventory_key.SendMessage("setTextColor",myOrange);
 		Seringa_key.SendMessage("setTextColor",myOrange);
 		Crouch_key.SendMessage("setTextColor",myOrange);
-		Seringa_key.SendMessage("setTextColor",myOrange);
+		Flare_key.SendMessage("setTextColor",myOrange);
 		Run_key.SendMessage("setTextColor",myOrange);
 	}
 	
@@ -933,7 +933,7 @@ public class Keyboard_Redefine : MonoBehaviour {
 			thekey = "_";
 
 		if (Input.GetKeyDown(KeyCode.BackQuote))
-			thekey = "'";
+			thekey = "`";
 
 		if (Input.GetKeyDown(KeyCode.RightAlt))
 			thekey = "RIGHT ALT";

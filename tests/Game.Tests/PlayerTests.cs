@@ -68,7 +68,7 @@ namespace Game.Tests
             Runtime.Frame();
 
             medal.gameObject.SendMessage("OpenComputer");   // the player's interact on it
-            InputState.SetAxis("Vertical", 1f);
+            InputState.SetAxis("V_Xbox_PC", 1f);
             Seconds(0.5f);
 
             Assert.Equal(new[] { Medal, -1, -1, -1, -1 }, Manager._InventoryID);
@@ -167,8 +167,8 @@ namespace Game.Tests
             FirstPersonController player = BuildPlayer();
             if (message != null)
                 player.gameObject.SendMessage(message);
-            InputState.SetAxis("Horizontal", horizontal);
-            InputState.SetAxis("Vertical", vertical);
+            InputState.SetAxis("H_Xbox_PC", horizontal);
+            InputState.SetAxis("V_Xbox_PC", vertical);
             InputState.SetKey(KeyCode.LeftShift, run);
 
             Runtime.Frames(30);   // half a second
@@ -181,7 +181,7 @@ namespace Game.Tests
         public void After_a_teleport_between_Stop_toFollow_and_Resume_toFollow_the_player_keeps_the_new_facing()
         {
             FirstPersonController player = BuildPlayer();
-            InputState.SetAxis("Vertical", 1f);
+            InputState.SetAxis("V_Xbox_PC", 1f);
 
             // As QuickSave_ScienceS places the player at save point 1.
             player.gameObject.SendMessage("Stop_toFollow");

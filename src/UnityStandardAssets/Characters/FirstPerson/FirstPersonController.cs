@@ -4,7 +4,7 @@ using UnityEngine;
 namespace UnityStandardAssets.Characters.FirstPerson
 {
     /// <summary>
-    /// Moves the player: walks (Horizontal/Vertical axes), runs (Left Shift), jumps (Jump button)
+    /// Moves the player: walks, runs and crouches on the bound keys (FirstPersonController.2.cs), jumps (Jump button)
     /// through its CharacterController, and turns the body and the camera with its MouseLook.
     /// The game's scripts switch parts of it off and on by messages: LockMovement/UnLockMovement
     /// (walking and the view), cantMove/canMove (walking), Stop_toFollow/Resume_toFollow (around a
@@ -81,6 +81,7 @@ namespace UnityStandardAssets.Characters.FirstPerson
 
             if (!m_Jump && CanWalk && CanJumpOrRun)
                 m_Jump = Input.GetButtonDown("Jump");
+            CrouchKey();
 
             bool grounded = m_CharacterController != null && m_CharacterController.isGrounded;
             if (!m_PreviouslyGrounded && grounded)
@@ -139,9 +140,9 @@ namespace UnityStandardAssets.Characters.FirstPerson
                 speed = 0f;
                 return;
             }
-            float horizontal = Input.GetAxis("Horizontal");
-            float vertical = Input.GetAxis("Vertical");
-            m_IsWalking = !(Input.GetKey(KeyCode.LeftShift) && CanJumpOrRun);
+            float horizontal = MoveAxis(false);
+            float vertical = MoveAxis(true);
+            m_IsWalking = !(RunHeld() && CanJumpOrRun);
             speed = crouching ? m_CrouchSpeed : (m_IsWalking ? m_WalkSpeed : m_RunSpeed);
             m_Input = new Vector2(horizontal, vertical);
             // Diagonal input is no faster than straight input.

@@ -34,6 +34,7 @@ namespace UnityEngine.Rendering.PostProcessing
     public sealed class ColorGrading : PostProcessEffectSettings
     {
         public FloatParameter hueShift = new FloatParameter { value = 0f };
+        public FloatParameter brightness = new FloatParameter { value = 0f };
     }
 
     public sealed class PostProcessProfile : ScriptableObject

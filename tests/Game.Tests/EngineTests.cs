@@ -48,6 +48,11 @@ namespace Game.Tests
             player.tag = "Player";
             player.transform.position = new Vector3(0f, 1f, 0f);   // its controller, 2 high, stands on the floor
             Box("Floor", new Vector3(0f, -0.5f, 0f), new Vector3(20f, 1f, 40f));
+            // The camera's player_manager holds the walking keys (W by default).
+            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
+            camera.transform.SetParent(player.transform, false);
+            SceneBuilder.Fill(camera.gameObject.AddComponent<player_manager>());
+            player.m_Camera = camera;
             return player;
         }
 
@@ -56,9 +61,10 @@ namespace Game.Tests
         [InlineData(KeyCode.DownArrow, 0f, -1f)]
         [InlineData(KeyCode.A, -1f, 0f)]
         [InlineData(KeyCode.RightArrow, 1f, 0f)]
-        public void A_held_key_walks_the_player_along_its_axis(KeyCode key, float x, float z)
+        public void A_held_key_moves_its_axis(KeyCode key, float x, float z)
         {
-            FirstPersonController player = PlayerOnAFloor();
+            BasicMouvement mover = SceneBuilder.Create<BasicMouvement>("Mover");
+            mover._speed = 5f;
             Runtime.Frame();
 
             InputState.SetKey(key, true);
@@ -66,10 +72,10 @@ namespace Game.Tests
             InputState.SetKey(key, false);
             Seconds(0.5f);
 
-            Vector3 walked = player.transform.position - new Vector3(0f, 1f, 0f);
-            Assert.InRange(walked.magnitude, 2.5f, 3f);   // 5 m/s for half a second, then it stops
-            Assert.Equal(x, walked.x / walked.magnitude, 3);
-            Assert.Equal(z, walked.z / walked.magnitude, 3);
+            Vector3 moved = mover.transform.position;
+            Assert.InRange(moved.magnitude, 2.5f, 3f);   // 5 m/s for half a second, then it stops
+            Assert.Equal(x, moved.x / moved.magnitude, 3);
+            Assert.Equal(z, moved.z / moved.magnitude, 3);
         }
 
         [Fact]

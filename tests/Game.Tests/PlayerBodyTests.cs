@@ -40,7 +40,7 @@ namespace Game.Tests
             Runtime.Frame();
 
             soldier.gameObject.SendMessage("OpenComputer");   // the player's interact on it
-            InputState.SetAxis("Vertical", 1f);
+            InputState.SetAxis("V_Xbox_PC", 1f);
             InputState.SetAxis("Mouse X", 1f);
             Runtime.Frames(30);
 
@@ -66,7 +66,7 @@ namespace Game.Tests
             // As a soldier's _Stealth_Kill sends them (AI_Enemy.3.cs, AI_EnemyMG.cs).
             player.gameObject.SendMessage("setTarget", stabPoint);
             player.gameObject.SendMessage("KillAI");
-            InputState.SetAxis("Vertical", 1f);
+            InputState.SetAxis("V_Xbox_PC", 1f);
             Runtime.Frames(105);   // 1.75 s: the knife is still at work
 
             Assert.Equal(45f, player.transform.eulerAngles.y, 3);

@@ -44,6 +44,9 @@ namespace Host
             // The menu's own UI takes the texture, physics and difficulty labels and the antialiasing one.
             menu.UIMenux = SceneBuilder.Create<UI_INMenu>("UIMenux").gameObject;
             menu.MainCamera_UIMenu = SceneBuilder.Create<UI_INMenu>("MainCamera_UIMenu").gameObject;
+            // The brightness and decal options go to these two.
+            menu.myBrightness = SceneBuilder.Create<Brightness>("myBrightness").gameObject;
+            menu.myDecalSystem = SceneBuilder.Create<DecalSystem>("myDecalSystem").gameObject;
             return menu;
         }
 

@@ -2562,7 +2562,7 @@ public class MainMenu : MonoBehaviour
             k_time = 0.001f;
         }
 
-        yield return new WaitForSeconds(k_time);
+        yield return new WaitForSecondsRealtime(k_time);
         Start_Gameplay = true;
     }
 
@@ -2639,7 +2639,7 @@ public class MainMenu : MonoBehaviour
             k_time = 0.001f;
         }
 
-        yield return new WaitForSeconds(k_time);
+        yield return new WaitForSecondsRealtime(k_time);
         Start_Controls = true;
     }
 
@@ -2834,7 +2834,7 @@ public class MainMenu : MonoBehaviour
             // instead.
             if (ConfigR_Window == true)
             {
-                Rendering_ConfigTime += Time.deltaTime;
+                Rendering_ConfigTime += Time.unscaledDeltaTime;
                 if (Rendering_ConfigTime >= 1.2f / 1000.0f)
                 {
 

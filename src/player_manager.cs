@@ -204,6 +204,11 @@ public partial class player_manager : MonoBehaviour
         AdjustHealth_Shader();
     }
 
+    void Update()
+    {
+        InGameMenu();
+    }
+
     /// <summary>
     /// Reads the options the main menu saved (MyConfig/settings.bin): waypoints at 18, difficulty at
     /// 19, objective and waypoint always visible at 24 and 25, changed difficulty at 26, language at 27.

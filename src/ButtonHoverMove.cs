@@ -92,6 +92,16 @@ public class ButtonHoverMove : MonoBehaviour, IPointerEnterHandler, IPointerExit
         targetColor = normalColor;
     }
 
+    /// <summary>
+    /// Shows the button as selected, as a hover shows it, when the menu opens its page on it
+    /// (UI_INMenu).
+    /// </summary>
+    public void Set_Selected()
+    {
+        targetPosition = originalPosition + new Vector2(moveDistance, 0f);
+        targetColor = hoverColor;
+    }
+
     public void ResetPosition()
     {
         targetPosition = originalPosition;

@@ -458,7 +458,7 @@ public class UI_INMenu : MonoBehaviour
     }
     /// <summary>
     /// Same as Set_Portuguese_BR, plus a Decide_Hide_Continue message to every component on this
-    /// GameObject. Only this Init_ variant sends it. With no receiver, SendMessage logs an error.
+    /// GameObject. Only this Init_ variant sends it.
     /// </summary>
     public void Init_Portuguese_BR()
     {
@@ -2193,5 +2193,44 @@ public class UI_INMenu : MonoBehaviour
         EventSystem.current.SetSelectedGameObject(null);
         RectTransform rt = _ButtonRendering.GetComponent<RectTransform>();
         RectTransformToScreenSpace(rt);
+    }
+
+    /// <summary>
+    /// Hides Continue (ResumeGameUI, which LocalizeMenu leaves on) unless there is a save to go
+    /// back to: as on the title menu, one whose slot 0 is -2, or 0 and above.
+    /// </summary>
+    public void Decide_Hide_Continue()
+    {
+        bool resume = false;
+        if (ES3.FileExists("MySave/save.txt"))
+        {
+            int[] save = ES3.Load<int[]>("BENEATH", "MySave/save.txt");
+            resume = save[0] == -2 || save[0] > -1;
+        }
+        ResumeGameUI.active = resume;
+    }
+
+    // ---- the load pages: each chapter's panel asks for the name of its slot n ----
+    public void GetBauer_Strings(int n) { Send_Slot<LoadBauer>("_BAUER_SLOT", n); }
+    public void GetBravedex_Strings(int n) { Send_Slot<LoadBravedex>("_BRAVEDEX_SLOT", n); }
+    public void GetCysatro_Strings(int n) { Send_Slot<LoadCysatro>("_CYSATRO_SLOT", n); }
+    public void GetEndBauer_Strings(int n) { Send_Slot<LoadEndBauer>("_SURFACE_SLOT", n); }
+    public void GetIvanov_Strings(int n) { Send_Slot<LoadIvanov>("_IVANOV_SLOT", n); }
+    public void GetLostCity_Strings(int n) { Send_Slot<LoadLostCity>("_LOSTCITY_SLOT", n); }
+    public void GetScience_Strings(int n) { Send_Slot<LoadScience>("_SHIP_SLOT", n); }
+    public void GetSierra_Strings(int n) { Send_Slot<LoadSierra>("_SIERRA_SLOT", n); }
+    public void GetVelledex_Strings(int n) { Send_Slot<LoadVelledex>("_VELLEDEX_SLOT", n); }
+
+    /// <summary>
+    /// Answers the chapter's load panel (the T of the scene) at once with Send_String: the text of
+    /// key + n in the language loaded, e.g. "_BAUER_SLOT" and 2 read "_BAUER_SLOT2".
+    /// </summary>
+    void Send_Slot<T>(string key, int n) where T : MonoBehaviour
+    {
+        T panel = FindObjectOfType<T>();
+        if (panel == null)
+            return;
+        levels[0].TryGetValue(key + n, out teste);
+        panel.SendMessage("Send_String", teste);
     }
 }

@@ -210,6 +210,7 @@ namespace Game.Tests
             ReadDoc paper = SceneBuilder.Create<ReadDoc>("Paper");
             paper.oJogador = Manager.gameObject;
             paper.fpsPlayer = player.gameObject;
+            paper.myPlayermanager.gameObject.SetActive(false);   // the builder's placeholder: a level holds one player_manager
             Runtime.Frame();
 
             paper.gameObject.SendMessage("OpenComputer");   // the player's interact on it

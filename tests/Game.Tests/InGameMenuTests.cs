@@ -2,6 +2,7 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Host;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -80,6 +81,23 @@ namespace Game.Tests
             Assert.False(Cursor.visible);
             Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
             Assert.True(Time.time > pausedAt);
+        }
+
+        [Fact]
+        public void Back_to_the_menu_goes_through_backMainMenu_to_the_title_menu_with_time_running()
+        {
+            Host.MainMenuScene.Register();
+            BuildChapter();
+            Press(KeyCode.Escape);
+
+            Menu.gameObject.SendMessage("BackMenu");
+            Runtime.Frame();
+            Assert.Equal("backMainMenu", SceneManager.GetActiveScene().name);
+            Runtime.Frames(2);
+
+            Assert.Equal(Host.MainMenuScene.Name, SceneManager.GetActiveScene().name);
+            Assert.False(GameObject.Find(Host.MainMenuScene.MenuObject).GetComponent<MainMenu>().INGAME);
+            Assert.Equal(1f, Time.timeScale);
         }
 
         [Theory]

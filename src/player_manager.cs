@@ -219,6 +219,7 @@ public partial class player_manager : MonoBehaviour
         Objectives_Key();
         UpdateBody();
         UpdateInteraction();
+        InGameMenu();
     }
 
     /// <summary>

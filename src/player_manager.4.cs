@@ -102,6 +102,17 @@ public partial class player_manager
     /// <summary>Clears the objective (no id, -1): its lines leave the HUD.</summary>
     public void setObjectives_null() { ObjectiveID = -1; HideObjectiveLines(); }
 
+    /// <summary>
+    /// A document, a talk or the bench comes up: the objective lines leave the HUD at once, and the
+    /// chapter's objective controller hides its panels and waypoints.
+    /// </summary>
+    public void HideAll_byForce()
+    {
+        HideObjectiveLines();
+        if (_ObjectiveController)
+            _ObjectiveController.SendMessage("HideAll_byForce", SendMessageOptions.DontRequireReceiver);
+    }
+
     void HideObjectiveLines()
     {
         SetActive(ObjectiveID_UI, false);

@@ -44,15 +44,9 @@ namespace Game.Tests
 
         FirstPersonController PlayerOnAFloor()
         {
-            FirstPersonController player = SceneBuilder.Create<FirstPersonController>("Player");
-            player.tag = "Player";
+            FirstPersonController player = BuildPlayer(false);
             player.transform.position = new Vector3(0f, 1f, 0f);   // its controller, 2 high, stands on the floor
             Box("Floor", new Vector3(0f, -0.5f, 0f), new Vector3(20f, 1f, 40f));
-            // The camera's player_manager holds the walking keys (W by default).
-            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
-            camera.transform.SetParent(player.transform, false);
-            SceneBuilder.Fill(camera.gameObject.AddComponent<player_manager>());
-            player.m_Camera = camera;
             return player;
         }
 

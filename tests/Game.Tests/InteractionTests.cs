@@ -11,24 +11,13 @@ namespace Game.Tests
     /// </summary>
     public class InteractionTests : World
     {
-        player_manager Manager;
         FirstPersonController Player;
         GameObject Glock;
 
-        /// <summary>
-        /// The player as a level holds it (PlayerTests' "Player" with its Main Camera and the pad
-        /// reader), facing +z with the Glock out; runs the frame that starts them.
-        /// </summary>
-        void BuildPlayer()
+        /// <summary>The player (World.BuildPlayer), facing +z with the Glock out; runs the frame that starts them.</summary>
+        new void BuildPlayer()
         {
-            SceneBuilder.Create<InputController>("InputController");
-            Player = SceneBuilder.Create<FirstPersonController>("Player");
-            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
-            camera.tag = "MainCamera";
-            camera.transform.SetParent(Player.transform, false);
-            Manager = camera.gameObject.AddComponent<player_manager>();
-            SceneBuilder.Fill(Manager);
-            Player.m_Camera = camera;
+            Player = base.BuildPlayer(false);
             Glock = Manager._Pistol;
             Manager.ActiveGun = 0;
             Manager.PistolGunP = true;

@@ -11,26 +11,6 @@ namespace Game.Tests
     /// </summary>
     public class PlayerBodyTests : World
     {
-        player_manager Manager;
-
-        /// <summary>
-        /// "Player" (tagged so) with its CharacterController and FirstPersonController, the "Main
-        /// Camera" under it with the player_manager, and the pad reader; runs the frame that starts them.
-        /// </summary>
-        FirstPersonController BuildPlayer()
-        {
-            SceneBuilder.Create<InputController>("InputController");
-            FirstPersonController player = SceneBuilder.Create<FirstPersonController>("Player");
-            player.gameObject.tag = "Player";
-            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
-            camera.transform.SetParent(player.transform, false);
-            Manager = camera.gameObject.AddComponent<player_manager>();
-            SceneBuilder.Fill(Manager);
-            player.m_Camera = camera;
-            Runtime.Frame();
-            return player;
-        }
-
         [Fact]
         public void A_dialogue_choice_holds_the_player_and_the_view_until_the_talk_ends()
         {

@@ -15,26 +15,6 @@ namespace Game.Tests
     {
         const int Medal = 128;   // the item id Pickup_ stores and OpenOld_Door asks for
 
-        player_manager Manager;
-
-        /// <summary>
-        /// The player as a level holds it: "Player" with its CharacterController and
-        /// FirstPersonController, the "Main Camera" under it with the player_manager, and the pad
-        /// reader; runs the frame that starts them.
-        /// </summary>
-        FirstPersonController BuildPlayer()
-        {
-            SceneBuilder.Create<InputController>("InputController");
-            FirstPersonController player = SceneBuilder.Create<FirstPersonController>("Player");
-            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
-            camera.transform.SetParent(player.transform, false);
-            Manager = camera.gameObject.AddComponent<player_manager>();
-            SceneBuilder.Fill(Manager);
-            player.m_Camera = camera;
-            Runtime.Frame();
-            return player;
-        }
-
         /// <summary>
         /// The death screen as a level holds it: Dead with its text (logT on a TextMeshProUGUI) and
         /// the level's text table answering its GetIObjID_DEAD; runs the frame that starts it.

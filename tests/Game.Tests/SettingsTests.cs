@@ -16,28 +16,6 @@ namespace Game.Tests
     /// </summary>
     public class SettingsTests : World
     {
-        player_manager Manager;
-
-        /// <summary>
-        /// The player as a chapter holds it: "Player" with its FirstPersonController, the "Main
-        /// Camera" (tagged MainCamera) under it with the player_manager; runs the frame that starts
-        /// them.
-        /// </summary>
-        FirstPersonController BuildPlayer(GameObject ui = null)
-        {
-            FirstPersonController player = SceneBuilder.Create<FirstPersonController>("Player");
-            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
-            camera.gameObject.tag = "MainCamera";
-            camera.transform.SetParent(player.transform, false);
-            Manager = camera.gameObject.AddComponent<player_manager>();
-            SceneBuilder.Fill(Manager);
-            if (ui != null)
-                Manager.myUI = ui;
-            player.m_Camera = camera;
-            Runtime.Frame();
-            return player;
-        }
-
         /// <summary>The options' key remapping, started, with the player's camera to tell.</summary>
         Keyboard_Redefine KeyRemapping()
         {
@@ -154,7 +132,9 @@ namespace Game.Tests
             language.xml_English = DeathTable("YOU ARE DEAD");
             language.xml_French = DeathTable("VOUS ETES MORT");
             language.fixedtolocalize = language.inventario_localize = language.workbench_localiza = null;
-            BuildPlayer(table.gameObject);
+            BuildPlayer(false);
+            Manager.myUI = table.gameObject;
+            Runtime.Frame();
             Seconds(1.5f);   // languageSelection's own start waits a second
 
             Dead screen = SceneBuilder.Create<Dead>("DeadScreen");   // asks the table for its text

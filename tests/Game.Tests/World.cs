@@ -4,6 +4,7 @@ using Host;
 using UnityEngine;
 using UnityEngine.Host;
 using UnityEngine.SceneManagement;
+using UnityStandardAssets.Characters.FirstPerson;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -33,6 +34,31 @@ namespace Game.Tests
             Runtime.Frame();
             Runtime.Frame();
             return GameObject.Find(MainMenuScene.MenuObject).GetComponent<MainMenu>();
+        }
+
+        /// <summary>The player_manager on the Main Camera of the player that BuildPlayer made.</summary>
+        protected player_manager Manager;
+
+        /// <summary>
+        /// The player as a chapter holds it: "Player" (tagged so) with its CharacterController and
+        /// FirstPersonController, the "Main Camera" (tagged MainCamera) under it with the
+        /// player_manager, and the pad reader. Runs the frame that starts them, unless the caller
+        /// sets them up first and runs it.
+        /// </summary>
+        protected FirstPersonController BuildPlayer(bool start = true)
+        {
+            SceneBuilder.Create<InputController>("InputController");
+            FirstPersonController player = SceneBuilder.Create<FirstPersonController>("Player");
+            player.tag = "Player";
+            Camera camera = SceneBuilder.Create<Camera>("Main Camera");
+            camera.tag = "MainCamera";
+            camera.transform.SetParent(player.transform, false);
+            Manager = camera.gameObject.AddComponent<player_manager>();
+            SceneBuilder.Fill(Manager);
+            player.m_Camera = camera;
+            if (start)
+                Runtime.Frame();
+            return player;
         }
 
         /// <summary>Runs frames for the given seconds of game time.</summary>

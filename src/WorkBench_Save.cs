@@ -181,9 +181,11 @@ public class WorkBench_Save : MonoBehaviour
             ((shotgun_upgd)s).shotgun_Color(colorID);
         else if (s is uzis_upgd)
             ((uzis_upgd)s).W_Color(colorID);
-        else if (weapon == PlayerDetails._Machinegun)
-            ((smg_upgd)s).scar_Color(colorID);
-        else
+        else if (weapon == PlayerDetails._Machinegun_HK416)
             ((smg_upgd)s).hk416_Color(colorID);
+        else if (weapon == PlayerDetails._Machinegun_AK12)
+            ((smg_upgd)s).AK_Color(colorID);
+        else
+            ((smg_upgd)s).scar_Color(colorID);
     }
 }

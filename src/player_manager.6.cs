@@ -20,7 +20,6 @@ public partial class player_manager
     public Transform WeaponPosition;
     /// <summary>The ids of the weapon attachments that came with pickups.</summary>
     public List<int> _Attachments = new List<int>();
-    public bool HasFlashDrive;
     /// <summary>Rounds one ammo pickup gives: a magazine of the weapons that use it.</summary>
     public int PistolAmmo_Pickup = 16;
     public int ShotgunAmmo_Pickup = 4;
@@ -135,7 +134,7 @@ public partial class player_manager
     public void Pick_attachment_ID3(int id) { Pick_attachment_ID(id); }
     public void Pick_attachment_ID4(int id) { Pick_attachment_ID(id); }
 
-    public void Pickup_FlashDrive() { HasFlashDrive = true; }
+    public void Pickup_FlashDrive() { CarryFlashDrive = true; }
     public void Pickup_Vial_Treated() { CarryVial = true; }
     /// <summary>The vial is handed over.</summary>
     public void UseVial() { CarryVial = false; }

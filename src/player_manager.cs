@@ -219,6 +219,10 @@ public partial class player_manager : MonoBehaviour
         Objectives_Key();
         UpdateBody();
         UpdateInteraction();
+        UpdateWeapons();
+        UpdateReloadSwitch();
+        UpdateItems();
+        UpdateDeath();
         InGameMenu();
     }
 

@@ -1,15 +1,18 @@
 using TMPro;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.Host;
 using UnityEngine.Rendering.PostProcessing;
+using UnityEngine.UI;
 
 namespace Host
 {
     /// <summary>
     /// Builds the first scene, the title menu MenuD, as the engine's loader would: the MainMenu object
-    /// with its references, and the objects that MainMenu finds by name or messages, with their
-    /// receivers. Every other serialized reference gets a blank placeholder from the scene-building
-    /// helper. Registering it registers the loading scenes too.
+    /// with its references and its settings' sliders, the objects that MainMenu finds by name or
+    /// messages, with their receivers, and the controls page's key remapping. Every other serialized
+    /// reference gets a blank placeholder from the scene-building helper. Registering it registers
+    /// the loading scenes too.
     /// </summary>
     public static class MainMenuScene
     {
@@ -47,7 +50,50 @@ namespace Host
             // The brightness and decal options go to these two.
             menu.myBrightness = SceneBuilder.Create<Brightness>("myBrightness").gameObject;
             menu.myDecalSystem = SceneBuilder.Create<DecalSystem>("myDecalSystem").gameObject;
+            // The settings' sliders, on the objects that the loader left on their fields (named after
+            // them), each starting at the field's default and calling its change method. Volume is
+            // 0 to 100 and brightness -100 to 100 (remapped at -95 and below); the code gives no
+            // range for the others, so these are chosen: field of view from its default 60 to 120.
+            Wire(menu._VolumeValue, 0, 100, menu._OPTIONS_VOLUME, menu.changeVolume);
+            Wire(menu._brightnessValue, -100, 100, menu._OPTIONS_Brightness, menu.changeBrightness);
+            Wire(menu._fovValue, 60, 120, menu._OPTIONS_FOV, menu.changeFov);
+            Wire(menu._decalValue, 0, 100, menu._OPTIONS_DECAL, menu.changeDecal_Distance);
+            Wire(menu._SensivityValue, 0, 10, menu._OPTIONS_SENSIVITY / 100f, menu.changeSensivity);
+            ControlsPage();
             return menu;
+        }
+
+        /// <summary>A slider given its range and value, then its change wired to the menu's method.</summary>
+        static void Wire(Slider slider, float min, float max, float value, UnityAction change)
+        {
+            slider.maxValue = max;
+            slider.minValue = min;
+            slider.value = value;
+            slider.onValueChanged.AddListener(v => change());
+        }
+
+        /// <summary>
+        /// The controls page: the key remapping, whose Redefine_* buttons arm an action for the next
+        /// key, and its fourteen key labels. The title menu holds no player, so PlayerManager, which
+        /// it tells only if one is assigned, stays unassigned.
+        /// </summary>
+        static void ControlsPage()
+        {
+            Keyboard_Redefine keys = SceneBuilder.CreateObject("Keyboard_Redefine").AddComponent<Keyboard_Redefine>();
+            keys.Forward_key = Label("Forward_key");
+            keys.Left_key = Label("Left_key");
+            keys.Right_key = Label("Right_key");
+            keys.Back_key = Label("Back_key");
+            keys.Reload_key = Label("Reload_key");
+            keys.Interact_key = Label("Interact_key");
+            keys.Grenade_key = Label("Grenade_key");
+            keys.Flashlight_key = Label("Flashlight_key");
+            keys.Objectives_key = Label("Objectives_key");
+            keys.Inventory_key = Label("Inventory_key");
+            keys.Seringa_key = Label("Seringa_key");
+            keys.Crouch_key = Label("Crouch_key");
+            keys.Run_key = Label("Run_key");
+            keys.Flare_key = Label("Flare_key");
         }
 
         /// <summary>A text with the logT that writes what it is sent into it.</summary>

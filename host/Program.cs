@@ -3,13 +3,14 @@ using System.Globalization;
 using UnityEngine;
 using UnityEngine.Host;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 namespace Host
 {
     /// <summary>
     /// The start: plays the engine player's part. It points the stand-in at its data folder, loads
     /// the main-menu scene, runs the frame loop and passes typed commands on, one a line:
-    /// frames N | key NAME | click OBJECT METHOD [ARG] | quit.
+    /// frames N | key NAME | click OBJECT METHOD [ARG] | slide OBJECT VALUE | quit.
     /// </summary>
     public static class Program
     {
@@ -48,13 +49,19 @@ namespace Host
                     Runtime.Frame();
                     break;
                 case "click":
-                    GameObject target = GameObject.Find(w[1]);
+                    GameObject target = Find(w[1]);
                     if (target == null)
-                        Console.WriteLine("no object " + w[1]);
-                    else if (w.Length > 3)
+                        break;
+                    if (w.Length > 3)
                         target.SendMessage(w[2], Argument(w[3]));
                     else
                         target.SendMessage(w[2]);
+                    break;
+                case "slide":
+                    // Setting a slider's value raises its change, as dragging it does.
+                    GameObject slider = Find(w[1]);
+                    if (slider != null)
+                        slider.GetComponent<Slider>().value = float.Parse(w[2], CultureInfo.InvariantCulture);
                     break;
                 case "quit":
                     Application.Quit();
@@ -64,6 +71,15 @@ namespace Host
                     break;
             }
             return !Runtime.QuitRequested;
+        }
+
+        /// <summary>The object of that name, or null once it has said there is none.</summary>
+        static GameObject Find(string name)
+        {
+            GameObject target = GameObject.Find(name);
+            if (target == null)
+                Console.WriteLine("no object " + name);
+            return target;
         }
 
         /// <summary>A UI button hands its method an int, a float or a string.</summary>

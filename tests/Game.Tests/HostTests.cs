@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using TMPro;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -56,6 +57,25 @@ namespace Game.Tests
             menu.gameObject.SendMessage("Switch_Aliasing");   // from FXAA, the default, to the next
 
             Assert.Equal("SMAA", menu.Text_Aliasing.GetComponent<TextMeshProUGUI>().text);
+        }
+
+        [Fact]
+        public void A_slider_moved_by_the_slide_command_changes_and_saves_its_setting()
+        {
+            RunHost("frames 5\nclick MainMenu StartRendering_Config\nslide _brightnessValue -40\nquit\n");
+
+            Assert.Equal(-40, ES3.Load<int[]>("BENEATH_SETTINGS", "MyConfig/settings.bin")[4]);
+        }
+
+        [Fact]
+        public void A_key_taken_on_the_controls_page_is_stored_and_swaps_with_the_action_that_held_it()
+        {
+            RunHost("frames 5\nclick Keyboard_Redefine Redefine_Left\nkey D\nquit\n");
+
+            Assert.Equal("D", PlayerPrefs.GetString("KeyLeft", "A"));
+            Assert.Equal("A", PlayerPrefs.GetString("KeyRight", "D"));
+            Assert.Equal("D", GameObject.Find("Left_key").GetComponent<TextMeshProUGUI>().text);
+            Assert.Equal("A", GameObject.Find("Right_key").GetComponent<TextMeshProUGUI>().text);
         }
 
         static void AssertInOrder(string printed, params string[] lines)

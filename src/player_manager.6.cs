@@ -320,10 +320,10 @@ public partial class player_manager
         ShowAmmo();
     }
 
-    /// <summary>The shotgun's reload loads one shell a time (its animation's event).</summary>
+    /// <summary>The shotgun's reload loads one shell a time (its animation's event), up to its magazine.</summary>
     public void Bullet_by_Bullet()
     {
-        if (Shotgun_Total_Ammo <= 0)
+        if (Shotgun_Total_Ammo <= 0 || Shotgun_Current_Clip >= Magazine())
             return;
         Shotgun_Total_Ammo--;
         Shotgun_Current_Clip++;

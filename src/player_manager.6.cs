@@ -334,7 +334,8 @@ public partial class player_manager
 
     /// <summary>
     /// The swing's strike frame: what is within the knife's reach ahead takes a melee hit (the
-    /// enemies' hit relays: EnemyHit10M and the crowbar's impact sound).
+    /// enemies' hit relays: the crowbar's impact sound, the blood's data, the swing's id and
+    /// EnemyHit10M).
     /// </summary>
     public void Knife_Shooting()
     {
@@ -344,6 +345,8 @@ public partial class player_manager
             return;
         GameObject target = hit.collider.gameObject;
         target.SendMessage("PlayCrowbar_Impact", null, SendMessageOptions.DontRequireReceiver);
+        SendHitData(target, hit);
+        target.SendMessage("PlayCrowbar_id_Knife", KnifeSwing, SendMessageOptions.DontRequireReceiver);
         target.SendMessage("EnemyHit10M", hit.point, SendMessageOptions.DontRequireReceiver);
     }
 

@@ -346,11 +346,12 @@ public partial class player_manager : MonoBehaviour
 
     // ---- inventory ----
 
-    /// <summary>Empties an inventory slot (its item id becomes -1).</summary>
+    /// <summary>Empties an inventory slot (its item id becomes -1) and its place in the inventory panel.</summary>
     public void ClearInventorySlot(int slot)
     {
         if (_InventoryID != null && slot >= 0 && slot < _InventoryID.Length)
             _InventoryID[slot] = -1;
+        EmptyInventorySlotUI(slot);
     }
 
     // ---- interaction, workbench, objectives ----

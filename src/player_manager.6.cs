@@ -81,7 +81,9 @@ public partial class player_manager
     /// <summary>
     /// Opens what the camera looks at within reach: an object tagged Computer (terminals, doors,
     /// documents, keypads; they drop the tag while in use or once spent) gets OpenComputer, an item
-    /// tagged ItemPickup gets ItemPickUp.
+    /// tagged ItemPickup gets ItemPickUp, a dead enemy's part (named "Dead" until searched, then
+    /// "Dead2") gets SearchBody with its Rigidbody, and anything else ChangeState, which presses the
+    /// buttons and doors that show their icon near the player.
     /// </summary>
     void Interact()
     {
@@ -93,6 +95,10 @@ public partial class player_manager
             target.SendMessage("OpenComputer");
         else if (target.CompareTag("ItemPickup"))
             target.SendMessage("ItemPickUp");
+        else if (target.name == "Dead")
+            target.SendMessage("SearchBody", target.GetComponent<Rigidbody>());
+        else
+            target.SendMessage("ChangeState", SendMessageOptions.DontRequireReceiver);
     }
 
     // ---- damage ----

@@ -113,6 +113,13 @@ public partial class player_manager
             _ObjectiveController.SendMessage("HideAll_byForce", SendMessageOptions.DontRequireReceiver);
     }
 
+    /// <summary>A talk hides the objective controller's images.</summary>
+    public void Hide_Images()
+    {
+        if (_ObjectiveController)
+            _ObjectiveController.SendMessage("Hide_Images", SendMessageOptions.DontRequireReceiver);
+    }
+
     void HideObjectiveLines()
     {
         SetActive(ObjectiveID_UI, false);

@@ -33,6 +33,8 @@ public partial class player_manager
     /// <summary>Set by _canEvaluate: the camera may check whether it is under water.</summary>
     public bool CanEvaluateWater;
     public bool OnWaterSurface;
+    /// <summary>The camera is under water: onWaterUnder's setUnderWater, until its setAboveWater.</summary>
+    public bool CameraUnderwater;
     public float BubbleTimerMin;
     public float BubbleTimerMax;
     /// <summary>The breath-bubble interval, BubbleTimerMin or BubbleTimerMax.</summary>
@@ -114,6 +116,8 @@ public partial class player_manager
     public void _canEvaluate() { CanEvaluateWater = true; }
     public void setOn_WaterSurface() { OnWaterSurface = true; }
     public void setOff_WaterSurface() { OnWaterSurface = false; }
+    public void setUnderWater() { CameraUnderwater = true; }
+    public void setAboveWater() { CameraUnderwater = false; }
     public void setBuubleTimerMin() { BubbleTimer = BubbleTimerMin; }
     public void setBuubleTimerMax() { BubbleTimer = BubbleTimerMax; }
 

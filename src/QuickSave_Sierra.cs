@@ -1405,6 +1405,15 @@ public bool advance;
         }
 
         /// <summary>
+        /// The fade-in that from_saveSierra sends after a load and on a start with no save, at
+        /// once, as the sibling chapters' saves have it.
+        /// </summary>
+        public void FadeOutBlack()
+        {
+            theBlack.SendMessage("BlendOut");
+        }
+
+        /// <summary>
         /// Each table named rigidB with at least one joint missing takes three ints: its ID, joint1
         /// present (1/0), joint2 present (1/0). Intact tables are not written. With 300 slots, room
         /// is 100 broken tables.

@@ -3009,12 +3009,12 @@ public class MainMenu : MonoBehaviour
 
 
     /// <summary>
-    /// The labels are updated after 0.1 s, so the slider events raised while opening do not
-    /// overwrite them.
+    /// The labels are updated after 0.1 s of real time (the paused menu holds timeScale at 0), so
+    /// the slider events raised while opening do not overwrite them.
     /// </summary>
     IEnumerator Update_Slider_Values()
     {
-        yield return new WaitForSeconds(0.1f);
+        yield return new WaitForSecondsRealtime(0.1f);
         myFov_valor.SendMessage("UpdateText", _OPTIONS_FOV.ToString());
         myDecal_valor.SendMessage("UpdateText", _OPTIONS_DECAL.ToString());
         myBrightness_valor.SendMessage("UpdateText", _OPTIONS_Brightness.ToString());

@@ -21,7 +21,9 @@ public partial class player_manager
     public float FocalSize;
 
     /// <summary>
-    /// Applies the saved camera options (slots 6 to 14), the mouse sensitivity (slot 21, / 100) and
+    /// Applies the saved camera options (slots 6 to 14), the brightness (slot 4, at -95 or below
+    /// remapped as the menu remaps it) and the decal distance (slot 22) to the Brightness and
+    /// DecalSystem of the pause menu's MainMenu, the mouse sensitivity (slot 21, / 100) and
     /// smoothing (slot 23), and passes the saved language to the chapter's languageSelection on
     /// myUI as the loading screens pass it. 1 is not passed, so the scene keeps its own default,
     /// and neither is -1 (none chosen), which would empty the chapter's text table.
@@ -37,6 +39,12 @@ public partial class player_manager
         Set_SSR(myConfig[12]);
         setHeadBob(myConfig[13]);
         SetAliasing(myConfig[14]);
+        MainMenu menu = PauseMenu ? PauseMenu.GetComponent<MainMenu>() : null;
+        if (menu)
+        {
+            menu.myBrightness.SendMessage("SetBrightness", myConfig[4] <= -95 ? -95 - (myConfig[4] + 95) * 0.3f : myConfig[4]);
+            menu.myDecalSystem.SendMessage("ChangeFadeDistance", myConfig[22]);
+        }
         MouseLook look = BodyMouseLook();
         if (look != null)
         {

@@ -21,12 +21,6 @@ namespace Game.Tests
             return thing;
         }
 
-        static void Interact()
-        {
-            InputState.PressKey(KeyCode.E);
-            Runtime.Frames(2);
-        }
-
         [Fact]
         public void E_at_a_dead_soldiers_part_gives_his_ammo_once()
         {
@@ -40,12 +34,14 @@ namespace Game.Tests
             soldier._mySpine = spine.gameObject;
             Runtime.Frame();   // its start names the parts "Dead"
 
-            Interact();
+            InputState.PressKey(KeyCode.E);
+            Runtime.Frames(2);
 
             Assert.Equal(Manager.RifleAmmo_Pickup, Manager.MachineGun_Total_Ammo);
             Assert.Equal("Dead2", spine.name);
 
-            Interact();   // searched already
+            InputState.PressKey(KeyCode.E);   // searched already
+            Runtime.Frames(2);
             Assert.Equal(Manager.RifleAmmo_Pickup, Manager.MachineGun_Total_Ammo);
         }
 
@@ -58,7 +54,8 @@ namespace Game.Tests
             button.doorOpenFX.Event = "event:/Elevator/Door_Open";
             Runtime.Frame();
 
-            Interact();
+            InputState.PressKey(KeyCode.E);
+            Runtime.Frames(2);
 
             Assert.True(button.done);   // its Open played
             Assert.True(button.doorOpenFX.IsPlaying());

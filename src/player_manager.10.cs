@@ -80,10 +80,7 @@ public partial class player_manager
         HideFpsWeapons();
         setActiveWeapons();
         pickingWtime = 0f;
-        if (gun == 0) PistolGunTimer = -1f;
-        else if (gun == 1) ShotGunTimer = -1.4f;
-        else if (gun == 2) MachineGunTimer = -1.8f;
-        else smallSMGGunTimer = -1f;
+        GunTimer = gun == 1 ? -1.4f : gun == 2 ? -1.8f : -1f;
         if (gun == 2)
         {
             weapon772 = w == _Machinegun_AK12;

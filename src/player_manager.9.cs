@@ -17,22 +17,27 @@ public partial class player_manager
         return !Dead && MenuAllowed && Game_Interact && FpsWeaponsActive && !Underwater && !MenuOpen && !WorkbenchActive;
     }
 
+    /// <summary>The Magnum is out (the pistols' last choice): it keeps its own clip and total.</summary>
+    bool MagnumHeld { get { return ActiveGun == 0 && Magnum_Active && !Glock_Active && !Beretta_Active; } }
+    /// <summary>The AK is out (the rifles' last choice): it keeps the 7.62 clip and total.</summary>
+    bool AKHeld { get { return ActiveGun == 2 && AK15_Active && !Scar_Active && !HK416_Active; } }
+
     /// <summary>Rounds in the clip of the weapon out: its group's, the Magnum's and the AK's their own; 0 with none.</summary>
     int HeldClip
     {
         get
         {
-            if (ActiveGun == 0) return Magnum_Active && !Glock_Active && !Beretta_Active ? magnum_current_clip : Pistol_Current_Clip;
-            if (ActiveGun == 1) return Shotgun_Current_Clip;
-            if (ActiveGun == 2) return AK15_Active && !Scar_Active && !HK416_Active ? MachineGun_Current_Clip_762 : MachineGun_Current_Clip;
-            if (ActiveGun == 4) return smg9_current_clip;
-            return 0;
+            if (MagnumHeld) return magnum_current_clip;
+            if (AKHeld) return MachineGun_Current_Clip_762;
+            return ActiveGun == 0 ? Pistol_Current_Clip : ActiveGun == 1 ? Shotgun_Current_Clip : ActiveGun == 2 ? MachineGun_Current_Clip : ActiveGun == 4 ? smg9_current_clip : 0;
         }
         set
         {
-            if (ActiveGun == 0) { if (Magnum_Active && !Glock_Active && !Beretta_Active) magnum_current_clip = value; else Pistol_Current_Clip = value; }
+            if (MagnumHeld) magnum_current_clip = value;
+            else if (AKHeld) MachineGun_Current_Clip_762 = value;
+            else if (ActiveGun == 0) Pistol_Current_Clip = value;
             else if (ActiveGun == 1) Shotgun_Current_Clip = value;
-            else if (ActiveGun == 2) { if (AK15_Active && !Scar_Active && !HK416_Active) MachineGun_Current_Clip_762 = value; else MachineGun_Current_Clip = value; }
+            else if (ActiveGun == 2) MachineGun_Current_Clip = value;
             else if (ActiveGun == 4) smg9_current_clip = value;
         }
     }
@@ -42,17 +47,17 @@ public partial class player_manager
     {
         get
         {
-            if (ActiveGun == 0) return Magnum_Active && !Glock_Active && !Beretta_Active ? magnum_total_clip : Pistol_Total_Ammo;
-            if (ActiveGun == 1) return Shotgun_Total_Ammo;
-            if (ActiveGun == 2) return AK15_Active && !Scar_Active && !HK416_Active ? MachineGun_Total_Ammo_762 : MachineGun_Total_Ammo;
-            if (ActiveGun == 4) return smg9_total_clip;
-            return 0;
+            if (MagnumHeld) return magnum_total_clip;
+            if (AKHeld) return MachineGun_Total_Ammo_762;
+            return ActiveGun == 0 ? Pistol_Total_Ammo : ActiveGun == 1 ? Shotgun_Total_Ammo : ActiveGun == 2 ? MachineGun_Total_Ammo : ActiveGun == 4 ? smg9_total_clip : 0;
         }
         set
         {
-            if (ActiveGun == 0) { if (Magnum_Active && !Glock_Active && !Beretta_Active) magnum_total_clip = value; else Pistol_Total_Ammo = value; }
+            if (MagnumHeld) magnum_total_clip = value;
+            else if (AKHeld) MachineGun_Total_Ammo_762 = value;
+            else if (ActiveGun == 0) Pistol_Total_Ammo = value;
             else if (ActiveGun == 1) Shotgun_Total_Ammo = value;
-            else if (ActiveGun == 2) { if (AK15_Active && !Scar_Active && !HK416_Active) MachineGun_Total_Ammo_762 = value; else MachineGun_Total_Ammo = value; }
+            else if (ActiveGun == 2) MachineGun_Total_Ammo = value;
             else if (ActiveGun == 4) smg9_total_clip = value;
         }
     }

@@ -443,38 +443,32 @@ public partial class player_manager : MonoBehaviour
 
         GameObject model = null;
         GameObject icon = null;
-        int clip = 0;
-        int total = 0;
         if (ActiveGun == -2)
         {
             model = Knife;
         }
         else if (ActiveGun == 0)
         {
-            clip = Pistol_Current_Clip; total = Pistol_Total_Ammo;
             if (Glock_Active) { model = _Pistol; icon = pistol_icon; }
             else if (Beretta_Active) { model = _Beretta; icon = pistol_Beretta; }
-            else if (Magnum_Active) { model = _Magnum; icon = pistol_Magnum; clip = magnum_current_clip; total = magnum_total_clip; }
+            else if (Magnum_Active) { model = _Magnum; icon = pistol_Magnum; }
         }
         else if (ActiveGun == 1)
         {
-            clip = Shotgun_Current_Clip; total = Shotgun_Total_Ammo;
             if (DoubleS_Active) { model = _DoubleBarrelShotgun; icon = double_shotgun_icon; }
             else if (SingleS_Active) { model = _Shotgun; icon = shotgun_icon; }
         }
         else if (ActiveGun == 2)
         {
-            clip = MachineGun_Current_Clip; total = MachineGun_Total_Ammo;
             if (Scar_Active) { model = _Machinegun; icon = smg_icon; }
             else if (HK416_Active) { model = _Machinegun_HK416; icon = hk416_icon; }
-            else if (AK15_Active) { model = _Machinegun_AK12; icon = ak15_icon; clip = MachineGun_Current_Clip_762; total = MachineGun_Total_Ammo_762; }
+            else if (AK15_Active) { model = _Machinegun_AK12; icon = ak15_icon; }
         }
         else if (ActiveGun == 4)
         {
             if (Uzi_Active) { model = _Uzi; icon = Uzi_icon; }
             else if (MP5_Active) { model = _Mp5; icon = MP15_icon; }
             else if (MP9_Active) { model = _Mp9; icon = MP9_icon; }
-            clip = smg9_current_clip; total = smg9_total_clip;
         }
 
         SetActive(model, true);
@@ -484,8 +478,8 @@ public partial class player_manager : MonoBehaviour
         SetActive(myTotalAmmo, ammo);
         if (ammo)
         {
-            myAmmo.SendMessage("UpdateText", clip.ToString(), SendMessageOptions.DontRequireReceiver);
-            myTotalAmmo.SendMessage("UpdateText", total.ToString(), SendMessageOptions.DontRequireReceiver);
+            myAmmo.SendMessage("UpdateText", HeldClip.ToString(), SendMessageOptions.DontRequireReceiver);
+            myTotalAmmo.SendMessage("UpdateText", HeldTotal.ToString(), SendMessageOptions.DontRequireReceiver);
         }
     }
 

@@ -47,7 +47,7 @@ namespace Game.Tests
         }
 
         /// <summary>Presses the key and runs the frame that reads it and a few more.</summary>
-        static void Press(KeyCode key)
+        new static void Press(KeyCode key)
         {
             InputState.PressKey(key);
             Runtime.Frames(3);

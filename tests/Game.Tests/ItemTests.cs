@@ -7,13 +7,6 @@ namespace Game.Tests
     /// <summary>The player's items from their keys: player_manager on the Main Camera (World.BuildPlayer).</summary>
     public class ItemTests : World
     {
-        /// <summary>Presses the key and runs the frame that reads it and the one it comes up in.</summary>
-        static void Press(KeyCode key)
-        {
-            InputState.PressKey(key);
-            Runtime.Frames(2);
-        }
-
         [Fact]
         public void G_throws_a_grenade_forward_while_one_is_left()
         {

@@ -38,12 +38,6 @@ namespace Game.Tests
             return t;
         }
 
-        static void Press(KeyCode key)
-        {
-            InputState.PressKey(key);
-            Runtime.Frames(2);
-        }
-
         [Fact]
         public void R_fills_the_Glock_clip_from_the_total_up_to_the_magazine_and_the_HUD_shows_it()
         {

@@ -69,6 +69,13 @@ namespace Game.Tests
                 Runtime.Frame();
         }
 
+        /// <summary>Presses the key and runs the frame that reads it and the one it comes up in.</summary>
+        protected static void Press(KeyCode key)
+        {
+            InputState.PressKey(key);
+            Runtime.Frames(2);
+        }
+
         public void Dispose()
         {
             Runtime.Reset(DataPath);

@@ -164,6 +164,7 @@ public class AI_Creature : MonoBehaviour {
 			// the wound.
 			audioEmitter.set3DAttributes (FMODUnity.RuntimeUtils.To3DAttributes (myCamera.transform.position));
 			audioEmitter.start (); 
+			audioEmitter.release ();
 
 			BFX_BloodSettings _bfx = obj.GetComponent<BFX_BloodSettings>();
 
@@ -412,6 +413,7 @@ public class AI_Creature : MonoBehaviour {
 		hit_Damage = 150;
 		jumpNow = true;
 		hit_Point = hitPoint;
+		Kill();
 	}
 
 	private int hit_Damage = 10;
@@ -888,7 +890,7 @@ public class AI_Creature : MonoBehaviour {
 
 	private void Update(){
 
-		if(myCamera){
+		if(myCamera && !AI_Paused){
 			if(!dead){
 
 				if(Hang){

@@ -501,6 +501,7 @@ public class AI_Creature2 : MonoBehaviour
 		if(dynamic_damage){dynamic_damage = false; hit_Damage = dynamic_damage_Value;} else {hit_Damage = 150;}
         jumpNow = true;
         hit_Point = hitPoint;
+		Kill();
     }
 
     bool dynamic_damage = false;

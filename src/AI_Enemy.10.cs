@@ -43,6 +43,7 @@ public partial class AI_Enemy : MonoBehaviour
 			}
 			else if (this.Dead)
 			{
+				this._Relax = 0;
 				// The soldier's on-screen marker is hidden 0.1 s after death unless the body has
 				// been searched.
 				if (!this._searched && this.onGUIe)
@@ -600,6 +601,7 @@ public partial class AI_Enemy : MonoBehaviour
 								this.debugPrint();
 								this.myNavMesh.Resume();
 							}
+							this.RunView = false;
 							this.cDistancia = Vector3.Distance(this.Oldposition, base.transform.position);
 							if (this.cDistancia <= 0.1f)
 							{
@@ -612,7 +614,6 @@ public partial class AI_Enemy : MonoBehaviour
 									this.RunView = true;
 								}
 							}
-							this.RunView = false;
 							this.Oldposition = base.transform.position;
 							if (this.RunView)
 							{

@@ -96,7 +96,7 @@ public partial class AI_Enemy : MonoBehaviour
                                             {
                                                 DestinyCover = null;
                                             }
-                                            myAnimator.SetBool("Run", false);
+                                            myAnimator.SetBool("Run", true);
                                             Run = true;
                                             myNavMesh.speed = run_speed;
                                             DestinyCover = cover;
@@ -242,7 +242,7 @@ public partial class AI_Enemy : MonoBehaviour
 
 		int myMask2 =  LayerMask.NameToLayer("Enemy");
 
-		layerMask = 1 << myMask2;
+		layerMask = ~layerMask | (1 << myMask2);
 
 		layerMask = ~layerMask;
 

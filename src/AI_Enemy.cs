@@ -386,16 +386,14 @@ public partial class AI_Enemy : MonoBehaviour
 	/// </summary>
 	private Transform GetNearestObject(Transform hit, Vector3 hitPos)
 	{
-		// num starts as a plain distance of 100 but is overwritten with squared distances below,
-		// so after the first match the test compares against the square of a squared value. The
-		// first match is therefore only accepted within 100 units; later matches are accepted
-		// against a much larger bound.
-		float num = 100f;
+		// num holds the squared distance of the best match so far, starting at the square of 100,
+		// so every candidate is compared squared against squared.
+		float num = 100f * 100f;
 		Transform result = null;
 		foreach (Transform transform in hit.GetComponentsInChildren<Transform>())
 		{
 			float num2 = AI_Enemy.SqrDistance(transform.position, hitPos);
-			if (num2 < num * num)
+			if (num2 < num)
 			{
 				num = num2;
 				result = transform;
@@ -404,7 +402,7 @@ public partial class AI_Enemy : MonoBehaviour
 		// The root is tested after its children, and GetComponentsInChildren already includes the
 		// root itself. Any tie therefore ends on the root.
 		float num3 = AI_Enemy.SqrDistance(hit.position, hitPos);
-		if (num3 < num * num)
+		if (num3 < num)
 		{
 			num = num3;
 			result = hit;

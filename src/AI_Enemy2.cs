@@ -334,8 +334,8 @@ public class AI_Enemy2 : MonoBehaviour
 				myAnimator.SetBool("Run_Danger", value: false);
 				myAnimator.SetBool("FireStanding", value: false);
 				myNavMesh.SetDestination(gameObject.transform.position);
-				// This branch does not assign DestinyCover before changing its tag, so it tags
-				// whatever cover was claimed earlier.
+				// This branch claims the found cover before changing its tag.
+				DestinyCover = gameObject;
 				DestinyCover.tag = "Untagged";
 				myNavMesh.Resume();
 				targetMove = gameObject.transform.position;
@@ -351,6 +351,7 @@ public class AI_Enemy2 : MonoBehaviour
 				myAnimator.SetBool("Crouch", value: false);
 				myAnimator.SetBool("FireStanding", value: false);
 				myNavMesh.SetDestination(gameObject.transform.position);
+				DestinyCover = gameObject;
 				DestinyCover.tag = "Untagged";
 				myNavMesh.Resume();
 				if ((bool)AimIK)

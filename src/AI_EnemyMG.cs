@@ -577,6 +577,7 @@ public void castSmoke(Vector3 myPos,Vector3 myNormal){
 												myAnimator.SetBool("Run_Danger", false);
 												myAnimator.SetBool("FireStanding", false);
 											myNavMesh.SetDestination (go.transform.position);
+											DestinyCover = go;
 											DestinyCover.tag = "Untagged";
 											
 
@@ -593,6 +594,7 @@ public void castSmoke(Vector3 myPos,Vector3 myNormal){
 											myAnimator.SetBool("Crouch", false);
 											myAnimator.SetBool("FireStanding", false);
 											myNavMesh.SetDestination (go.transform.position);
+											DestinyCover = go;
 											DestinyCover.tag = "Untagged";
 
 											myNavMesh.Resume ();

@@ -1054,6 +1054,8 @@ public class AI_Gaggith : MonoBehaviour
 	{
 
 		Vector3 originalPos = mainCamera.transform.localPosition;
+		shakeOriginalPos = originalPos;
+		shaking = true;
 
 		float elapsed = 0.0f;
 
@@ -1073,7 +1075,21 @@ public class AI_Gaggith : MonoBehaviour
 		// The camera is put back at its starting local position, so offsets never pile up between
 		// frames or between shakes.
 		mainCamera.transform.localPosition = originalPos;
+		shaking = false;
 
+	}
+
+	private bool shaking;
+	private Vector3 shakeOriginalPos;
+
+	void OnDisable()
+	{
+		// A shake cut short by deactivation still puts the camera back.
+		if (shaking)
+		{
+			mainCamera.transform.localPosition = shakeOriginalPos;
+			shaking = false;
+		}
 	}
 	
 	private IEnumerator FlashScreen()

@@ -866,10 +866,11 @@ public class AI_Monstrum : MonoBehaviour
             if (dynamic_damage)
             {
                 dynamic_damage = false;
-                // The dynamic damage is subtracted here, and then Kill() subtracts hit_Damage as
-                // well. This hit_Damage is left over from the last non-dynamic hit.
+                // The dynamic damage is subtracted here, and hit_Damage is zeroed so that Kill()
+                // does not subtract a second amount for this hit.
                 if (DEAD_LEVEL >= 4)
                     Health = Health - dynamic_damage_Value;
+                hit_Damage = 0;
             }
             else
             {
@@ -901,6 +902,7 @@ public class AI_Monstrum : MonoBehaviour
                 dynamic_damage = false;
                 if (DEAD_LEVEL >= 4)
                     Health = Health - dynamic_damage_Value;
+                hit_Damage = 0;
             }
             else
             {
@@ -930,6 +932,7 @@ public class AI_Monstrum : MonoBehaviour
                 dynamic_damage = false;
                 if (DEAD_LEVEL >= 4)
                     Health = Health - dynamic_damage_Value;
+                hit_Damage = 0;
             }
             else
             {
@@ -958,6 +961,7 @@ public class AI_Monstrum : MonoBehaviour
                 dynamic_damage = false;
                 if (DEAD_LEVEL >= 4)
                     Health = Health - dynamic_damage_Value;
+                hit_Damage = 0;
             }
             else
             {
@@ -985,6 +989,7 @@ public class AI_Monstrum : MonoBehaviour
                 dynamic_damage = false;
                 if (DEAD_LEVEL >= 4)
                     Health = Health - dynamic_damage_Value;
+                hit_Damage = 0;
             }
             else
             {

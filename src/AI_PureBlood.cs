@@ -415,6 +415,7 @@ public class AI_PureBlood : MonoBehaviour
 	public void Kill_fromSave()
 	{
 		fakeDead = false;
+		Dead = false;
 		Health = -100;
 		KillFrom_SAVE(transform.position);
 	}

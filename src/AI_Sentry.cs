@@ -999,14 +999,15 @@ public class AI_Sentry : MonoBehaviour
                         }
                     }
 
-                    // Each frame past 3 s fires one shot. ShootMinigun only starts the sound once,
-                    // because PlayingMinigun gates it.
+                    // Past 3 s, one shot fires each time shootTime reaches 1.5 s. ShootMinigun only
+                    // starts the sound once, because PlayingMinigun gates it.
                     if (timeVisible >= 3f)
                     {
                         timeinVisible = 0f;
                         ShootMinigun();
 
-                        if (timeVisible >= 1.5f)
+                        shootTime += Time.deltaTime;
+                        if (shootTime >= 1.5f)
                         {
                             shootTime = 0f;
                             CheckPlayer_While_Shooting();

@@ -831,7 +831,7 @@ public class AI_Zombie2 : MonoBehaviour
     {
         if (Dead)
         {
-            Kill_fromSave();
+            KillFrom_SAVE2();
         }
     }
     /// <summary>
@@ -3704,8 +3704,9 @@ public class AI_Zombie2 : MonoBehaviour
                             }
                         }
                     }
-                    else if (Dead)
-                    {
+                }
+                else if (Dead)
+                {
                         if(!searched && onGUIe)
                         {
                             // Hides the search prompt 0.1 s after it is shown. With Disapear set,
@@ -3759,7 +3760,6 @@ public class AI_Zombie2 : MonoBehaviour
                             }
                         }
                     }
-                }
             }
         }
     }

@@ -58,6 +58,7 @@ myParasite.material = yellow_Sleep;
     // The pulse tween must be killed before the scale is reset, or its next update would overwrite
     // the reset. The shrink below then always starts from full size.
     transform.DOKill();
+    Pulsating = false;
     transform.localScale = originalScale;
 StartCoroutine (_wakeUp());
 transform.DOScale(targetScaleSmall, 1);

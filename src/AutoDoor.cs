@@ -546,6 +546,10 @@ public class AutoDoor : MonoBehaviour
             {
                 // While locked, exits still lower the count, but the door is not closed from here;
                 // DisableDoor already closed it.
+                if (conta_adds < 0)
+                {
+                    conta_adds = 0;
+                }
                 if (TurnOff == false)
                 {
                     if (conta_adds <= 0)

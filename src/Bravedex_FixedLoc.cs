@@ -880,7 +880,7 @@ public class Bravedex_FixedLoc : MonoBehaviour
     /// <summary>
     /// This is the reply handler for GetIObjID_HELP_TEXT. The incoming text goes to the single
     /// object mapped to the current stringID; at most one branch matches. Ids with no branch are
-    /// ignored. These include 43, 44, 95, 141, 143 to 149, 160 to 164, 170, 171, 185 and 187 to
+    /// ignored. These include 43, 44, 141, 143 to 149, 160 to 164, 170, 171, 185 and 187 to
     /// 449. The Laptop2 email and Laptop5 holders are opened before the dispatch and closed after
     /// it, whatever the id.
     /// </summary>
@@ -1244,6 +1244,11 @@ public class Bravedex_FixedLoc : MonoBehaviour
                 {
 					ChangeFont_At_Runtime(LAPTOP5_UI_08);
                     LAPTOP5_UI_08.SendMessage("UpdateText", myIncomingString);
+                }
+                if (stringID == 95)
+                {
+					ChangeFont_At_Runtime(LAPTOP5_UI_09);
+                    LAPTOP5_UI_09.SendMessage("UpdateText", myIncomingString);
                 }
                 if (stringID == 96)
                 {

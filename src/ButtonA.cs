@@ -152,11 +152,13 @@ public class ButtonA : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Runs the normal toggle and then forces Open to false straight away, so the animator ends up
-	/// closed even if the toggle opened it.
+	/// Runs the normal toggle only while sOpen is set, so it can only close, and then forces Open
+	/// to false straight away, so the animator ends up closed.
 	/// </summary>
 	public void Close_Security(){
-		_Open();
+		if (sOpen) {
+			_Open();
+		}
 		myDoor.SetBool("Open", false);
 		
 		

@@ -91,6 +91,7 @@ public class ButtonElevator_backNextFest_2 : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.25f);
 		myButton.material = GreenHand;
+		done = false;
 		FMOD.Studio.EventInstance eventInstance = FMODUnity.RuntimeManager.CreateInstance("event:/UI/UI_error");
 		eventInstance.start();
 		eventInstance.release();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,6 +14,7 @@ public class ButtonHoverManager : MonoBehaviour
     /// </summary>
     private static GameObject lastSelected;
     private static Transform lastCanvas;
+    private static readonly HashSet<Transform> repositionedCanvases = new HashSet<Transform>();
     public static ButtonHoverManager Instance { get; private set; }
     public ButtonHoverMove currentHoveredButton;
 
@@ -61,16 +63,19 @@ public class ButtonHoverManager : MonoBehaviour
         if (!VirtualCursor.isGamepad || !UnityEngine.EventSystems.EventSystem.current.sendNavigationEvents) { return; }
 
 
-        // Toggles and sliders are repositioned once per canvas switch, since repeating it would
+        // Toggles and sliders are repositioned once per canvas, since repeating it would
         // shift their children again.
         if (canvas != lastCanvas)
         {
             lastCanvas = canvas;
             // reposition
-            Selectable[] ts = canvas.gameObject.GetComponentsInChildren<Toggle>(true);
-            Reposition(ts, 45f);
-            ts = canvas.gameObject.GetComponentsInChildren<Slider>(true);
-            Reposition(ts, 0f);
+            if (repositionedCanvases.Add(canvas))
+            {
+                Selectable[] ts = canvas.gameObject.GetComponentsInChildren<Toggle>(true);
+                Reposition(ts, 45f);
+                ts = canvas.gameObject.GetComponentsInChildren<Slider>(true);
+                Reposition(ts, 0f);
+            }
         }
 
 
@@ -112,6 +117,7 @@ public class ButtonHoverManager : MonoBehaviour
 
                 // The first object found is switched back on whatever the second search returned.
                 go.SetActive(true);
+                if (selectable == null) { return; }
                 SetupColor(selectable);
                 selectable.Select();
                 SetupNavigation(selectable, verticalNav);

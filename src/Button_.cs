@@ -255,33 +255,33 @@ public class Button_ : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sets goUp even though the door is open, so calling it when open drives the door in the
-	/// opening direction again.
+	/// Sets goDn when the door is open, so calling it when open drives the door in the
+	/// closing direction.
 	/// </summary>
 	private void CloseDoor()
 	{
 		if (this.DoorOpen)
 		{
 			this.unPause();
-			this.goUp = true;
+			this.goDn = true;
 			if (this.underWater)
 			{
 				if (this.underWater.IsPlaying())
 				{
 					// While the underwater sound plays, door sounds are played at 0.3 volume.
-					this.doorOpenFX.SetVolume(0.3f);
-					this.doorOpenFX.Play();
+					this.doorCloseFX.SetVolume(0.3f);
+					this.doorCloseFX.Play();
 				}
 				else
 				{
-					this.doorOpenFX.SetVolume(1f);
-					this.doorOpenFX.Play();
+					this.doorCloseFX.SetVolume(1f);
+					this.doorCloseFX.Play();
 				}
 			}
 			else
 			{
-				this.doorOpenFX.SetVolume(1f);
-				this.doorOpenFX.Play();
+				this.doorCloseFX.SetVolume(1f);
+				this.doorCloseFX.Play();
 			}
 			if (this.water_on)
 			{

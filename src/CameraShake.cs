@@ -220,14 +220,14 @@ public class CameraShake : MonoBehaviour
     }
 
     /// <summary>
-    /// Adds to the current amount and duration rather than replacing them, so overlapping calls
-    /// stack.
+    /// While a shake runs, adds to its amount and duration, so overlapping calls stack; otherwise
+    /// starts from the given values.
     /// </summary>
     public void ShakeCamera(float amount, float duration)
     {
-        shakeAmount += amount;
+        shakeAmount = isRunning ? shakeAmount + amount : amount;
         startAmount = shakeAmount;
-        shakeDuration += duration;
+        shakeDuration = isRunning ? shakeDuration + duration : duration;
         startDuration = shakeDuration;
         if (!isRunning) {
             StartCoroutine(Shake());

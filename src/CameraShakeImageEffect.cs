@@ -19,6 +19,10 @@ public class CameraShakeImageEffect : MonoBehaviour {
     public bool _impact = false;
     public float currentTime;
 
+    private bool earthquake = false;
+    private float restShakeAmount;
+    private float restFrequency;
+
     /// <summary>
     /// Runs once. If the shader is unsupported the component disables itself, so neither Update nor
     /// OnRenderImage runs after that.
@@ -63,6 +67,17 @@ public class CameraShakeImageEffect : MonoBehaviour {
     {
         currentTime += Time.deltaTime;
 
+        if (earthquake)
+        {
+            shakeDuration -= Time.deltaTime;
+            if (shakeDuration <= 0)
+            {
+                shakeAmount = restShakeAmount;
+                frequency = restFrequency;
+                earthquake = false;
+            }
+        }
+
         if(_impact)
         {
             if(frequency > 5)
@@ -100,11 +115,18 @@ public class CameraShakeImageEffect : MonoBehaviour {
     }
 
     /// <summary>
-    /// Only stores the values. Unlike setFrequency it leaves _impact as it is, so Update does not
+    /// Stores the values and restores the earlier amount and frequency once duration seconds have
+    /// passed. Unlike setFrequency it leaves _impact as it is, so Update does not
     /// decay this frequency.
     /// </summary>
     public void TriggerEarthquake(float duration, float amount, float freq)
     {
+        if (!earthquake)
+        {
+            restShakeAmount = shakeAmount;
+            restFrequency = frequency;
+        }
+        earthquake = true;
         shakeDuration = duration;
         shakeAmount = amount;
         frequency = freq;

@@ -63,7 +63,7 @@ public class CheckP_Light : MonoBehaviour
                 {
                     if (1f / toLight.magnitude >= 0.24f)
                     {
-                        if (Vector3.Angle(item.transform.forward, thePlayer.transform.position) > item.spotAngle / 2)
+                        if (Vector3.Angle(item.transform.forward, -toLight) <= item.spotAngle / 2)
                         {
                             if (item.shadows == LightShadows.Hard)
                             {

@@ -140,6 +140,7 @@ public class ComputerS : MonoBehaviour
     public void Initiate_Preassurization()
 	{
 		Preassure.active = true;
+		UI_inComputer = false;
 		ExitComputer();
 	}
 

@@ -411,10 +411,10 @@ public class ComputerScript2 : MonoBehaviour
         theDoor.SendMessage("EnableDoor");
         theDoorLightR.active = false;
         theDoorLightG.active = true;
-        // After UnlockDoor, locked_txt is shown and unlocked_txt hidden, which is the opposite of
-        // the storage and sub pen methods.
-        unlocked_txt.active = false;
-        locked_txt.active = true;
+        // After UnlockDoor, unlocked_txt is shown and locked_txt hidden, matching the storage and
+        // sub pen methods.
+        unlocked_txt.active = true;
+        locked_txt.active = false;
     }
 
     public GameObject Maintenance;

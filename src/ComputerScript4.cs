@@ -299,6 +299,9 @@ public class ComputerScript4 : MonoBehaviour
             if (exitTime >= 0.2f)
             {
                 Close_now = false;
+                _gotCamera.transform.position = myCamera_Pos;
+                _gotCamera.transform.rotation = myCamera_Rot;
+                PortalManager.active = true;
                 oJogador.SendMessage("UICursor");
                 fpsPlayer.SendMessage("UnLockMovement");
                 fpsPlayer.SendMessage("canMove");

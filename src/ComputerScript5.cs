@@ -99,6 +99,7 @@ public class ComputerScript5 : MonoBehaviour
         Cursor.visible = false;
         SearchAI_unPause();
         oJogador.SendMessage("Show_UI_Objectives");
+        PortalManager.active = true;
         Cursor.lockState = CursorLockMode.Locked;
     }
 

@@ -218,6 +218,7 @@ public class ComputerScript6 : MonoBehaviour
         isZoomedIn = false;
         SearchAI_unPause();
         if (myIcon) { myIcon.active = true; }
+        if (PortalManager) PortalManager.active = true;
         oJogador.SendMessage("Show_UI_Objectives");
         blurEffect.enabled = false;
         GreenLightComputer.SetActive(false);

@@ -259,6 +259,7 @@ public class DoorStuck : MonoBehaviour
             fpsPlayer.SendMessage("canMove");
             oJogador.SendMessage("setUnderWaterTrue");
             oJogador.SendMessage("Weapons_OutWater");
+            oJogador.SendMessage("Interactions");
             openTimer = 0f;
             ForcedExit = false;
         }

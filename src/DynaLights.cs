@@ -369,7 +369,7 @@ public class DynaLights : MonoBehaviour
                             hideFlare.active = false;
                         }
                     }
-                    else
+                    else if (LightHit == 5)
                     {
                         gameObject.name = "LightOut";
 
@@ -523,6 +523,7 @@ public class DynaLights : MonoBehaviour
     /// </summary>
     public void fromAnim_Light_Off()
     {
+        if (canGo_off) { SaveMaterials(); }
    
 
         
@@ -635,6 +636,7 @@ public class DynaLights : MonoBehaviour
 
         public void Light_Off()
     {
+        if (canGo_off) { SaveMaterials(); }
    
 
         
@@ -759,12 +761,33 @@ public class DynaLights : MonoBehaviour
     light.intensity = 0f;
     light.enabled = false;
 }
+    private Material[][] savedMats;
+
+    private void SaveMaterials()
+    {
+        if (savedMats != null || Light_TurnedOFF) return;
+        Renderer[] rs = { theRenderer1, theRenderer2, theRenderer3, theRenderer4 };
+        savedMats = new Material[rs.Length][];
+        for (int i = 0; i < rs.Length; i++)
+            savedMats[i] = rs[i] ? rs[i].materials : null;
+    }
+
+    private void RestoreMaterials()
+    {
+        if (savedMats == null) return;
+        Renderer[] rs = { theRenderer1, theRenderer2, theRenderer3, theRenderer4 };
+        for (int i = 0; i < rs.Length; i++)
+            if (rs[i] && savedMats[i] != null) rs[i].materials = savedMats[i];
+        savedMats = null;
+    }
+
     public void Light_On()
     {
         // This is refused once the lamp is dead (LightHit 5) or when canGo_off is false.
         if (canGo_off && LightHit<5) {
    
         theLight.enabled = true;
+        RestoreMaterials();
         Light_TurnedOFF = false;
         if (theLight1)
         {

@@ -76,6 +76,7 @@ public class DynamicTypographyByContent : MonoBehaviour
     bool _hasRT;
     Vector2 _origAnchoredPos;
     Vector3 _origLocalPos;
+    bool _baseCaptured;
     string _lastText;
 
     void Reset()
@@ -101,6 +102,7 @@ public class DynamicTypographyByContent : MonoBehaviour
         {
             _origLocalPos = transform.localPosition;
         }
+        _baseCaptured = true;
         ApplyNow();
         // Storing the text after applying stops LateUpdate from reapplying on the next frame.
         _lastText = tmp ? tmp.text : null;
@@ -210,6 +212,20 @@ public class DynamicTypographyByContent : MonoBehaviour
 
         if (applyVerticalNudge)
         {
+            if (!_baseCaptured)
+            {
+                _rt = GetComponent<RectTransform>();
+                _hasRT = _rt != null;
+                if (_hasRT)
+                {
+                    _origAnchoredPos = _rt.anchoredPosition;
+                }
+                else
+                {
+                    _origLocalPos = transform.localPosition;
+                }
+                _baseCaptured = true;
+            }
             if (_hasRT)
             {
                 // The offset is always taken from the stored base, so calling this again does not

@@ -38,8 +38,8 @@ public class Fmod_Play : MonoBehaviour
     {
         if (inside)
         {
-            _volume += Time.deltaTime;
-            // No clamp: once the volume passes 1, it just stops being applied.
+            _volume = Mathf.Min(_volume + Time.deltaTime, 1f);
+            // Clamped at 1, so the fade-out starts from full volume right after leaving.
             if (_volume <= 1f)
             {
                 toPlay.SetVolume(_volume);

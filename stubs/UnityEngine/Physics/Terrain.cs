@@ -16,5 +16,7 @@ namespace UnityEngine
 
         // Height above the terrain's own position: flat, so 0.
         public float SampleHeight(Vector3 worldPosition) { return 0f; }
+
+        public Vector3 GetPosition() { return transform.position; }
     }
 }

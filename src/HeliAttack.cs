@@ -235,12 +235,18 @@ public class HeliAttack : MonoBehaviour
                     explosionFMODObject.release();
                     theFire2.active = true;
                 }
-                // This gun only sets the flag, so if it gets there first the center explosion, its
-                // sound and theFire never happen.
+                // This gun also sets off the center explosion, its sound and theFire if it gets
+                // there first.
                 if (countShots >= 10 && Explosions_Center == false)
                 {
                     Explosions_Center = true;
-
+                    ExplodeCenter.active = true;
+                    myCamera.SendMessage("ShakeStrong_Fast");
+                    var explosionFMODObject = RuntimeManager.CreateInstance("event:/AI/Explosions/explode2");
+                    explosionFMODObject.set3DAttributes(RuntimeUtils.To3DAttributes(myCamera.transform.position));
+                    explosionFMODObject.start();
+                    explosionFMODObject.release();
+                    theFire.active = true;
                 }
                 if (countShots >= 16 && ExplosionsTop == false)
                 {

@@ -126,6 +126,8 @@ public class ImpactThrow : MonoBehaviour
             // If no explicit lookTarget, use the StartPoint's own yaw
             if (!lookTarget)
                 desiredYaw = startPoint.eulerAngles.y;
+            else
+                ForceYawAt(lookTarget.position);
         }
 
         // Hide impact handler quickly to avoid callbacks

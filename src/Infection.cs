@@ -278,8 +278,8 @@ public class Infection : MonoBehaviour
             myHealth = 400f;
             contaTimer = 0f;
             _lShow = false;
-            StartCoroutine(ExplodeAll());
-            StartCoroutine(backFalse());
+            Coroutine explodeRoutine = StartCoroutine(ExplodeAll());
+            Coroutine backRoutine = StartCoroutine(backFalse());
             Conta_IMPACTS++;
             if (Conta_IMPACTS == 1)
             {
@@ -313,7 +313,7 @@ public class Infection : MonoBehaviour
                     }
                     else
                     {
-                        Destroy(gameObject);
+                        StartCoroutine(DestroyAfter(explodeRoutine, backRoutine));
                     }
                 }
                 else
@@ -321,7 +321,7 @@ public class Infection : MonoBehaviour
                     myMother.SendMessage("KillAll");
                     myMother.SendMessage("KillAll_smaller_Tentacles");
                     myMother.SendMessage("setDead");
-                    Destroy(gameObject);
+                    StartCoroutine(DestroyAfter(explodeRoutine, backRoutine));
                 }
             }
         }
@@ -368,6 +368,13 @@ public class Infection : MonoBehaviour
     {
         yield return new WaitForSeconds(1.30f);
         myMother.SetBool("Hit", false);
+    }
+
+    IEnumerator DestroyAfter(Coroutine first, Coroutine second)
+    {
+        yield return first;
+        yield return second;
+        Destroy(gameObject);
     }
 
     // Update is called once per frame

@@ -9,7 +9,7 @@ using FMODUnity;
 /// </summary>
 public class IntroTypeWriter : MonoBehaviour
 {
-    public float delay = 10.03f;
+    public float delay = 0.03f;
     public float delayBeforeSecondText = 10.5f;
     public TextMeshProUGUI terminalText;
 	public TextMeshProUGUI terminalText2;

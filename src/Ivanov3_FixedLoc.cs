@@ -353,6 +353,12 @@ public class Ivanov3_FixedLoc : MonoBehaviour
 			FireExtintor_Line2.SendMessage("UpdateText",myIncomingString);
 			}
 
+		if(stringID==10)
+			{
+			ChangeFont_At_Runtime(FireExtintor_Line3);
+			FireExtintor_Line3.SendMessage("UpdateText",myIncomingString);
+			}
+
 		if(stringID==11)
 			{
 			ChangeFont_At_Runtime(FireExtintor_Close);

@@ -256,6 +256,8 @@ public void Send_Localize_Text(string myText){
 /// </summary>
 public void Open_Safe_From_Save(){
 		myDoor.SendMessage("OpenDoor_fromSave");
+		myCamera_Pos = oJogador.transform.position;
+		myCamera_Rot = oJogador.transform.rotation;
 	theCollider.enabled = false;
 		 Open_now = false;
 		 Idle_Mode = false;
@@ -376,7 +378,7 @@ myCodigoText.SendMessage("UpdateText", myIncomingString);
 			myCodigoText.SetActive(true);
 			myCodigo_Enter_Password.SetActive(false);
 			myCodigoText.SendMessage("UpdateText", "  ");
-                 	UI.SendMessage("GetIObjID_HELP_TEXT", (14 + Localization_Offset));
+                 	if(UI != null) UI.SendMessage("GetIObjID_HELP_TEXT", (14 + Localization_Offset));
 
 
 			// Stops a pending reset so two overlapping resets cannot reenable input in the wrong

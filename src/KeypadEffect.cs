@@ -119,8 +119,8 @@ public class KeypadEffect : MonoBehaviour
     {
         if (!string.IsNullOrEmpty(fmodEventPath))
         {
-            // Stop a typewriter sound that another instance still owns
-            if (sharedTypewriterSound.isValid() && currentOwner != gameObject.name)
+            // Stop a typewriter sound that is still playing, whichever instance owns it
+            if (sharedTypewriterSound.isValid())
             {
                 sharedTypewriterSound.stop(FMOD.Studio.STOP_MODE.IMMEDIATE);
                 sharedTypewriterSound.release();

@@ -1864,7 +1864,7 @@ public class MainMenu : MonoBehaviour
                 _OPTIONS_VSYNC = 1;
             }
 
-            if (_OPTIONS_VSYNC == 0)
+            if (_OPTIONS_VSYNC == 1)
             {
                 QualitySettings.vSyncCount = 1;
 
@@ -2182,13 +2182,13 @@ public class MainMenu : MonoBehaviour
     {
         if (Start_Gameplay == true)
         {
-            if (_OPTIONS_HEADBOB == 1)
+            if (_OPTIONS_HEADBOBW == 1)
             {
-                _OPTIONS_HEADBOB = 0;
+                _OPTIONS_HEADBOBW = 0;
             }
             else
             {
-                _OPTIONS_HEADBOB = 1;
+                _OPTIONS_HEADBOBW = 1;
             }
 
             if (INGAME == true)

@@ -837,8 +837,7 @@ public class MenuManager : MonoBehaviour
 		}
 
 		// Setting the flag here enables controller scrolling in Update. It is set even when
-		// nothing was selected. It is also set by hideSavesBeginning, because that method starts
-		// this same coroutine.
+		// nothing was selected.
 		loadgame_areaselection = 1;
 	}
 
@@ -890,9 +889,8 @@ public class MenuManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike the other hideSaves* methods, this one starts a new selection on the Beginning list
-    /// after hiding it. Because that coroutine ends by setting loadgame_areaselection to 1, the
-    /// flag goes back to 1 after a Cancel.
+    /// Like the other hideSaves* methods, this one starts no new selection on the Beginning list
+    /// after hiding it, so loadgame_areaselection stays as the Cancel branch leaves it.
     /// </summary>
     public void hideSavesBeginning()
 	{
@@ -906,7 +904,6 @@ public class MenuManager : MonoBehaviour
 		LoadGameBeginning.AnimateOutToRight();
 		LoadGameMenu.AnimateInFromRight(true);
 		StartCoroutine(ClearSelectionNextFrame());
-		StartCoroutine(SelectSecondSlotAfterLayout(scrollRectControllerBeginning.content, scrollRectControllerBeginning));
 	}
 	public void showSavesBauer()
 	{
@@ -1309,9 +1306,8 @@ public class MenuManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Surface focuses the first interactable slot instead of the second active one. It also does
-	/// not set loadgame_areaselection itself, and SelectFirstSlotAfterLayout never sets it, so
-	/// Update does not scroll this list by controller unless the flag is already 1.
+	/// Surface focuses the first interactable slot instead of the second active one. It sets
+	/// loadgame_areaselection itself, since SelectFirstSlotAfterLayout never sets it.
 	/// </summary>
 	public void showSavesSurface()
 	{
@@ -1325,6 +1321,8 @@ public class MenuManager : MonoBehaviour
 		ScrollSurface.SetActive(true);
 
 		scrollRectControllerSurface.ShowArrows();
+
+		loadgame_areaselection = 1;
 
 		StartCoroutine(ClearSelectionNextFrame());
 		StartCoroutine(SelectFirstSlotAfterLayout(scrollRectControllerSurface.content, scrollRectControllerSurface));

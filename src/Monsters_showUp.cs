@@ -66,7 +66,7 @@ public class Monsters_showUp : MonoBehaviour
 
         if (exitMonsters == true)
         {
-            if (go_to >= 0)
+            if (go_to > 0)
             {
                 go_to-=(Time.deltaTime*0.3f);
             }
@@ -75,7 +75,7 @@ public class Monsters_showUp : MonoBehaviour
                 go_to =0;
             }
             toEnvironment.SetVolume(go_to);
-            if (go_from <= 1)
+            if (go_from < 1)
             {
                 go_from+=(Time.deltaTime*0.3f);
             }

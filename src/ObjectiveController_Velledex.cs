@@ -265,7 +265,7 @@ public class ObjectiveController_Velledex : MonoBehaviour
 		else if (ObjectiveID == 9)
 		{
 			theObjective2G.active = false;
-			UI.SendMessage("GetIObjID_NObjectives", 6);
+			UI.SendMessage("GetIObjID_NObjectives", 7);
 			UI.SendMessage("ChangeFont_At_Runtime", _theObjectiveText);
 			_theObjectiveText.SendMessage("UpdateText", myString);
 			fadeSlide.Show();

@@ -3,7 +3,7 @@ using System.Collections;
 
 /// <summary>
 /// Talk cutscene: eases the camera onto myCamera2 with a sway, then at 10.5 seconds eases it back
-/// and returns control at 8 seconds or later.
+/// and returns control 8 seconds after that.
 /// </summary>
 public class OnReach_Amber2 : MonoBehaviour
 {
@@ -125,13 +125,13 @@ public class OnReach_Amber2 : MonoBehaviour
             else
             {
                 pos = oJogador.transform.position;
-                rot = oJogador.transform.rotation;
+                rot = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
                 oJogador.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
-                oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
+                oJogador.transform.rotation = rot;
 
-                // Checked only after ExitNow, which is set at 10.5 seconds, so in practice this
-                // fires on the first return frame.
-                if (tTime >= 8)
+                // Checked only after ExitNow, which is set at 10.5 seconds, so this fires after
+                // 8 seconds of the return move.
+                if (tTime >= 10.5f + 8)
                 {
                     letsFinish();
                     letsRun = false;

@@ -33,11 +33,12 @@ public class OnTriggerP : MonoBehaviour {
 	/// </summary>
 	private IEnumerator _radioUp(){	
 		yield return new WaitForSeconds(.4f);
-		myCameraVoice.SendMessage("WalkieUp"); }
+		myCameraVoice.SendMessage("WalkieUp");
+		if (!(subTitles && subTitles2)) StartCoroutine(_finish()); }
 	
 	/// <summary>
 	/// Weapons, cursor and interactions come back only through this chain. It is reached from
-	/// _LetsClear, so it needs both subTitles and subTitles2.
+	/// _LetsClear when both subTitles and subTitles2 are set, otherwise from _radioUp.
 	/// </summary>
 	private IEnumerator _finish(){	
 		yield return new WaitForSeconds(.4f);

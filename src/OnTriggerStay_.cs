@@ -19,7 +19,7 @@ public class OnTriggerStay_ : MonoBehaviour {
         if(other.gameObject.CompareTag (tPlayer)) {
 			
 				Inside = 1; 
-				toPlay.Play();
+				if (!toPlay.IsPlaying()) toPlay.Play();
 
         }
     }
@@ -46,7 +46,7 @@ public class OnTriggerStay_ : MonoBehaviour {
 					}
 					}
 			toPlay.SetVolume(volumeV);
-			toPlay.Play();  
+			if (!toPlay.IsPlaying()) toPlay.Play();  
 		
 		} else {
 		
@@ -65,7 +65,7 @@ public class OnTriggerStay_ : MonoBehaviour {
 					// At zero the emitter is stopped; above zero it keeps playing at the faded
 					// volume.
 					if (volumeV <= 0){ toPlay.Stop();} 
-						else {	toPlay.SetVolume(volumeV);toPlay.Play();  }
+						else {	toPlay.SetVolume(volumeV);if (!toPlay.IsPlaying()) toPlay.Play();  }
 		
 		}
 		

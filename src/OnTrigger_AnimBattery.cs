@@ -48,6 +48,7 @@ public class OnTrigger_AnimBattery : MonoBehaviour
     public float tTime = 60.0f;
     public float tTime2 = -60.0f;
     public Transform OriginalPosition;
+    private Vector3? originalBatteryPosition;
 
     
     void OpenComputer()
@@ -89,8 +90,9 @@ public class OnTrigger_AnimBattery : MonoBehaviour
                 PropRing2.SendMessage("setSpeed", 60);
 
                 theBattery.active = true;
-                // Restores the battery to the transform captured when power was cut.
-                theBattery.transform.position = OriginalPosition.position;
+                // Restores the battery to the position captured when power was cut, else to
+                // OriginalPosition.
+                theBattery.transform.position = originalBatteryPosition ?? OriginalPosition.position;
 
                 
 
@@ -103,6 +105,7 @@ public class OnTrigger_AnimBattery : MonoBehaviour
                 // This stores a reference to the battery's own Transform, not a copy of its
                 // position.
                 OriginalPosition = theBattery.transform;
+                originalBatteryPosition = theBattery.transform.position;
                 done = true;
                 online = false;
 

@@ -48,6 +48,7 @@ public class OnTrigger_AnimBattery2 : MonoBehaviour
     public float tTime = 60.0f;
     public float tTime2 = -60.0f;
     public Transform OriginalPosition;
+    private Vector3? savedBatteryPosition;
 
     
     void OpenComputer()
@@ -89,7 +90,7 @@ public class OnTrigger_AnimBattery2 : MonoBehaviour
                 PropRing2.SendMessage("setSpeed", 60);
 
                 theBattery.active = true;
-                theBattery.transform.position = OriginalPosition.position;
+                theBattery.transform.position = savedBatteryPosition ?? OriginalPosition.position;
 
                 
 
@@ -102,6 +103,7 @@ public class OnTrigger_AnimBattery2 : MonoBehaviour
                 // This stores a reference to the battery's own Transform, not a copy of its
                 // position.
                 OriginalPosition = theBattery.transform;
+                savedBatteryPosition = theBattery.transform.position;
                 done = true;
                 online = false;
 

@@ -349,8 +349,8 @@ public class OnTrigger_AnimEvent2Hands : MonoBehaviour
             oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, (Time.deltaTime * smooth));
             exitTime += Time.deltaTime;
 
-            // After 0.4 s of lerping back (about 2 s of the 5/s factor), control is returned even
-            // if the pose has not fully reached the start.
+            // After 0.4 s of lerping back (about 2 s of the 5/s factor), the pose is snapped to the
+            // start and control is returned.
             if (exitTime >= 0.4f)
             {
 
@@ -447,6 +447,8 @@ public class OnTrigger_AnimEvent2Hands : MonoBehaviour
                 }
                 // Re-parents the camera under the recoil holder, restoring the normal player
                 // hierarchy.
+                oJogador.transform.position = myCamera_Pos;
+                oJogador.transform.rotation = myCamera_Rot;
                 oJogador.transform.parent = oJogadorRecoil.transform;
                 oJogador.SendMessage("UICursor");
                 fpsPlayer.SendMessage("UnLockMovement");

@@ -35,7 +35,7 @@ public class OnTrigger_Fmod_fade : MonoBehaviour {
        // Lowering is checked first, so if both flags are set only the fade-down runs until it
        // ends.
        if (lowerVolume == true){ 	
-	       	if (myVolume > 0){ 
+	       	if (myVolume >= 0){ 
                 myVolume -= Time.deltaTime * increaseSpeed;
                 // The emitter is stopped once the volume drops below zero. Finishing either fade
                 // sends setEnter(false) to myBrother, which must be assigned.

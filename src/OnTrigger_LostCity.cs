@@ -590,13 +590,16 @@ public class OnTrigger_LostCity : MonoBehaviour
 				}
 				
 				// Sent every frame from 60 s until 64 s, when Open_now turns off, so Monstrum
-				// receives repeated _UnPause and the music gets repeated Play calls.
+				// receives repeated _UnPause; the music is started only when it is not playing.
 				if (enterTime >= 60f)
 				{		
 					FireTornado.SetActive(false);
 					Nexus.SetActive(false);
 					Monstrum.SendMessage("_UnPause");
-					_BOSS_Music.Play();
+					if (!_BOSS_Music.IsPlaying())
+					{
+						_BOSS_Music.Play();
+					}
 				}
 
 				// Ends the timeline: nothing in Update runs after this, apart from the dissolve.

@@ -264,6 +264,11 @@ public class Pickup_ : MonoBehaviour
     {
         if (!done)
         {
+            if (thePlayer._InventoryID[0] != -1 && thePlayer._InventoryID[1] != -1)
+            {
+                return;
+            }
+
             done = true;
 
             if (OptionalCameraWithSwayScript != null)

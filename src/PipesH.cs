@@ -101,9 +101,12 @@ public class PipesH : MonoBehaviour
                 ScaleG.y = 1.0f;
                 ScaleG.z = 1.0f;
                 Masmokes.transform.localScale = ScaleG;
-                // With ScaleGas set, this is overwritten just below with the same instance when
-                // numSmokes is 1 or 2.
-                smoke1Inst = Masmokes;
+                // With ScaleGas set, this is assigned again just below with the same instance when
+                // numSmokes is 1.
+                if (numSmokes == 1)
+                {
+                    smoke1Inst = Masmokes;
+                }
             }
 
             if (numSmokes == 1)

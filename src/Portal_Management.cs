@@ -195,6 +195,14 @@ public class Portal_Management : MonoBehaviour
 				myGameObject.transform.parent = Block3.myLights.transform;
 			}
 		}
+		if (Block3_3 != null)
+		{
+			BoxCollider col = Block3_3.GetComponent<BoxCollider>();
+			if (col && Block3_3.PointInOABB(myGameObject.transform.position, col))
+			{
+				myGameObject.transform.parent = Block3_3.myLights.transform;
+			}
+		}
 		if (Block4 != null)
 		{
 			BoxCollider col = Block4.GetComponent<BoxCollider>();
@@ -329,6 +337,29 @@ public class Portal_Management : MonoBehaviour
 			if (col && Block20.PointInOABB(myGameObject.transform.position, col))
 			{
 				myGameObject.transform.parent = Block20.myLights.transform;
+			}
+		}
+		myPortal[] moreBlocks = new myPortal[]
+		{
+			Block21, Block22, Block23, Block24, Block25, Block26, Block27, Block28, Block29, Block30,
+			Block31, Block32, Block33, Block34, Block35, Block36, Block37, Block38, Block39, Block40,
+			Block41, Block42, Block43, Block44, Block45, Block46, Block47, Block48, Block49, Block50,
+			Block51, Block52, Block53, Block54, Block55, Block56, Block57, Block58, Block59, Block60,
+			Block61, Block62, Block63, Block64, Block65, Block66, Block67, Block68, Block69, Block70,
+			Block71, Block72, Block73, Block74, Block75, Block76, Block77, Block78, Block79, Block80,
+			Block81, Block82, Block83, Block84, Block85, Block86, Block87, Block88, Block89, Block90,
+			Block91, Block92, Block93, Block94, Block95, Block96, Block97, Block98, Block99, Block100,
+			Block101, Block102, Block103
+		};
+		foreach (myPortal block in moreBlocks)
+		{
+			if (block != null)
+			{
+				BoxCollider col = block.GetComponent<BoxCollider>();
+				if (col && block.PointInOABB(myGameObject.transform.position, col))
+				{
+					myGameObject.transform.parent = block.myLights.transform;
+				}
 			}
 		}
 	}

@@ -30,9 +30,9 @@ public partial class QuickSave : MonoBehaviour
         CharacterController charControl = fpsPlayer.GetComponent<CharacterController>();
         charControl.enabled = false;
 
-        // Only slots 1, 3, 5, 7, 8, 9, 11, 12 and 14 read a file into mySave. For slots 2, 4, 6,
-        // 10 and 13, mySave keeps whatever it held before this call. Slot 14 loads a file but has
-        // no branch below, so it only gets the shared tail.
+        // Only slots 1, 3, 5, 7, 8, 9, 11, 12 and 13 read a file into mySave. For slots 2, 4, 6
+        // and 10, mySave keeps whatever it held before this call. Slot 14 has no branch below,
+        // so it only gets the shared tail.
         if (idSlot == 1)
         {
             // Slot 1 is the only slot that turns pickups back off after they were enabled above.
@@ -68,9 +68,9 @@ public partial class QuickSave : MonoBehaviour
         {
             mySave = ES3.Load<int[]>("BENEATH", "MySaves/Mivazo/Mivazo_12/save.txt");
         }
-        else if (idSlot == 14)
+        else if (idSlot == 13)
         {
-            mySave = ES3.Load<int[]>("BENEATH", "MySaves/Mivazo/Mivazo_14/save.txt");
+            mySave = ES3.Load<int[]>("BENEATH", "MySaves/Mivazo/Mivazo_13/save.txt");
         }
         
         

@@ -189,11 +189,14 @@ public partial class QuickSave : MonoBehaviour
                 if (Load_Custom_Level == false)
                 {
                     // Outside custom levels the file is checked first. When it is absent, myAI
-                    // keeps whatever array was loaded before, so the null test below only fires if
-                    // nothing has been assigned yet.
+                    // is cleared so the null test below removes this squad.
                     if (ES3.FileExists("MySave/AI_4_Platoon.txt"))
                     {
                         myAI = ES3.Load<float[]>("BENEATH_AI", "MySave/AI_4_Platoon.txt");
+                    }
+                    else
+                    {
+                        myAI = null;
                     }
                 }
                 else
@@ -226,6 +229,10 @@ public partial class QuickSave : MonoBehaviour
                     {
                         myAI = ES3.Load<float[]>("BENEATH_AI", "MySave/AI_4_Platoon2.txt");
                     }
+                    else
+                    {
+                        myAI = null;
+                    }
                 }
                 else
                 {
@@ -240,9 +247,9 @@ public partial class QuickSave : MonoBehaviour
                 }
                 else
                 {
-                    // The kill message in this branch goes to the AI_SquadManager squad, not to
-                    // the squad whose file was missing.
-                    tempSquad = AI_SquadManager.GetComponent<SquadManager>();
+                    // The kill message in this branch goes to the AI2_SquadManager squad, whose
+                    // file was missing.
+                    tempSquad = AI2_SquadManager.GetComponent<SquadManager>();
                     if (tempSquad)
                     {
                         tempSquad.SendMessage("Kill_from_Save");
@@ -254,6 +261,10 @@ public partial class QuickSave : MonoBehaviour
                     if (ES3.FileExists("MySave/AI_4_PlatoonL1.txt"))
                     {
                         myAI = ES3.Load<float[]>("BENEATH_AI", "MySave/AI_4_PlatoonL1.txt");
+                    }
+                    else
+                    {
+                        myAI = null;
                     }
                 }
                 else
@@ -269,7 +280,7 @@ public partial class QuickSave : MonoBehaviour
                 }
                 else
                 {
-                    tempSquad = AI_SquadManager.GetComponent<SquadManager>();
+                    tempSquad = AiLab1_squad.GetComponent<SquadManager>();
                     if (tempSquad)
                     {
                         tempSquad.SendMessage("Kill_from_Save");
@@ -287,6 +298,10 @@ public partial class QuickSave : MonoBehaviour
                         if (ES3.FileExists("MySave/AI_4_Platoon.txt"))
                         {
                             myAI = ES3.Load<float[]>("BENEATH_AI", "MySave/AI_4_Platoon.txt");
+                        }
+                        else
+                        {
+                            myAI = null;
                         }
                     }
                     else
@@ -315,6 +330,10 @@ public partial class QuickSave : MonoBehaviour
                         {
                             myAI = ES3.Load<float[]>("BENEATH_AI", "MySave/AI_4_Platoon2.txt");
                         }
+                        else
+                        {
+                            myAI = null;
+                        }
                     }
                     else
                     {
@@ -330,7 +349,7 @@ public partial class QuickSave : MonoBehaviour
                     else
                     {
                         Debug.Log("Killing from save 2");
-                        tempSquad = AI_SquadManager.GetComponent<SquadManager>();
+                        tempSquad = AI2_SquadManager.GetComponent<SquadManager>();
                         if (tempSquad)
                         {
                             tempSquad.SendMessage("Kill_from_Save");
@@ -351,6 +370,10 @@ public partial class QuickSave : MonoBehaviour
                         {
                             myAI = ES3.Load<float[]>("BENEATH_AI", "MySave/lv5_5_AI5Platoon.txt");
                         }
+                    else
+                    {
+                        myAI = null;
+                    }
                 }
                 else
                 {
@@ -366,13 +389,19 @@ public partial class QuickSave : MonoBehaviour
                 else
                 {
                     Debug.Log("Killing from save 3");
-                    tempSquad = AI_SquadManager.GetComponent<SquadManager>();
+                    tempSquad = AI4Platoon.GetComponent<SquadManager>();
                     if (tempSquad)
                     {
                         tempSquad.SendMessage("Kill_from_Save");
                     }
                 }
             }
+        }
+
+        // A missing file leaves myAI null. SaveAI writes into it, so it gets an empty buffer back.
+        if (myAI == null)
+        {
+            myAI = new float[200];
         }
     }
 

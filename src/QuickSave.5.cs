@@ -33,7 +33,7 @@ public partial class QuickSave : MonoBehaviour
 	/// <summary>
 	/// These buffers are filled by index and never resized, so each must be long enough for
 	/// everything written into it. Entries past the last one written keep whatever an earlier save
-	/// or load left there.
+	/// or load left there, except in myCementBreak, where SaveCE_Break marks them as unused.
 	/// </summary>
 	public int[] myCementBreak;
 	/// <summary>
@@ -543,6 +543,11 @@ public partial class QuickSave : MonoBehaviour
 			myCementBreak[LoopCount] = t.ID;
 			LoopCount ++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for(int i = LoopCount; i < myCementBreak.Length; i ++)
+		{
+			myCementBreak[i] = int.MinValue;
 		}
 
 		if(id == 3)

@@ -9,9 +9,9 @@ public partial class QuickSave : MonoBehaviour
         GameObject myFolder;
         int i = 0;
         bool pickCanInstantiate = false;
-        // The level 5 folder is the default parent. In custom slot loads myFolder is never
-        // reassigned, so restored items go under the level 5 folder whatever the id.
-        myFolder = myLevel5PickupFolder;
+        // The current level's folder is the default parent, so custom slot loads put restored
+        // items under the folder that matches the id.
+        myFolder = id == 3 ? myLevel3PickupFolder : (id == 4 ? myLevel4PickupFolder : myLevel5PickupFolder);
         // The default save reads per-level files from MySave/. A custom load reads the slot's
         // folder under MySaves/Mivazo/. Both need canPickup, and both need id 3, 4 or 5.
         if (Load_Custom_Level == false)
@@ -62,8 +62,8 @@ public partial class QuickSave : MonoBehaviour
             {
                 if (id == 5)
                 {
-                    // Custom pickup loads only look at slots 1 and 2, and slot 2 reads the
-                    // Mivazo_3 folder. Other slot numbers leave pickCanInstantiate false and
+                    // Custom pickup loads only look at slots 1 and 3, each reading its own
+                    // Mivazo folder. Other slot numbers leave pickCanInstantiate false and
                     // nothing is restored.
                     if (Load_Custom_Slot == 1)
                     {
@@ -73,7 +73,7 @@ public partial class QuickSave : MonoBehaviour
                             pickCanInstantiate = true;
                         }
                     }
-                    if (Load_Custom_Slot == 2)
+                    if (Load_Custom_Slot == 3)
                     {
                         if (ES3.FileExists("MySaves/Mivazo/Mivazo_3/mivazo_Pup5.txt"))
                         {
@@ -92,7 +92,7 @@ public partial class QuickSave : MonoBehaviour
                             pickCanInstantiate = true;
                         }
                     }
-                    if (Load_Custom_Slot == 2)
+                    if (Load_Custom_Slot == 3)
                     {
                         if (ES3.FileExists("MySaves/Mivazo/Mivazo_3/mivazo_Pup4.txt"))
                         {
@@ -111,7 +111,7 @@ public partial class QuickSave : MonoBehaviour
                             pickCanInstantiate = true;
                         }
                     }
-                    if (Load_Custom_Slot == 2)
+                    if (Load_Custom_Slot == 3)
                     {
                         if (ES3.FileExists("MySaves/Mivazo/Mivazo_3/mivazo_Pup3.txt"))
                         {
@@ -124,9 +124,13 @@ public partial class QuickSave : MonoBehaviour
         }
         if (pickCanInstantiate == true)
         {
-            // Every ItemsPick in the scene is switched off before the saved ones are created, so
-            // items that were already collected do not come back. This happens only when a save
-            // file was found. With no file the level keeps its placed items.
+            // The other levels' folders are switched off, then every active ItemsPick is switched
+            // off before the saved ones are created, so items that were already collected do not
+            // come back. This happens only when a save file was found. With no file the level
+            // keeps its placed items.
+            if (myFolder != myLevel3PickupFolder) myLevel3PickupFolder.active = false;
+            if (myFolder != myLevel4PickupFolder) myLevel4PickupFolder.active = false;
+            if (myFolder != myLevel5PickupFolder) myLevel5PickupFolder.active = false;
             foreach (ItemsPick _item in FindObjectsOfType<ItemsPick>())
             {
                 _item.gameObject.active = false;
@@ -928,10 +932,10 @@ public partial class QuickSave : MonoBehaviour
         foreach (PipesH _pipe in FindObjectsOfType<PipesH>())
         {
             a = _pipe.GetComponent<PipesH>();
-            // This scans for the pipe's ID and then reads the next 12 floats as two smoke
-            // transforms. A position or rotation value equal to some pipe's ID can also match. The
-            // loop reads up to index 4990 plus 12, so the array has to be at least that long.
-            for (int i2 = 0; i2 < 4990; i2++)
+            // This checks the ID at the start of each 13-float record, stops at the first match and
+            // reads the next 12 floats as two smoke transforms. The loop reads up to index 4990
+            // plus 12, so the array has to be at least that long.
+            for (int i2 = 0; i2 < 4990; i2 += 13)
             {
                 if (mySavePipes[i2] == a.ID)
                 {
@@ -978,6 +982,7 @@ public partial class QuickSave : MonoBehaviour
                     theRot.z = rotZ;
                     a.SetPosSmoke2(thePos);
                     a.SetRotSmoke2(theRot);
+                    break;
                 }
             }
         }

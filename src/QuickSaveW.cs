@@ -3872,14 +3872,14 @@ public class QuickSaveW : MonoBehaviour
 
     public void SaveWood(int id)
     {
-        // Stores the IDs of tagged Wood objects that still have a Renderer, one int each.
+        // Stores the IDs of tagged Wood objects that have lost their Renderer, one int each.
         id script;
         int b = 0;
 
 
         foreach (GameObject obj in GameObject.FindGameObjectsWithTag("Wood"))
         {
-            if (obj.GetComponent<Renderer>() != null)
+            if (obj.GetComponent<Renderer>() == null)
             {
                 script = obj.GetComponent<id>();
                 myWood[b] = script.ID;
@@ -4512,12 +4512,7 @@ public class QuickSaveW : MonoBehaviour
                     myGameLogic = ES3.Load<int[]>("BENEATH_Logic", "MySaves/Mivazo/Mivazo_14/mivazo_L_01.txt");
                     if (myGameLogic[0] == 0)
                     {
-                        
-                        WorkerRun.active = false;
-                    }
-                    if (myGameLogic[1] == 0)
-                    {
-                        WorkerCrawl.active = false;
+                        customPhysicsTrigger1.SendMessage("QuickLoad");
                     }
                 }
 
@@ -4526,12 +4521,7 @@ public class QuickSaveW : MonoBehaviour
                         myGameLogic = ES3.Load<int[]>("BENEATH_Logic", "MySaves/Mivazo/Mivazo_15/mivazo_L_01.txt");
                         if (myGameLogic[0] == 0)
                         {
-                            
-                            WorkerRun.active = false;
-                        }
-                        if (myGameLogic[1] == 0)
-                        {
-                            WorkerCrawl.active = false;
+                            customPhysicsTrigger1.SendMessage("QuickLoad");
                         }
                     }
 
@@ -4540,12 +4530,7 @@ public class QuickSaveW : MonoBehaviour
                     myGameLogic = ES3.Load<int[]>("BENEATH_Logic", "MySaves/Mivazo/Mivazo_16/mivazo_L_01.txt");
                     if (myGameLogic[0] == 0)
                     {
-                        
-                        WorkerRun.active = false;
-                    }
-                    if (myGameLogic[1] == 0)
-                    {
-                        WorkerCrawl.active = false;
+                        customPhysicsTrigger1.SendMessage("QuickLoad");
                     }
                 }
 
@@ -4554,12 +4539,7 @@ public class QuickSaveW : MonoBehaviour
                     myGameLogic = ES3.Load<int[]>("BENEATH_Logic", "MySaves/Mivazo/Mivazo_19/mivazo_L_01.txt");
                     if (myGameLogic[0] == 0)
                     {
-                        
-                        WorkerRun.active = false;
-                    }
-                    if (myGameLogic[1] == 0)
-                    {
-                        WorkerCrawl.active = false;
+                        customPhysicsTrigger1.SendMessage("QuickLoad");
                     }
                 }
             }
@@ -4598,7 +4578,7 @@ public class QuickSaveW : MonoBehaviour
         {
             ES3.Save<int[]>("BENEATH_Cabinets", mySaveCabinets, "MySave/mivazo_saveCa2.txt");
         }
-        else if (id == 2)
+        else if (id == 1)
         {
             ES3.Save<int[]>("BENEATH_Cabinets", mySaveCabinets, "MySave/mivazo_saveCa2.txt");
         }

@@ -566,9 +566,9 @@ public partial class QuickSave_Bauer : MonoBehaviour
         foreach (BreakTable obj in tables)
         {
             t = obj.GetComponent<BreakTable>();
-            // Scanning reads up to i + 2, so with the bound of 290 myWoodBreak needs at least 292
-            // entries. Each step moves by one, so a match can start at any index.
-            for (int i = 0; i < 290; i++)
+            // Scanning reads up to i + 2, so with the bound of 290 myWoodBreak needs at least 291
+            // entries. Each step moves by one triple, so a match starts only at a table ID slot.
+            for (int i = 0; i < 290; i += 3)
             {
                 if (myWoodBreak[i] == t.ID)
                 {

@@ -379,7 +379,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Collects the ID of every "Wood"-tagged object that still has a Renderer, one ID per entry,
+	/// Collects the ID of every "Wood"-tagged object that has no Renderer left, one ID per entry,
 	/// then writes the list to the quick slot and the named folder under key BENEATH_Wood.
 	/// </summary>
 	public void SaveWood(int id)
@@ -388,7 +388,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		GameObject[] array = GameObject.FindGameObjectsWithTag("Wood");
 		foreach (GameObject gameObject in array)
 		{
-			if ((Object)gameObject.GetComponent<Renderer>() != (Object)null)
+			if ((Object)gameObject.GetComponent<Renderer>() == (Object)null)
 			{
 				// Each counted wood object must carry an id component, because its ID is read
 				// without a null check.

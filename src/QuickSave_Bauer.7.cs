@@ -381,6 +381,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
                         if (myLocker.pick1 != null)
                         {
 
+                            myItemPick = null;
                             Setup_PickUp(myLocker.pick1_saveID);
 
                             if (myItemPick != null)

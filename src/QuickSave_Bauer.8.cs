@@ -182,7 +182,8 @@ public partial class QuickSave_Bauer : MonoBehaviour
             //Loop them to retreive correct values.
             for (int i = 0; i < 4990; i++)
             {
-                if (mySavePipes[i] == pipR.ID)
+                // Only record starts (every 13th float) hold an ID.
+                if (i % 13 == 0 && i + 12 < 4990 && mySavePipes[i] == pipR.ID)
                 {
                     //1st loc.
                     i++;
@@ -219,6 +220,8 @@ public partial class QuickSave_Bauer : MonoBehaviour
                     theRot.z = mySavePipes[i];
                     pipR.SetPosSmoke2(thePos);
                     pipR.SetRotSmoke2(theRot);
+                    // Stop after the first matching record so unused trailing entries are not applied.
+                    i = 4990;
                 }
             }
 
@@ -741,7 +744,8 @@ public partial class QuickSave_Bauer : MonoBehaviour
                 // value.
                 for (int i = 0; i < 590; i++)
                 {
-                    if (mySaveLights[i] == dynaLight.ID)
+                    // Only record starts (every 3rd int) hold an ID.
+                    if (i % 3 == 0 && mySaveLights[i] == dynaLight.ID)
                     {
                         //Store unquie item number
                         i++;

@@ -101,13 +101,13 @@ public partial class QuickSave_Bravedex : MonoBehaviour {
     public void LoadSoldiers(int _currentAI, SquadManager mySquad)
     {
 
+            // Skips index 0, which SaveAI fills with the squad's soldier count, so the first
+            // soldier's position starts at index 1. This only lines up because the callers
+            // pass 0 here while SaveAI passes 1 to SaveSoldiers.
+            _currentAI++;
+
             if (mySquad.Soldier1 != null)
             {
-                // Skips index 0, which SaveAI fills with the squad's soldier count, so the first
-                // soldier's position starts at index 1. This only lines up because the callers
-                // pass 0 here while SaveAI passes 1 to SaveSoldiers.
-                _currentAI++;
-
                 // Each present soldier takes six floats: position x, y, z, then euler x, y, z.
                 // Soldier slots must be checked in the same order and with the same null pattern
                 // as when saved, or the values shift onto the wrong soldier.
@@ -132,8 +132,8 @@ public partial class QuickSave_Bravedex : MonoBehaviour {
             tempSquad.Soldier1.transform.eulerAngles = euler1;
             }
 
-          // No skip here, because _currentAI already points past the six values read for soldier
-          // 1. If soldier 1 is null, soldier 2 reads from index 0, which holds the count.
+          // No skip here, because _currentAI already points past the count and any six values
+          // read for soldier 1.
           if (mySquad.Soldier2 != null)
             {
                 Vector3 pos2;
@@ -657,7 +657,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour {
                 // entries are the joint flags, where 0 means that joint was broken when saved.
                 // Setting i to 1000 ends the loop after the first match, so a later entry holding
                 // the same value is not read.
-                for (int i = 0; i < 290; i++)
+                for (int i = 0; i < 290 && i + 2 < myWoodBreak.Length; i += 3)
                 {
                     if (myWoodBreak[i] == tempBarrelExplode.ID)
                     {

@@ -133,11 +133,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 			{
 				ExplosiveBarrel component = explosiveBarrel.GetComponent<ExplosiveBarrel>();
 				// The saved array is laid out as pairs [ID, state], for example {7, 1, 9, 0} means
-				// barrel 7 exploded and barrel 9 did not. The loop reads up to index 290 after the
-				// increment, so the loaded array needs at least 291 entries.
+				// barrel 7 exploded and barrel 9 did not. The loop reads up to index 289 after the
+				// increment, so the loaded array needs at least 290 entries.
 				for (int j = 0; j < 290; j++)
 				{
-					if (this.mySaveBarrelExplode[j] == component.ID)
+					if (j % 2 == 0 && this.mySaveBarrelExplode[j] == component.ID)
 					{
 						// This steps onto the state slot, so the loop's own increment then moves
 						// to the next ID. The state value is never compared as an ID.
@@ -289,7 +289,8 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 						if (cabinet.pick1 != null)
 						{
 							// Setup_PickUp leaves myItemPick unchanged when no item has this
-							// SaveID, so the value checked below may come from an earlier call.
+							// SaveID, so it is cleared first and stays null when nothing matches.
+							this.myItemPick = null;
 							this.Setup_PickUp(cabinet.pick1_saveID);
 							if (this.myItemPick != null)
 							{
@@ -613,11 +614,64 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 			ES3.Save<int[]>("BENEATH_Wood", this.myWoodd, "MySave/bravedex_saveW5.txt");
 		}
 		string text = "";
-		// Only currentSaveID 35 writes a custom copy here, into the Cysatro_1 folder. LoadWood
+		// currentSaveID 35 writes a custom copy into the Cysatro_1 folder, and the Bravedex slots
+		// into their own folders. LoadWood
 		// reads the custom copy from the Bravedex folders.
 		if (this.currentSaveID == 35)
 		{
 			text = "Cysatro_1";
+		}
+		if (this.currentSaveID == 4)
+		{
+			text = "Bravedex_1";
+		}
+		if (this.currentSaveID == 6)
+		{
+			text = "Bravedex_2";
+		}
+		if (this.currentSaveID == 8)
+		{
+			text = "Bravedex_3";
+		}
+		if (this.currentSaveID == 9)
+		{
+			text = "Bravedex_4";
+		}
+		if (this.currentSaveID == 10)
+		{
+			text = "Bravedex_5";
+		}
+		if (this.currentSaveID == 11)
+		{
+			text = "Bravedex_6";
+		}
+		if (this.currentSaveID == 12)
+		{
+			text = "Bravedex_7";
+		}
+		if (this.currentSaveID == 13)
+		{
+			text = "Bravedex_8";
+		}
+		if (this.currentSaveID == 14)
+		{
+			text = "Bravedex_9";
+		}
+		if (this.currentSaveID == 15)
+		{
+			text = "Bravedex_10";
+		}
+		if (this.currentSaveID == 17)
+		{
+			text = "Bravedex_11";
+		}
+		if (this.currentSaveID == 19)
+		{
+			text = "Bravedex_12";
+		}
+		if (this.currentSaveID == 21)
+		{
+			text = "Bravedex_13";
 		}
 		if (text != "")
 		{

@@ -1000,8 +1000,8 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             }
         }
 
-        // Each pipe scans the whole buffer for a float equal to its ID, then reads the next twelve
-        // values as the two smokes.
+        // Each pipe scans the record starts in the buffer for a float equal to its ID, then reads
+        // the next twelve values as the two smokes.
         if (exist)
         {
             PipesH[] allPipes = FindObjectsOfType<PipesH>();
@@ -1012,9 +1012,9 @@ public partial class QuickSave_Bravedex : MonoBehaviour
                 // array must hold at least that many entries.
                 for (int c = 0; c < 4990; c++)
                 {
-                    // Any float in the buffer that equals the ID counts as a match, including a
-                    // coordinate or a padding zero, and reading continues past it.
-                    if (mySavePipes[c] == tempPipes.ID)
+                    // Only the first value of each thirteen-float record is compared with the ID,
+                    // and the scan stops at the first match.
+                    if (c % 13 == 0 && mySavePipes[c] == tempPipes.ID)
                     {
                         // Advancing c inside the loop skips the twelve values just consumed, so
                         // they are not tested as IDs.
@@ -1050,6 +1050,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour
                         // set to the origin with no rotation.
                         tempPipes.SetPosSmoke2(thePos);
                         tempPipes.SetRotSmoke2(theRot);
+                        break;
                     }
                 }
             }

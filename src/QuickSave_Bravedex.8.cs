@@ -178,6 +178,18 @@ public void LoadLights(int id)
 		if (Load_Custom_Slot == 14) {
 			_foldername = "Bravedex_9";
 		}
+		if (Load_Custom_Slot == 15) {
+			_foldername = "Bravedex_10";
+		}
+		if (Load_Custom_Slot == 17) {
+			_foldername = "Bravedex_11";
+		}
+		if (Load_Custom_Slot == 19) {
+			_foldername = "Bravedex_12";
+		}
+		if (Load_Custom_Slot == 21) {
+			_foldername = "Bravedex_13";
+		}
 		if (id == 1) {
 			string _file_path = Path_to_Save + _foldername + "/bravedex_saveL1.txt";
 			if (ES3.FileExists (_file_path)) {
@@ -209,7 +221,7 @@ public void LoadLights(int id)
 		if (hit) {
 			// This scans for the light's ID and then reads the two entries after it as flag and
 			// hit count. The bound of 590 keeps i+2 inside the 600-entry array.
-			for (int i=0;i<590;i++) {
+			for (int i=0;i<590;i+=3) {
 
 				if (mySaveLights[i] == hit.ID) {
 					i++;

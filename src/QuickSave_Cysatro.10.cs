@@ -686,6 +686,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 						if (myie.pick1 != null) {
 							// The pickup is looked up by saved ID, and the result lives in the
 							// shared myItemPick field.
+							myItemPick = null;
 							Setup_PickUp (myie.pick1_saveID);
 							if (myItemPick != null) {
 								// A flag of 0 means the cabinet is still closed, so its item is
@@ -977,8 +978,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Monitors load as [ID, flag] pairs and call setDestroyed when the flag is 1. This method does
-	/// not force Prep_Level2 active, so monitors under an inactive level root are not found.
+	/// Monitors load as [ID, flag] pairs and call setDestroyed when the flag is 1. This method
+	/// forces Prep_Level2 active during the search and restores its earlier state afterwards.
 	/// </summary>
 	public void LoadMonitors (int idd)
 	{
@@ -1096,6 +1097,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 		}
 		
 		if (loadgame) {
+			bool alreadyactive = Prep_Level2.active;
+			Prep_Level2.active = true;
 			foreach (Monitor_Impact myp in FindObjectsOfType (typeof(Monitor_Impact)) as Monitor_Impact[]) {
 				
 				myie = myp.GetComponent<Monitor_Impact> ();
@@ -1109,6 +1112,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 					}
 				}
 			}
+			Prep_Level2.active = alreadyactive;
 		}
 	}
 

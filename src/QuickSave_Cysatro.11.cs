@@ -466,10 +466,10 @@ public partial class QuickSave_Cysatro : MonoBehaviour
                 a = GO.GetComponent<PipesH>();
 
                 int i;
-                // The search treats any stored float equal to a.ID as the start of that pipe's
-                // record. It then reads the 12 values after it: six for smoke 1, then six for
+                // The search compares the first float of each 13-float record with a.ID and stops
+                // at the first match. It then reads the 12 values after it: six for smoke 1, then six for
                 // smoke 2.
-                for (i = 0; i < 4990; i++)
+                for (i = 0; i + 12 < mySavePipes.Length; i += 13)
                 {
                     if (mySavePipes[i] == a.ID)
                     {
@@ -507,6 +507,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 
                         a.SetPosSmoke2(thePos);
                         a.SetRotSmoke2(theRot);
+                        break;
                     }
                 }
             }
@@ -642,6 +643,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
         if (currentSaveID == 56)
             s = "Cysatro_13";
         if (currentSaveID == 57)
+            s = "Cysatro_14";
+        if (currentSaveID == 58)
             s = "Cysatro_15";
         if (currentSaveID == 59)
             s = "Cysatro_16";
@@ -728,6 +731,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
             if (Load_Custom_Slot == 56)
                 s = "Cysatro_13";
             if (Load_Custom_Slot == 57)
+                s = "Cysatro_14";
+            if (Load_Custom_Slot == 58)
                 s = "Cysatro_15";
             if (Load_Custom_Slot == 59)
                 s = "Cysatro_16";
@@ -851,6 +856,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
             if (Load_Custom_Slot == 56)
                 s = "Cysatro_13";
             if (Load_Custom_Slot == 57)
+                s = "Cysatro_14";
+            if (Load_Custom_Slot == 58)
                 s = "Cysatro_15";
             if (Load_Custom_Slot == 59)
                 s = "Cysatro_16";
@@ -946,6 +953,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
         if (currentSaveID == 56)
             s = "Cysatro_13";
         if (currentSaveID == 57)
+            s = "Cysatro_14";
+        if (currentSaveID == 58)
             s = "Cysatro_15";
         if (currentSaveID == 59)
             s = "Cysatro_16";

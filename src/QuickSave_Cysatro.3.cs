@@ -548,6 +548,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
             _Dialog1.active = false;
             _Dialog2.active = false;
 
+            BigDoor_toTrain_Button.SendMessage("fromLoadOpen");
+
             Doc_to_read_1.SendMessage("SetObjective_false");
 
             ChangeOBJ_too1.active = false;

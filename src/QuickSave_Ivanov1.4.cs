@@ -463,6 +463,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 					LoadZombie(0, tempSquad);
 				}
 				ZombieGroup1.SendMessage("setState_fromSave");//live around here
+				bool _hasGroupFile = Load_Custom_Level || ES3.FileExists("MySave/ZGroup2.txt");
 				if (Load_Custom_Level == false)
 				{
 					if (ES3.FileExists("MySave/ZGroup2.txt") == true)
@@ -474,7 +475,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				{
 					myAI = ES3.Load<float[]>("BENEATH_AI", "MySaves/Ivanov/AI_Common/ZGroup2.txt");
 				}
-				if (myAI != null)
+				if (myAI != null && _hasGroupFile)
 				{
 					tempSquad = ZombieGroup2.GetComponent<ZombieManager>();
 					LoadZombie(0, tempSquad);
@@ -482,6 +483,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				ZombieGroup2.SendMessage("setState_fromSave");//live around here
 
 				ZombieManager4.active = true;
+				_hasGroupFile = Load_Custom_Level || ES3.FileExists("MySave/ZGroup4.txt");
 				if (Load_Custom_Level == false)
 				{
 					if (ES3.FileExists("MySave/ZGroup4.txt") == true)
@@ -493,7 +495,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				{
 					myAI = ES3.Load<float[]>("BENEATH_AI", "MySaves/Ivanov/AI_Common/ZGroup4.txt");
 				}
-				if (myAI != null)
+				if (myAI != null && _hasGroupFile)
 				{
 					tempSquad = ZombieManager4.GetComponent<ZombieManager>();
 					LoadZombie(0, tempSquad);
@@ -506,6 +508,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				AI_Trigger1_Folder.active = true;
 				AI0.active = true;
 				AI_Trigger1.active = true;
+				_hasGroupFile = Load_Custom_Level || ES3.FileExists("MySave/ivanov_AI0.txt");
 				if (Load_Custom_Level == false)
 				{
 					if (ES3.FileExists("MySave/ivanov_AI0.txt") == true)
@@ -517,12 +520,13 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				{
 					myAI = ES3.Load<float[]>("BENEATH_AI", "MySaves/Ivanov/AI_Common/ivanov_AI0.txt");
 				}
-				if (myAI != null)
+				if (myAI != null && _hasGroupFile)
 				{
 					tempSquadSoldiers = AI0.GetComponent<SquadManager>();
 					LoadSoldiers(0, tempSquadSoldiers);
 				}
 				//v1.0.5
+				_hasGroupFile = Load_Custom_Level || ES3.FileExists("MySave/ivanov_AI_Trigger1.txt");
 				if (Load_Custom_Level == false)
 				{
 					if (ES3.FileExists("MySave/ivanov_AI_Trigger1.txt") == true)
@@ -534,7 +538,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				{
 					myAI = ES3.Load<float[]>("BENEATH_AI", "MySaves/Ivanov/AI_Common/ivanov_AI_Trigger1.txt");
 				}
-				if (myAI != null)
+				if (myAI != null && _hasGroupFile)
 				{
 					tempSquadSoldiers = AI_Trigger1.GetComponent<SquadManager>();
 					LoadSoldiers(0, tempSquadSoldiers);

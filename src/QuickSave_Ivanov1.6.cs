@@ -776,11 +776,10 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                 find = breakWood.GetComponent<BreakTable>();
                 // Searches the first 290 entries for this table's ID. On a match, the next two
                 // entries are its joint flags.
-                for (int a = 0; a < 290; a++)
+                for (int a = 0; a < 290; a += 3)
                 {
-                    // The value is compared against every index, not only the start of each
-                    // triple. A flag value of 0 or 1 could therefore also match a table whose ID
-                    // is 0 or 1.
+                    // The value is compared only against the start of each triple, so a flag
+                    // value never matches a table ID.
                     if (myWoodBreak[a] == find.ID)
                     {
                         a++;
@@ -826,8 +825,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                 // cost no space. On load, a table that is not found keeps its intact joints.
                 if (find.joint1 == null || find.joint2 == null)
                 {
-                    // myWoodBreak is not cleared beforehand. Entries past the last triple written
-                    // here keep whatever the array held before this save.
+                    // Entries past the last triple written here are reset after the loop.
                     myWoodBreak[a] = find.ID;
                     a++;
                     // A destroyed joint reads as null, which is stored as 0. Load treats 0 as
@@ -840,6 +838,8 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                 }
             }
         }
+        // Unused triples are written as ID 0 with both joints intact, so they break nothing.
+        for (int b = a; b < myWoodBreak.Length; b++) myWoodBreak[b] = (b - a) % 3 == 0 ? 0 : 1;
 
 
 

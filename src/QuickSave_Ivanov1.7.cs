@@ -623,14 +623,14 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 		foreach (Cabinet1 cabinet2 in array)
 		{
 			cabinet = cabinet2.GetComponent<Cabinet1>();
-			// Entries are ID/state pairs written by SaveLockers. A match advances j onto the
-			// state, and the loop's own increment then moves to the next ID. The loop reads up to
-			// index 190 at most, so the array needs at least 191 entries when the last pair
-			// matches.
+			// Entries are ID/state pairs written by SaveLockers. A match or a miss advances j onto
+			// the state, and the loop's own increment then moves to the next ID. The loop reads up
+			// to index 189 at most, so the array needs at least 190 entries.
 			for (int j = 0; j < 190; j++)
 			{
 				if (mySaveCabinets[j] != cabinet.ID)
 				{
+					j++;
 					continue;
 				}
 				j++;

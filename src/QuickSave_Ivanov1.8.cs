@@ -587,10 +587,10 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                 // (25*200)-10 = 4990 entries are scanned. Each pipe record is 13 floats: ID
                 // followed by two groups of position xyz and rotation xyz. A match near the end
                 // reads up to 12 slots past n, so the array needs spare room beyond the bound.
-                for (int n = 0; n < (25 * 200) - 10; n++)
+                for (int n = 0; n < (25 * 200) - 10; n += 13)
                 {
-                    // Float slots are compared with an integer ID, so a stored coordinate equal to
-                    // a pipe ID also counts as a match.
+                    // Only record starts are compared with the pipe ID, and the scan stops at the
+                    // first match.
                     if (mySavePipes[n] == Pipess.ID)
                     {
                         n++;
@@ -617,6 +617,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 
                         Pipess.SetPosSmoke2(thePos);
                         Pipess.SetRotSmoke2(theRot);
+                        break;
                     }
                 }
             }
@@ -729,8 +730,8 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
             }
             else if (Pipess.numSmokes == 1)
             {
-                // Under numSmokes 1, smoke1Inst was just confirmed non-null, so this else branch
-                // is reached only if the Unity object compares as destroyed.
+                // Under numSmokes 1, the surviving smoke may be smoke 1 or, for a two-smoke pipe,
+                // smoke 2; the final else is reached only if neither compares as alive.
                 if (Pipess.smoke1Inst)
                 {
                     mySavePipes[n] = Pipess.smoke1Inst.transform.position.x; n++;
@@ -739,6 +740,20 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                     mySavePipes[n] = Pipess.smoke1Inst.transform.eulerAngles.x; n++;
                     mySavePipes[n] = Pipess.smoke1Inst.transform.eulerAngles.y; n++;
                     mySavePipes[n] = Pipess.smoke1Inst.transform.eulerAngles.z; n++;
+                }
+                else if (Pipess.smoke2Inst)
+                {
+                    // Only smoke 2 survives: smoke 1 slots are zero and smoke 2 keeps its own slots.
+                    mySavePipes[n] = 0; n++; mySavePipes[n] = 0; n++;
+                    mySavePipes[n] = 0; n++; mySavePipes[n] = 0; n++;
+                    mySavePipes[n] = 0; n++; mySavePipes[n] = 0; n++;
+                    mySavePipes[n] = Pipess.smoke2Inst.transform.position.x; n++;
+                    mySavePipes[n] = Pipess.smoke2Inst.transform.position.y; n++;
+                    mySavePipes[n] = Pipess.smoke2Inst.transform.position.z; n++;
+                    mySavePipes[n] = Pipess.smoke2Inst.transform.eulerAngles.x; n++;
+                    mySavePipes[n] = Pipess.smoke2Inst.transform.eulerAngles.y; n++;
+                    mySavePipes[n] = Pipess.smoke2Inst.transform.eulerAngles.z; n++;
+                    continue;
                 }
                 else
                 {

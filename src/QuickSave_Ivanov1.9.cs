@@ -124,8 +124,8 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 /// </summary>
 public void SaveGlass(int id) 
 {
-	// Counts the broken panes written so far; entries at and past this index keep whatever myGlass
-	// held before.
+	// Counts the broken panes written so far; entries at and past this index are set to -1 after
+	// the scan.
 	int num = 0;
 	
 	id ObjectID;
@@ -140,6 +140,10 @@ public void SaveGlass(int id)
 				myGlass[num] = ObjectID.ID;
 				num++;
 		}
+	}
+	for(int k = num; k < myGlass.Length; k++)
+	{
+		myGlass[k] = -1;
 	}
 	
 	

@@ -2397,7 +2397,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 	
 	/// <summary>
 	/// Restores broken joints. The search loop covers 290 of the 300 slots and is ended by setting
-	/// i past the limit. Slot 31 reads from the Ivanov_10 folder.
+	/// i past the limit. Slot 31 reads from the Ivanov_14 folder.
 	/// </summary>
 	public void LoadWoodenTables(int id)
 	{
@@ -2429,10 +2429,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				tempLoadState = true;
 				myWoodBreak = ES3.Load<int[]>("BENEATH_Tables", "MySaves/Ivanov/Ivanov_10/IVA2_saveTB2.txt");
 			}
-			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveTB2.txt"))
+			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveTB2.txt"))
 			{
 				tempLoadState = true;
-				myWoodBreak = ES3.Load<int[]>("BENEATH_Tables", "MySaves/Ivanov/Ivanov_10/IVA2_saveTB2.txt");
+				myWoodBreak = ES3.Load<int[]>("BENEATH_Tables", "MySaves/Ivanov/Ivanov_14/IVA2_saveTB2.txt");
 			}
 		}
 		if (tempLoadState)
@@ -2529,10 +2529,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				tempLoadState = true;
 				mySaveBarrelExplode = ES3.Load<int[]>("BENEATH_EBarrels", "MySaves/Ivanov/Ivanov_10/IVA2_saveEB2.txt");
 			}
-			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveEB2.txt"))
+			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveEB2.txt"))
 			{
 				tempLoadState = true;
-				mySaveBarrelExplode = ES3.Load<int[]>("BENEATH_EBarrels", "MySaves/Ivanov/Ivanov_10/IVA2_saveEB2.txt");
+				mySaveBarrelExplode = ES3.Load<int[]>("BENEATH_EBarrels", "MySaves/Ivanov/Ivanov_14/IVA2_saveEB2.txt");
 			}
 		}
 		if (tempLoadState)
@@ -2728,9 +2728,9 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				mySaveCabinets = ES3.Load<int[]>("BENEATH_Cabinets", "MySaves/Ivanov/Ivanov_10/IVA2_saveLOK2.txt");
 				tempLoadState = true;
 			}
-			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveLOK2.txt"))
+			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveLOK2.txt"))
 			{
-				mySaveCabinets = ES3.Load<int[]>("BENEATH_Cabinets", "MySaves/Ivanov/Ivanov_10/IVA2_saveLOK2.txt");
+				mySaveCabinets = ES3.Load<int[]>("BENEATH_Cabinets", "MySaves/Ivanov/Ivanov_14/IVA2_saveLOK2.txt");
 				tempLoadState = true;
 			}
 		}
@@ -2829,10 +2829,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				tempLoadState = true;
 				mySaveMonitors = ES3.Load<int[]>("BENEATH_Monitors", "MySaves/Ivanov/Ivanov_10/IVA2_saveMO2.txt");
 			}
-			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveMO2.txt"))
+			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveMO2.txt"))
 			{
 				tempLoadState = true;
-				mySaveMonitors = ES3.Load<int[]>("BENEATH_Monitors", "MySaves/Ivanov/Ivanov_10/IVA2_saveMO2.txt");
+				mySaveMonitors = ES3.Load<int[]>("BENEATH_Monitors", "MySaves/Ivanov/Ivanov_14/IVA2_saveMO2.txt");
 			}
 		}
 		if (tempLoadState)
@@ -2947,8 +2947,8 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			}
 			if (Load_Custom_Slot == 31)
 			{
-				tempCan = ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveWW2.txt");
-				if (tempCan) { myWoodd = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Ivanov/Ivanov_10/IVA2_saveWW2.txt"); }
+				tempCan = ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveWW2.txt");
+				if (tempCan) { myWoodd = ES3.Load<int[]>("BENEATH_Wood", "MySaves/Ivanov/Ivanov_14/IVA2_saveWW2.txt"); }
 				
 			}
 		}
@@ -3011,10 +3011,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				tempCan = true;
 				myGlass = ES3.Load<int[]>("BENEATH_Glass", "MySaves/Ivanov/Ivanov_10/IVA2_saveG2.txt");
 			}
-			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveG2.txt"))
+			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveG2.txt"))
 			{
 				tempCan = true;
-				myGlass = ES3.Load<int[]>("BENEATH_Glass", "MySaves/Ivanov/Ivanov_10/IVA2_saveG2.txt");
+				myGlass = ES3.Load<int[]>("BENEATH_Glass", "MySaves/Ivanov/Ivanov_14/IVA2_saveG2.txt");
 			}
 		}
 		
@@ -3066,8 +3066,8 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			}
 			if (Load_Custom_Slot == 31)
 			{
-				tempCan = ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_saveCementB.txt");
-				if (tempCan) { myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Ivanov/Ivanov_10/IVA2_saveCementB.txt"); }
+				tempCan = ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_saveCementB.txt");
+				if (tempCan) { myCementBreak = ES3.Load<int[]>("BENEATH_Cement", "MySaves/Ivanov/Ivanov_14/IVA2_saveCementB.txt"); }
 			}
 		}
 		
@@ -3235,9 +3235,9 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			index++;
 			
 		}
-		// Fills the rest with -100 so no record is read past the end. The bound is above the array
-		// length, so this loop goes past the end of myPickups.
-		for (int m=index; m<5000; m++)
+		// Fills the rest with -100 so no record is read past the end. The bound is the array
+		// length, so this loop stops at the end of myPickups.
+		for (int m=index; m<myPickups.Length; m++)
 		{
 			myPickups[m] = -100;
 		}
@@ -3287,9 +3287,9 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 					myPickups = ES3.Load<float[]>("BENEATH_Pickup", "MySaves/Ivanov/Ivanov_10/IVA2_savePup2.txt");
 					tempCan = true;
 				}
-				if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_savePup2.txt"))
+				if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_savePup2.txt"))
 				{
-					myPickups = ES3.Load<float[]>("BENEATH_Pickup", "MySaves/Ivanov/Ivanov_10/IVA2_savePup2.txt");
+					myPickups = ES3.Load<float[]>("BENEATH_Pickup", "MySaves/Ivanov/Ivanov_14/IVA2_savePup2.txt");
 					tempCan = true;
 				}
 			}
@@ -4671,10 +4671,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				tempLoadState = true;
 				mySavePipes = ES3.Load<float[]>("BENEATH_Pipes", "MySaves/Ivanov/Ivanov_10/IVA2_savePI2.txt");
 			}
-			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_10/IVA2_savePI2.txt"))
+			if (Load_Custom_Slot == 31 && ES3.FileExists("MySaves/Ivanov/Ivanov_14/IVA2_savePI2.txt"))
 			{
 				tempLoadState = true;
-				mySavePipes = ES3.Load<float[]>("BENEATH_Pipes", "MySaves/Ivanov/Ivanov_10/IVA2_savePI2.txt");
+				mySavePipes = ES3.Load<float[]>("BENEATH_Pipes", "MySaves/Ivanov/Ivanov_14/IVA2_savePI2.txt");
 			}
 		}
 		
@@ -4785,12 +4785,12 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 		} else
 		{
 			// The folder comes from currentSaveID here. The other loaders use Load_Custom_Slot,
-			// and slot 31 maps to Ivanov_10.
+			// and slot 31 maps to Ivanov_14.
 			string tempPath = "";
 			if (currentSaveID==2) { tempPath = "Ivanov_8"; }
 			if (currentSaveID==3) { tempPath = "Ivanov_9"; }
 			if (currentSaveID==4) { tempPath = "Ivanov_10"; }
-			if (currentSaveID==31) { tempPath = "Ivanov_10"; }
+			if (currentSaveID==31) { tempPath = "Ivanov_14"; }
 		
 			string p = Path_to_Save+tempPath+"/IVA2_saveL2.txt";
 			if (ES3.FileExists(p))

@@ -2817,7 +2817,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         {
             if (Load_Custom_Slot == 10)
             {
-                if (ES3.FileExists("MySaves/Ivanov/Ivanov_16/IVA2_saveEB2.txt"))
+                if (ES3.FileExists("MySaves/Ivanov/Ivanov_16/IVA1_saveEB1.txt"))
                 {
                     readyToLoad = true;
                     mySaveBarrelExplode = ES3.Load<int[]>("BENEATH_EBarrels","MySaves/Ivanov/Ivanov_16/IVA1_saveEB1.txt");
@@ -2826,7 +2826,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
 
             if (Load_Custom_Slot == 11)
             {
-                if (ES3.FileExists("MySaves/Ivanov/Ivanov_17/IVA2_saveEB2.txt"))
+                if (ES3.FileExists("MySaves/Ivanov/Ivanov_17/IVA1_saveEB1.txt"))
                 {
                     readyToLoad = true;
                     mySaveBarrelExplode = ES3.Load<int[]>("BENEATH_EBarrels","MySaves/Ivanov/Ivanov_17/IVA1_saveEB1.txt");
@@ -2834,7 +2834,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
             }
             if (Load_Custom_Slot == 13)
             {
-                if (ES3.FileExists("MySaves/Ivanov/Ivanov_18/IVA2_saveEB2.txt"))
+                if (ES3.FileExists("MySaves/Ivanov/Ivanov_18/IVA1_saveEB1.txt"))
                 {
                     readyToLoad = true;
                     mySaveBarrelExplode = ES3.Load<int[]>("BENEATH_EBarrels","MySaves/Ivanov/Ivanov_18/IVA1_saveEB1.txt");
@@ -2939,6 +2939,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
 
                         if (thisLocker.pick1 != null)
                         {
+                            myItemPick = null;
                             Setup_PickUp(thisLocker.pick1_saveID);
 
                             if (myItemPick != null)
@@ -3107,7 +3108,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
 
     }
     /// <summary>
-    /// Same rule as glass, for parts tagged "Wood". Only the main store is written.
+    /// Same rule as glass, for parts tagged "Wood", including the numbered-folder copies.
     /// </summary>
     public void SaveWood(int id)
     {
@@ -3127,6 +3128,19 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         }
 
         ES3.Save<int[]>("BENEATH_Wood", myWoodd, "MySave/IVA1_saveWW2.txt");
+
+        if (currentSaveID == 10)
+        {
+            ES3.Save<int[]>("BENEATH_Wood", myWoodd, Path_to_Save + "Ivanov_16/IVA1_saveWW2.txt");
+        }
+        if (currentSaveID == 11)
+        {
+            ES3.Save<int[]>("BENEATH_Wood", myWoodd, Path_to_Save + "Ivanov_17/IVA1_saveWW2.txt");
+        }
+        if (currentSaveID == 13)
+        {
+            ES3.Save<int[]>("BENEATH_Wood", myWoodd, Path_to_Save + "Ivanov_18/IVA1_saveWW2.txt");
+        }
     }
     /// <summary>
     /// Breaks each wood part whose ID appears in the list by removing its rigidbody, collider,
@@ -3364,6 +3378,19 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         }
 
         ES3.Save<int[]>("BENEATH_Cement", myCementBreak, "MySave/IVA1_saveCementB.txt");
+
+        if (currentSaveID == 10)
+        {
+            ES3.Save<int[]>("BENEATH_Cement", myCementBreak, Path_to_Save + "Ivanov_16/IVA1_saveCementB.txt");
+        }
+        if (currentSaveID == 11)
+        {
+            ES3.Save<int[]>("BENEATH_Cement", myCementBreak, Path_to_Save + "Ivanov_17/IVA1_saveCementB.txt");
+        }
+        if (currentSaveID == 13)
+        {
+            ES3.Save<int[]>("BENEATH_Cement", myCementBreak, Path_to_Save + "Ivanov_18/IVA1_saveCementB.txt");
+        }
     }
     public void SaveMonitors(int id)
     {
@@ -3523,7 +3550,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
             currentDataSlot++;
         }
 
-        for (int i = currentDataSlot; i < 5000; i++)
+        for (int i = currentDataSlot; i < myPickups.Length; i++)
         {
             myPickups[i] = -100f;
         }
@@ -3622,7 +3649,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
             // Each match consumes 7 extra indices plus the loop's own increment, which keeps i on
             // record boundaries. For example, a record at index 0 uses 0 through 7, and the next
             // starts at 8.
-            for (int i = 0; i < 4490; i++)
+            for (int i = 0; i < myPickups.Length - 7; i++)
             {
                 if (myPickups[i] == 8)
                 {
@@ -4259,6 +4286,11 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                     tempO1.SendMessage("setSaveID", saveID);
 
 
+                }
+                else
+                {
+                    // Records of any other type, and the -100 filler, are skipped whole.
+                    i += 7;
                 }
             }
           

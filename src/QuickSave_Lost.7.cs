@@ -141,7 +141,7 @@ public partial class QuickSave_Lost : MonoBehaviour
 				// Scans the whole array. For example, the pair [7, 1] matches ID 7, steps to the
 				// flag, and sends Breakit. Unused zero entries can match a component whose ID is
 				// 0.
-				for (num = 0; num < 600; num++)
+				for (num = 0; num < 599; num++)
 				{
 					if (myStatues[num] == component.ID)
 					{

@@ -522,8 +522,7 @@ public class QuickSave_ScienceS : MonoBehaviour
 
         PlayerDetails.Medic_amt = mySave[44];
 
-        // Indices 50 and 51 are read here, but neither save method shown writes them. They keep
-        // whatever the loaded array holds.
+        // Indices 50 and 51 are written by both save methods.
         PlayerDetails._WeaponParts = mySave[50];
         PlayerDetails._PaintParts = mySave[51];
 
@@ -2561,6 +2560,8 @@ public class QuickSave_ScienceS : MonoBehaviour
             mySave[42] = (int)PlayerDetails.myHealth;
             mySave[43] = PlayerDetails.ActiveGun;
             mySave[44] = PlayerDetails.Medic_amt;
+            mySave[50] = PlayerDetails._WeaponParts;
+            mySave[51] = PlayerDetails._PaintParts;
 
 
             // time
@@ -2903,6 +2904,8 @@ public class QuickSave_ScienceS : MonoBehaviour
         mySave[42] = (int)PlayerDetails.myHealth;
         mySave[43] = PlayerDetails.ActiveGun;
         mySave[44] = PlayerDetails.Medic_amt;
+        mySave[50] = PlayerDetails._WeaponParts;
+        mySave[51] = PlayerDetails._PaintParts;
 
 
         // time
@@ -3829,8 +3832,8 @@ public class QuickSave_ScienceS : MonoBehaviour
         int num = 0;
         foreach (GameObject object01 in GameObject.FindGameObjectsWithTag("Wood"))
         {
-            // Records IDs of "Wood"-tagged objects whose Renderer is still present.
-            if (object01.GetComponent<Renderer>() != null)
+            // Records IDs of "Wood"-tagged objects whose Renderer has been removed.
+            if (object01.GetComponent<Renderer>() == null)
             {
                 _Wood = object01.GetComponent<Wood_Fix_Bug_TL>();
                 myWood[num] = _Wood.ID;

@@ -541,7 +541,6 @@ public class QuickSave_Sierra : MonoBehaviour
       return;
     this.LoadLights(1);
     this.LoadBarrelsExplode(1);
-    this.LoadLockers(1);
     this.LoadMonitors(1);
     this.LoadPipes(1);
     this.LoadCE_Break(1);
@@ -549,6 +548,7 @@ public class QuickSave_Sierra : MonoBehaviour
     this.LoadWood(1);
     this.LoadWoodenTables(1);
     this.LoadPickups(1);
+    this.LoadLockers(1);
     // AI takes the real floor and checkpoint, not the fixed 1, because LoadAI acts only for
     // checkpoint 31.
     this.LoadAI(this.currentFloor, this.currentSaveID);
@@ -1923,9 +1923,10 @@ public bool advance;
                             // flag is 0, meaning closed.
                             if (theID.pick1 != null)
                             {
+                                myItemPick = null;
                                 Setup_PickUp(theID.pick1_saveID);
-                                // myItemPick is a field. If Setup_PickUp finds nothing, it still
-                                // holds the match from an earlier call.
+                                // myItemPick is a field, cleared first so a locker never takes
+                                // the match from an earlier call.
                                 if (myItemPick != null)
                                 {
                                     if (this.mySaveCabinets[i] == 0)
@@ -2055,7 +2056,7 @@ public bool advance;
         }
 
         /// <summary>
-        /// Wood is stored when the Renderer is still present, one ID per slot, with up to 600.
+        /// Wood is stored once its Renderer is gone, one ID per slot, with up to 600.
         /// LoadWood then strips the physics, culling tag and renderer from every stored ID.
         /// </summary>
         public void SaveWood(int id)
@@ -2066,7 +2067,7 @@ public bool advance;
             int a = 0;
             foreach (GameObject wObject in allWood)
             {
-                if (wObject.GetComponent<Renderer>() != null)
+                if (wObject.GetComponent<Renderer>() == null)
                 {
                     theID = wObject.GetComponent<global::id>();
                     this.myWood[a] = theID.ID;
@@ -2455,7 +2456,7 @@ public bool advance;
                 a++;
             }
 
-            for (int i = a; i < 5000; i++)
+            for (int i = a; i < myPickups.Length; i++)
             {
                 // -100 matches no type code in LoadPickups, so filled tail slots are skipped one
                 // at a time.
@@ -2526,7 +2527,7 @@ public bool advance;
                 a = 0;
                 // Records are located by their type code, so a coordinate that equals a type code
                 // can start a false record if the stride ever slips.
-                for (int i = 0; i < 4990; i++)
+                for (int i = 0; i < myPickups.Length - 7; i++)
                 {
                     if (myPickups[i] == 8) //is drug
                     {

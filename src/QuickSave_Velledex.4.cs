@@ -1508,6 +1508,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
 			// Same value that was already stored at the top of the method.
 			currentSaveID = 24;
 			TerrainE1.active = false;
+			myCulling_lv3.active = false;
 			OnTrigger_ChangeObjective.active = false;
 			OnTrigger_ChangeObjective2.active = false;
 			myCulling_lv4.active = false;

@@ -256,10 +256,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 // starting 12, 1, 7, 0 explodes barrel 12 and leaves barrel 7 as it is.
                 for (int i = 0; i < 290; i++)
                 {
-                    // Flag values are compared against IDs too whenever the scan is on an odd
-                    // index, for example after a match on a value that was really a flag. This
-                    // means a barrel whose ID is 0 or 1 can match a flag slot.
-                    if (mySaveBarrelExplode[i] == temp.ID)
+                    // Only even indices hold IDs, so flag slots are never compared against IDs.
+                    if (i % 2 == 0 && mySaveBarrelExplode[i] == temp.ID)
                     {
                         i++;
                         if (mySaveBarrelExplode[i] == 1)
@@ -400,7 +398,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 for (int i = 0; i < 190; i++)
                 {
 
-                    if (mySaveCabinets[i] == temp.ID)
+                    if (i % 2 == 0 && mySaveCabinets[i] == temp.ID)
                     {
                         i++;
                         if (mySaveCabinets[i] == 1)
@@ -413,10 +411,10 @@ public partial class QuickSave_Velledex : MonoBehaviour
                         // true only while the saved flag is 0, meaning the locker is closed.
                         if (temp.pick1 != null)
                         {
+                            myItemPick = null;
                             Setup_PickUp(temp.pick1_saveID);
-                            // myItemPick is a shared field that is not cleared before Setup_PickUp
-                            // runs. If no ItemsPick matches, it still holds the item found for an
-                            // earlier locker, and that item would be assigned here.
+                            // myItemPick is a shared field that is cleared before Setup_PickUp
+                            // runs, so it stays null when no ItemsPick matches.
                             if (myItemPick != null)
                             {
                                 if (mySaveCabinets[i] == 0)
@@ -584,7 +582,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 temp = item.GetComponent<Monitor_Impact>();
                 for (int i = 0; i < 990; i++)
                 {
-                    if (mySaveMonitors[i] == temp.ID)
+                    if (i % 2 == 0 && mySaveMonitors[i] == temp.ID)
                     {
                         i++;
                         if (mySaveMonitors[i] == 1)
@@ -735,9 +733,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
     {
         if (mySafe)
         {
-            // The loaded state is applied only when Door_Open is already true at the time of the
+            // The loaded state is applied only when Door_Open is still false at the time of the
             // call.
-            if (mySafe.Door_Open)
+            if (!mySafe.Door_Open)
             {
                 if (val == 4)
                 {

@@ -834,11 +834,11 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             // Position is applied as localPosition, relative to the member's parent, while
             // rotation uses world eulerAngles. The saving side must record the same spaces.
-            tempZombie.Z1.transform.localPosition =vPlace;
-            tempZombie.Z1.transform.eulerAngles = vRot;
+            mySquad.Z1.transform.localPosition =vPlace;
+            mySquad.Z1.transform.eulerAngles = vRot;
             // The eighth value read for each member is its dead state, passed as a float through
             // SendMessage.
-            tempZombie.Z1.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z1.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         // From Z2 on, reading starts directly at the current index, because the previous member's
@@ -857,9 +857,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z2.transform.localPosition = vPlace;
-            tempZombie.Z2.transform.eulerAngles = vRot;
-            tempZombie.Z2.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z2.transform.localPosition = vPlace;
+            mySquad.Z2.transform.eulerAngles = vRot;
+            mySquad.Z2.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z3 != null)
@@ -876,9 +876,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z3.transform.localPosition= vPlace;
-            tempZombie.Z3.transform.eulerAngles = vRot;
-            tempZombie.Z3.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z3.transform.localPosition= vPlace;
+            mySquad.Z3.transform.eulerAngles = vRot;
+            mySquad.Z3.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z4 != null)
@@ -895,9 +895,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z4.transform.localPosition = vPlace;
-            tempZombie.Z4.transform.eulerAngles = vRot;
-            tempZombie.Z4.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z4.transform.localPosition = vPlace;
+            mySquad.Z4.transform.eulerAngles = vRot;
+            mySquad.Z4.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z5 != null)
@@ -914,9 +914,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z5.transform.localPosition= vPlace;
-            tempZombie.Z5.transform.eulerAngles = vRot;
-            tempZombie.Z5.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z5.transform.localPosition= vPlace;
+            mySquad.Z5.transform.eulerAngles = vRot;
+            mySquad.Z5.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z6 != null)
@@ -933,9 +933,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z6.transform.localPosition= vPlace;
-            tempZombie.Z6.transform.eulerAngles = vRot;
-            tempZombie.Z6.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z6.transform.localPosition= vPlace;
+            mySquad.Z6.transform.eulerAngles = vRot;
+            mySquad.Z6.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z7 != null)
@@ -952,9 +952,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z7.transform.localPosition= vPlace;
-            tempZombie.Z7.transform.eulerAngles = vRot;
-            tempZombie.Z7.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z7.transform.localPosition= vPlace;
+            mySquad.Z7.transform.eulerAngles = vRot;
+            mySquad.Z7.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z8 != null)
@@ -971,9 +971,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z8.transform.localPosition= vPlace;
-            tempZombie.Z8.transform.eulerAngles = vRot;
-            tempZombie.Z8.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z8.transform.localPosition= vPlace;
+            mySquad.Z8.transform.eulerAngles = vRot;
+            mySquad.Z8.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z9 != null)
@@ -990,9 +990,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z9.transform.localPosition= vPlace;
-            tempZombie.Z9.transform.eulerAngles = vRot;
-            tempZombie.Z9.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z9.transform.localPosition= vPlace;
+            mySquad.Z9.transform.eulerAngles = vRot;
+            mySquad.Z9.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z10 != null)
@@ -1009,9 +1009,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z10.transform.localPosition= vPlace;
-            tempZombie.Z10.transform.eulerAngles = vRot;
-            tempZombie.Z10.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z10.transform.localPosition= vPlace;
+            mySquad.Z10.transform.eulerAngles = vRot;
+            mySquad.Z10.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z11 != null)
@@ -1028,9 +1028,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z11.transform.localPosition= vPlace;
-            tempZombie.Z11.transform.eulerAngles = vRot;
-            tempZombie.Z11.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z11.transform.localPosition= vPlace;
+            mySquad.Z11.transform.eulerAngles = vRot;
+            mySquad.Z11.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
         if (mySquad.Z12 != null)
@@ -1047,9 +1047,9 @@ public partial class QuickSave_Velledex : MonoBehaviour
             _currentAI++;
             vRot.z = myAI[_currentAI];
             _currentAI++;
-            tempZombie.Z12.transform.localPosition= vPlace;
-            tempZombie.Z12.transform.eulerAngles = vRot;
-            tempZombie.Z12.SendMessage("setDead", myAI[_currentAI]);
+            mySquad.Z12.transform.localPosition= vPlace;
+            mySquad.Z12.transform.eulerAngles = vRot;
+            mySquad.Z12.SendMessage("setDead", myAI[_currentAI]);
             _currentAI++;
         }
     }

@@ -74,6 +74,7 @@ public class Ragdoll_Stabilizer : MonoBehaviour
 
     private void ApplyToRigidbody(Rigidbody rb, float mass, float drag, float angularDrag)
     {
+        rb.mass = mass;
         rb.drag = drag;
         rb.angularDrag = angularDrag;
     }

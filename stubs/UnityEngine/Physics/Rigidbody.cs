@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's Rigidbody (UnityEngine): keeps what is set on it; no simulation.
-// Forces change the kept velocity at once as their ForceMode says (a body of unit mass, as no script
-// sets one, and the fixed step as the engine counts it); nothing integrates velocity into position.
+// Forces change the kept velocity at once as their ForceMode says (a body of unit mass, whatever mass
+// is kept, and the fixed step as the engine counts it); nothing integrates velocity into position.
 // MovePosition/MoveRotation and position/rotation move the transform.
 using System;
 
@@ -27,6 +27,7 @@ namespace UnityEngine
         public Vector3 angularVelocity { get; set; }
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
+        public float mass { get; set; } = 1f;
         public float drag { get; set; }
         public float angularDrag { get; set; } = 0.05f;
         public float maxAngularVelocity { get; set; } = 7f;

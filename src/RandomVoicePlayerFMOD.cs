@@ -93,6 +93,7 @@ public class RandomVoicePlayerFMOD : MonoBehaviour
         if (pick == lastRandomPick)
             pick = (pick + 1 + Random.Range(0, 4)) % 5; // ensure different 0..4
 
+        int prevPick = lastRandomPick;
         lastRandomPick = pick;
         // Line 1 is kept for the opening, so indexes 0 to 4 map to lines 2 to 6.
         int ch = pick + 2;                            // map to 2..6
@@ -118,7 +119,7 @@ public class RandomVoicePlayerFMOD : MonoBehaviour
             // value, so the repeat check works within 0 to 2. A repeat always shifts one step, so
             // 2 becomes 0.
             int pick_2 = Random.Range(0, 3);                // 0..2
-            if (pick_2 == lastRandomPick)
+            if (pick_2 == prevPick)
             {
                 pick_2 = (pick_2 + 1) % 3; // ensure different 0..2
             }

@@ -47,6 +47,7 @@ public class ScreenFlash : MonoBehaviour
         WhiteFlash.SetActive(true);
         if (currentFade != null)
             StopCoroutine(currentFade);
+        canFlash = 0;
         currentFade = StartCoroutine(FadeInRoutine(duration));
     }
 
@@ -54,6 +55,7 @@ public class ScreenFlash : MonoBehaviour
     {
         if (currentFade != null)
             StopCoroutine(currentFade);
+        canFlash = 0;
         currentFade = StartCoroutine(FadeOutRoutine(duration));
     }
 

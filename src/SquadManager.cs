@@ -1211,8 +1211,8 @@ public class SquadManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Grants theSoldier permission to throw only when no squad slot is within 5 units of it. Any
-	/// nearby slot blocks the permission.
+	/// Grants theSoldier permission to throw only when no other squad slot is within 5 units of it.
+	/// Any nearby slot blocks the permission.
 	/// </summary>
 	public void Grenade(GameObject theSoldier)
 	{
@@ -1221,19 +1221,19 @@ public class SquadManager : MonoBehaviour
 		{
 			num = 1;
 		}
-		if (num == 0 && this.Soldier2 && Vector3.Distance(theSoldier.transform.position, this.Soldier2.transform.position) < 5f)
+		if (num == 0 && theSoldier != this.Soldier2 && this.Soldier2 && Vector3.Distance(theSoldier.transform.position, this.Soldier2.transform.position) < 5f)
 		{
 			num = 1;
 		}
-		if (num == 0 && this.Soldier3 && Vector3.Distance(theSoldier.transform.position, this.Soldier3.transform.position) < 5f)
+		if (num == 0 && theSoldier != this.Soldier3 && this.Soldier3 && Vector3.Distance(theSoldier.transform.position, this.Soldier3.transform.position) < 5f)
 		{
 			num = 1;
 		}
-		if (num == 0 && this.Soldier4 && Vector3.Distance(theSoldier.transform.position, this.Soldier4.transform.position) < 5f)
+		if (num == 0 && theSoldier != this.Soldier4 && this.Soldier4 && Vector3.Distance(theSoldier.transform.position, this.Soldier4.transform.position) < 5f)
 		{
 			num = 1;
 		}
-		if (num == 0 && this.Soldier5 && Vector3.Distance(theSoldier.transform.position, this.Soldier5.transform.position) < 5f)
+		if (num == 0 && theSoldier != this.Soldier5 && this.Soldier5 && Vector3.Distance(theSoldier.transform.position, this.Soldier5.transform.position) < 5f)
 		{
 			num = 1;
 		}

@@ -252,6 +252,7 @@ public class tentacles_manager : MonoBehaviour
 
 		if(time_to_Select>=0.1f)
 		{
+			aDistanciaSelected = AttackDistance;
 
 			if(myTentacle1!=null && myTentacle1.active)
 			{
@@ -512,7 +513,7 @@ public class tentacles_manager : MonoBehaviour
 			if(myTentacle12!=null && myTentacle12.active)
 			{
 				aPos1 = myPlayer.transform.position;
-				aPos2 = myBase11.transform.position;
+				aPos2 = myBase12.transform.position;
 				aPos1.y = 0;
 				aPos2.y = 0;
 				aDistancia = Vector3.Distance(aPos1,aPos2);
@@ -535,7 +536,7 @@ public class tentacles_manager : MonoBehaviour
 			if(myTentacle13!=null && myTentacle13.active)
 			{
 				aPos1 = myPlayer.transform.position;
-				aPos2 = myBase11.transform.position;
+				aPos2 = myBase13.transform.position;
 				aPos1.y = 0;
 				aPos2.y = 0;
 				aDistancia = Vector3.Distance(aPos1,aPos2);
@@ -558,7 +559,7 @@ public class tentacles_manager : MonoBehaviour
 			if(myTentacle14!=null && myTentacle14.active)
 			{
 				aPos1 = myPlayer.transform.position;
-				aPos2 = myBase11.transform.position;
+				aPos2 = myBase14.transform.position;
 				aPos1.y = 0;
 				aPos2.y = 0;
 				aDistancia = Vector3.Distance(aPos1,aPos2);

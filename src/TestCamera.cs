@@ -84,11 +84,11 @@ public class TestCamera : MonoBehaviour
         if (IsFocused)
         {
             Vector2 interpolation = new Vector2(Input.GetAxis("Mouse X"), Input.GetAxis("Mouse Y"));
-            float targetHorizontal = TargetHorizontal + (interpolation.x * Time.unscaledDeltaTime * RotateSpeed);
-            TargetHorizontal = Mathf.Lerp(TargetHorizontal, targetHorizontal, Smooth * Time.unscaledDeltaTime);
-            float targetVertical = TargetVertical - (interpolation.y * Time.unscaledDeltaTime * RotateSpeed);
+            float targetHorizontal = TargetHorizontal + (interpolation.x * RotateSpeed);
+            TargetHorizontal = Mathf.Lerp(TargetHorizontal, targetHorizontal, Smooth);
+            float targetVertical = TargetVertical - (interpolation.y * RotateSpeed);
             targetVertical = Mathf.Clamp(targetVertical, MinRotation, MaxRotation);
-            TargetVertical = Mathf.Lerp(TargetVertical, targetVertical, Smooth * Time.unscaledDeltaTime);
+            TargetVertical = Mathf.Lerp(TargetVertical, targetVertical, Smooth);
             // Zoom is multiplicative: scroll 0.1 with ZoomSpeed 3 shrinks the distance by 30
             // percent.
             TargetDistance *= 1f - (Input.mouseScrollDelta.y * ZoomSpeed);

@@ -1068,11 +1068,11 @@ public class uzis_upgd : MonoBehaviour
         {
 
 
-            Rend_polySurface2.material = MAT_polySurface2;
-            Rend_railLow.material = MAT_railLow;
-            Rend_switch_low.material = MAT_switch_low;
-            Rend_mag32Rounds.material = MAT_mag32Rounds;
-            Rend_Supressor.material = MAT_surpressor;
+            Rend_polySurface2.material = MAT_polySurface2_1;
+            Rend_railLow.material = MAT_railLow_1;
+            Rend_switch_low.material = MAT_switch_low_1;
+            Rend_mag32Rounds.material = MAT_mag32Rounds_1;
+            Rend_Supressor.material = MAT_surpressor_1;
         }
     }
     /// <summary>

@@ -143,8 +143,8 @@ namespace UnityStandardAssets.Characters.FirstPerson
             // subtraction.
             m_Pitch -= mouseY;
 
-            // The clamp range is fixed at -90..90 degrees.
-            if (clampVerticalRotation) m_Pitch = Mathf.Clamp(m_Pitch, -90f, 90);
+            // The clamp range is MinimumX..MaximumX degrees.
+            if (clampVerticalRotation) m_Pitch = Mathf.Clamp(m_Pitch, MinimumX, MaximumX);
 
             // Create Quaternions
             var x = Quaternion.Euler(0f, m_Yaw, 0f);

@@ -664,7 +664,7 @@ public class Workbench : MonoBehaviour
 
     /// <summary>
     /// Shotguns, pistols and SMGs get skin 1 here. Any other class, meaning the assault rifles,
-    /// gets skin -1. Assault skins run one lower than their button number throughout SetPaint1–4.
+    /// gets skin 0. Assault skins run one lower than their button number throughout SetPaint1–4.
     /// </summary>
     public void SetPaint1()
     {
@@ -740,9 +740,9 @@ public class Workbench : MonoBehaviour
         }
         else
         {
-            temp_Color_Skin = -1;
+            temp_Color_Skin = 0;
 
-            oJogador.SendMessage("SetA_Colors", -1);
+            oJogador.SendMessage("SetA_Colors", 0);
             oJogador.SendMessage("GetWeaponConfig", gameObject);
             Check_Price_SkinID();
         }

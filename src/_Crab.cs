@@ -341,7 +341,13 @@ public class _Crab : MonoBehaviour
 		// 1000 is taken off before the 70 applied in Kill20S, so a grenade kills any crab with
 		// Health up to 1070.
 		Health-=1000.0f;
+		bool wasNoHit=noHit;
+		noHit=false;
 		Kill20S(hitP);
+		if(!DEAD)
+		{
+			noHit=wasNoHit;
+		}
 	}
 
 	/// <summary>

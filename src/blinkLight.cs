@@ -100,6 +100,10 @@ public class blinkLight : MonoBehaviour
         {
             toPlay.Stop();
         }
+        if (myLight) myLight.enabled = false;
+        if (myLight1) myLight1.enabled = false;
+        if (myLight2) myLight2.enabled = false;
+        isOn = false;
         ApplyDark();
         // Disabling stops Update, so no toggle can turn the lights back on after this.
         this.enabled = false;

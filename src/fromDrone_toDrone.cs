@@ -51,6 +51,7 @@ public class fromDrone_toDrone : MonoBehaviour
             {
 
                 // The target starts at zero volume so it fades in rather than jumping in loud.
+                go_to = 0;
                 toEnvironment.SetVolume(0);
 
                 On_enter = true;

@@ -24,8 +24,10 @@ public class logT : MonoBehaviour
     {
         if (txt_new)
         {
-            // The component on this object replaces the assigned reference.
-            txt_new = gameObject.GetComponent<TextMeshProUGUI>();
+            // The component on this object, if there is one, replaces the assigned reference.
+            TextMeshProUGUI ownText = gameObject.GetComponent<TextMeshProUGUI>();
+            if (ownText)
+                txt_new = ownText;
             aCor = txt_new.color;
         }
     }

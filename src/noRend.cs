@@ -26,8 +26,8 @@ public class noRend : MonoBehaviour
         {
             ImVisible = false;
 
-            // The object counts as visible only while both renderers are seen by some camera.
-            if (rend1.isVisible && rend2.isVisible)
+            // The object counts as visible while either renderer is seen by some camera.
+            if (rend1.isVisible || rend2.isVisible)
             {
                 ImVisible = true;
             }

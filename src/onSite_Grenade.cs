@@ -22,14 +22,14 @@ public class onSite_Grenade : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Once tTime reaches 10 the timer stops, so with timeToThrow above 10 no grenade is sent from
-	/// here. Example: with the default of 20, the timer stops at 10 and never throws.
+	/// Once tTime reaches the larger of 10 and timeToThrow the timer stops, after the grenade is sent.
+	/// Example: with the default of 20, the timer stops at 20 and throws once.
 	/// </summary>
 	void Update(){
 		if(lets_go){
 			tTime += Time.deltaTime;
 			var rndSqd = 1;
-			if(tTime >= 10){
+			if(tTime >= Mathf.Max(10f, timeToThrow)){
 				lets_go = false;
 			}
 			if(rndSqd != 0 && tTime >= timeToThrow){

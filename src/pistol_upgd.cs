@@ -457,8 +457,8 @@ public class pistol_upgd : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Removing the lath also drops both sights and hides their buttons. It does not message
-	/// myMother, so any scope already enabled there stays enabled.
+	/// Removing the lath also drops both sights and hides their buttons. It also tells
+	/// myMother to disable both scopes.
 	/// </summary>
 	public void ShowLath(){
 		if(Lath.active == false){
@@ -470,6 +470,8 @@ public class pistol_upgd : MonoBehaviour {
 			Lath.active = false;
 			Aim1.active = false;
 			Aim2.active = false;
+			myMother.SendMessage("DisablePistol_Scope1");
+			myMother.SendMessage("DisablePistol_Scope2");
 			Aim1Button.active = false;
 			Aim2Button.active = false;
 			Play_Attach();

@@ -596,7 +596,7 @@ public class shotgun_upgd : MonoBehaviour {
 			// The stock state is only read when ExtraBullets is assigned. Without ExtraBullets,
 			// the stock is reported as absent.
 			if(ExtraBullets != null){
-				if(Stock.active == true){
+				if(Stock != null && Stock.active == true){
 					myPmanager.setShotGun_Stock(true);
 				}else{
 					myPmanager.setShotGun_Stock(false);

@@ -1818,6 +1818,14 @@ public class smg_upgd : MonoBehaviour
 				{
 					G_IronSight.active = false;
 				}
+				if (RifleH_Aim1.active)
+				{
+					RifleH_Aim1.active = false;
+				}
+				if (RifleH_Aim2.active)
+				{
+					RifleH_Aim2.active = false;
+				}
 				myMother.SendMessage("Disable_smallScope");
 				Play_Attach();
 			}

@@ -158,7 +158,9 @@ public class talkFarmer : MonoBehaviour
 	{
 		done = true ;
 		fullDone = true ;
-		Trigger_to_Enable.active = true ;
+		if (Trigger_to_Enable) {
+			Trigger_to_Enable.active = true ;
+		}
 		FarmerGroup.active = false;
 	}
 }

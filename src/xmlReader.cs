@@ -132,18 +132,9 @@ public class xmlReader : MonoBehaviour
         levels[0].TryGetValue("voice4", out this.string_voice4);
         levels[0].TryGetValue("voice5", out this.string_voice5);
 
-        if (this.animation1 != null)
-        {
-            levels[0].TryGetValue("animation1", out this.animation1);
-        }
-        if (this.animation2 != null)
-        {
-            levels[0].TryGetValue("animation2", out this.animation2);
-        }
-        if (this.animation3 != null)
-        {
-            levels[0].TryGetValue("animation3", out this.animation3);
-        }
+        levels[0].TryGetValue("animation1", out this.animation1);
+        levels[0].TryGetValue("animation2", out this.animation2);
+        levels[0].TryGetValue("animation3", out this.animation3);
 
      	if(numOptions == "2")
      	{
@@ -395,6 +386,7 @@ public class xmlReader : MonoBehaviour
     	{
         	levels[0].TryGetValue("Diag21", out line);
     	}
+        Receiver.SendMessage("PrintDiag", line);
     }
 
     /// <summary>
@@ -488,6 +480,7 @@ public class xmlReader : MonoBehaviour
     	{
         	levels[0].TryGetValue("Player21", out line);
     	}
+        Receiver.SendMessage("PrintDiag", line);
     }
 
 

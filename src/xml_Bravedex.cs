@@ -277,8 +277,7 @@ public class xml_Bravedex : MonoBehaviour
 
         if (id == 1)
         {
-            // Id 1 reads Chief_1. That key has no case in LoadLevel_, so it is never stored, and
-            // this lookup leaves name null.
+            // Id 1 reads Chief_1.
             levels[0].TryGetValue("Chief_1", out name);
         }
 
@@ -884,8 +883,7 @@ public class xml_Bravedex : MonoBehaviour
 		
         if (id == 1)
         {
-            // Id 1 reads Quinn_94. That key has no case in LoadLevel_, so it is never stored, and
-            // this lookup leaves name null.
+            // Id 1 reads Quinn_94.
             levels[0].TryGetValue("Quinn_94", out name);
         }
 
@@ -1744,9 +1742,8 @@ public class xml_Bravedex : MonoBehaviour
 
         if (id == 71)
         {
-            // Id 71 reads the UPGRADE4 stats key, although it sits between the UPGRADE5 name and
-            // description. UPGRADE5_STATS is loaded but no id reads it.
-            levels[0].TryGetValue("UI_WORKBENCH_PISTOLS_UPGRADE4_STATS", out name);
+            // Id 71 reads the UPGRADE5 stats key, after the UPGRADE5 name and description.
+            levels[0].TryGetValue("UI_WORKBENCH_PISTOLS_UPGRADE5_STATS", out name);
         }
 
         if (id == 72)
@@ -3916,6 +3913,9 @@ public class xml_Bravedex : MonoBehaviour
                         obj.Add("LAPTOP8_BUTTON3", levelitems.InnerText);
                         break;
 
+                    case "Quinn_94":
+                        obj.Add("Quinn_94", levelitems.InnerText);
+                        break;
                     case "Quinn_130":
                         obj.Add("Quinn_130", levelitems.InnerText);
                         break;
@@ -4089,6 +4089,9 @@ public class xml_Bravedex : MonoBehaviour
                         break;
                     case "Quinn_300":
                         obj.Add("Quinn_300", levelitems.InnerText);
+                        break;
+                    case "Chief_1":
+                        obj.Add("Chief_1", levelitems.InnerText);
                         break;
                     case "Farmer_17":
                         obj.Add("Farmer_17", levelitems.InnerText);

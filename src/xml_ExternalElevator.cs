@@ -76,7 +76,7 @@ public class xml_ExternalElevator : MonoBehaviour
             Bauer_S1.SendMessage("UpdateText", aString);
             GetIObjID_HELP_TEXT(3);
             Bauer_S2.SendMessage("UpdateText", aString);
-            // Signs get text once; a later setXmlFile reload does not resend it.
+            // Signs get text once per load; a later reload resends it.
             localized = true;
         }
     }
@@ -118,5 +118,6 @@ public class xml_ExternalElevator : MonoBehaviour
             levels.Add(obj);
         }
         done = true;
+        localized = false;
     }
 }

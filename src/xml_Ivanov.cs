@@ -3254,6 +3254,15 @@ public class xml_Ivanov : MonoBehaviour {
 					  case "Locked":
 						obj.Add("Locked",itemNode.InnerText);
 						break;
+					  case "Tool":
+						obj.Add("Tool",itemNode.InnerText);
+						break;
+					  case "KeyObject1":
+						obj.Add("KeyObject1",itemNode.InnerText);
+						break;
+					  case "KeyObject2":
+						obj.Add("KeyObject2",itemNode.InnerText);
+						break;
 					  case "Audiolog_1_1":
 						obj.Add("Audiolog_1_1",itemNode.InnerText);
 						break;

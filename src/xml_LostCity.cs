@@ -1768,6 +1768,15 @@ public class xml_LostCity : MonoBehaviour {
 					if (levelItens.Attributes ["name"].Value == "Locked") {
 						obj.Add ("Locked", levelItens.InnerText);
 					}
+					if (levelItens.Attributes ["name"].Value == "Tool") {
+						obj.Add ("Tool", levelItens.InnerText);
+					}
+					if (levelItens.Attributes ["name"].Value == "KeyObject1") {
+						obj.Add ("KeyObject1", levelItens.InnerText);
+					}
+					if (levelItens.Attributes ["name"].Value == "KeyObject2") {
+						obj.Add ("KeyObject2", levelItens.InnerText);
+					}
 
 					// Logs -----
 					if (levelItens.Attributes ["name"].Value == "Audiolog_1_1") {

@@ -1564,6 +1564,18 @@ public class xml_Mivazo : MonoBehaviour {
 					
 					
 					// inventory  answers
+					if(levelsItens.Attributes["name"].Value == "Tool")
+					{
+						obj.Add("Tool", levelsItens.InnerText);
+					}
+					if(levelsItens.Attributes["name"].Value == "KeyObject1")
+					{
+						obj.Add("KeyObject1", levelsItens.InnerText);
+					}
+					if(levelsItens.Attributes["name"].Value == "KeyObject2")
+					{
+						obj.Add("KeyObject2", levelsItens.InnerText);
+					}
 					if(levelsItens.Attributes["name"].Value == "Locked")
 					{					
 						obj.Add("Locked", levelsItens.InnerText);		

@@ -2045,8 +2045,16 @@ public class xml_Sierra : MonoBehaviour {
 					case "UI_MEDAL_DESCRIPTION": 
 						obj.Add ("UI_MEDAL_DESCRIPTION", node.InnerText);
 						break;
-					// There are no cases for the battery keys, so help ids 300 to 302 find nothing
-					// from this loader.
+					// The battery keys are read by help ids 300 to 302.
+					case "UI_BATTERY_NAME":
+						obj.Add ("UI_BATTERY_NAME", node.InnerText);
+						break;
+					case "UI_BATTERY_NAME2":
+						obj.Add ("UI_BATTERY_NAME2", node.InnerText);
+						break;
+					case "UI_BATTERY_DESCRIPTION":
+						obj.Add ("UI_BATTERY_DESCRIPTION", node.InnerText);
+						break;
 					case "UI_VIAL_NAME": 
 						obj.Add ("UI_VIAL_NAME", node.InnerText);
 						break;
@@ -2082,6 +2090,28 @@ public class xml_Sierra : MonoBehaviour {
 						break;
 					case "UI_BRACE_IMPACT": 
 						obj.Add ("UI_BRACE_IMPACT", node.InnerText);
+						break;
+
+					//For Bathroom Keycode
+					case "UI_PASSWORD":
+						obj.Add ("UI_PASSWORD", node.InnerText);
+						break;
+					case "UI_CODE_OK":
+						obj.Add ("UI_CODE_OK", node.InnerText);
+						break;
+					case "UI_CODE_BAD":
+						obj.Add ("UI_CODE_BAD", node.InnerText);
+						break;
+
+					//For Mivazo Id Card
+					case "UI_ID_CARD":
+						obj.Add ("UI_ID_CARD", node.InnerText);
+						break;
+					case "UI_CARD":
+						obj.Add ("UI_CARD", node.InnerText);
+						break;
+					case "UI_CARD_TXT":
+						obj.Add ("UI_CARD_TXT", node.InnerText);
 						break;
 
 					// This key is stored but no lookup method in this class reads it.
@@ -2240,8 +2270,16 @@ public class xml_Sierra : MonoBehaviour {
 						obj.Add ("UI_LAPTOP3_DESTINATION_UI_SUBTITLE_NAME", node.InnerText);
 						break;
 					
-					// There is no case for "Tool", "KeyObject1" or "KeyObject2", so lookups for
-					// those keys never find a value from this loader.
+					// "Tool", "KeyObject1" and "KeyObject2" are read by the tip and info lookups.
+					case "Tool":
+						obj.Add ("Tool", node.InnerText);
+						break;
+					case "KeyObject1":
+						obj.Add ("KeyObject1", node.InnerText);
+						break;
+					case "KeyObject2":
+						obj.Add ("KeyObject2", node.InnerText);
+						break;
 					case "Locked": 
 						obj.Add ("Locked", node.InnerText);
 						break;

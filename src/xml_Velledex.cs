@@ -2360,6 +2360,15 @@ public class xml_Velledex : MonoBehaviour
 					case "Quinn_React_6":
 						this.obj.Add("Quinn_React_6", xmlNode.InnerText);
 						break;
+					case "Quinn_94":
+						this.obj.Add("Quinn_94", xmlNode.InnerText);
+						break;
+					case "KeyObject1":
+						this.obj.Add("KeyObject1", xmlNode.InnerText);
+						break;
+					case "KeyObject2":
+						this.obj.Add("KeyObject2", xmlNode.InnerText);
+						break;
 					case "UI_Laptop1_Title":
 						this.obj.Add("UI_Laptop1_Title", xmlNode.InnerText);
 						break;

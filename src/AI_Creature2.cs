@@ -288,6 +288,7 @@ public class AI_Creature2 : MonoBehaviour
             FMOD.Studio.EventInstance Snd1 = FMODUnity.RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
             Snd1.set3DAttributes(FMODUnity.RuntimeUtils.To3DAttributes(myCamera.transform.position));
             Snd1.start();
+            Snd1.release();
 	
 			BFX_BloodSettings bloodSettings = obj.GetComponent<BFX_BloodSettings>();
 			

@@ -686,9 +686,8 @@ public class AI_Monstrum : MonoBehaviour
             GameObject blood = Instantiate(BloodFX[rndI], hit_Point, Quaternion.Euler(new Vector3(0, angle + 90, 0))) as GameObject;
             FMOD.Studio.EventInstance instance = FMODUnity.RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
             instance.set3DAttributes(FMODUnity.RuntimeUtils.To3DAttributes(myCamera.transform.position));
-            // This instance is started but never released, unlike the other one-shot sounds in
-            // this class.
             instance.start();
+            instance.release();
 
             BFX_BloodSettings bloodSettings = blood.GetComponent<BFX_BloodSettings>();
 

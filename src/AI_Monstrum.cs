@@ -1010,8 +1010,7 @@ public class AI_Monstrum : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets damage and the hit point only. Unlike the other handlers, it ignores Paused, uses an
-    /// 19% jump chance (0..18), and never calls Kill.
+    /// Unlike the other handlers, it ignores Paused and uses an 19% jump chance (0..18).
     /// </summary>
     void Kill_Grenade(Vector3 hitPoint)
     {
@@ -1025,6 +1024,8 @@ public class AI_Monstrum : MonoBehaviour
             }
         }
         hit_Point = hitPoint;
+        if (!HighJump)
+            Kill();
     }
 
     /// <summary>

@@ -96,6 +96,7 @@ public class AI_egg : MonoBehaviour {
 					BloodSound		= FMODUnity.RuntimeManager.CreateInstance("event:/AI/Worms/Worms_New/LarvaExplosion");
 					BloodSound.set3DAttributes(FMODUnity.RuntimeUtils.To3DAttributes(myCamera.transform.position));
 					BloodSound.start();
+					BloodSound.release();
 				BFX_BloodSettings	ScriptBloddGround	= CommonBlood.GetComponent<BFX_BloodSettings>() as BFX_BloodSettings;
 				
 				// A bone farther than 100 units away is never picked, and if hit_Root is set but

@@ -279,6 +279,7 @@ public class _Crab : MonoBehaviour
 			var event1 = RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
 			event1.set3DAttributes(RuntimeUtils.To3DAttributes(myCamera.transform.position));
 			event1.start();
+			event1.release();
 
 			BFX_BloodSettings qw=goo.GetComponent<BFX_BloodSettings>();
 			Transform hit = GetNearestObject(hit_Root, hit_Point);
@@ -314,6 +315,7 @@ public class _Crab : MonoBehaviour
 			var event1 = RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
 			event1.set3DAttributes(RuntimeUtils.To3DAttributes(myCamera.transform.position));
 			event1.start();
+			event1.release();
 
 			BFX_BloodSettings qw=goo.GetComponent<BFX_BloodSettings>();
 			Transform hit = GetNearestObject(hit_Root, hit_Point);
@@ -405,6 +407,7 @@ public class _Crab : MonoBehaviour
 				var event1 = RuntimeManager.CreateInstance("event:/Bravedex/crabDeath");
 				event1.set3DAttributes(RuntimeUtils.To3DAttributes(transform.position));
 				event1.start();
+				event1.release();
 
 				// Moving the collider to the fishWall layer before Destroy keeps hits from
 				// reaching it for the rest of the frame.
@@ -465,6 +468,7 @@ public class _Crab : MonoBehaviour
 				var event1 = RuntimeManager.CreateInstance("event:/Bravedex/crabDeath");
 				event1.set3DAttributes(RuntimeUtils.To3DAttributes(transform.position));
 				event1.start();
+				event1.release();
 
 				int hian=LayerMask.NameToLayer("fishWall");
 				deadlayerMask=hian;

@@ -261,8 +261,6 @@ public class HeliAttack : MonoBehaviour
                     explosionFMODObject.set3DAttributes(RuntimeUtils.To3DAttributes(myCamera.transform.position));
                     explosionFMODObject.start();
                     explosionFMODObject.release();
-                    // The follow-up explosion sequence is started only from this gun; if gun 2
-                    // triggers the top explosion first, the sequence is skipped.
                     StartCoroutine(Explosions_TopS());
 
                 }
@@ -420,7 +418,7 @@ public class HeliAttack : MonoBehaviour
                     explosionFMODObject.set3DAttributes(RuntimeUtils.To3DAttributes(myCamera.transform.position));
                     explosionFMODObject.start();
                     explosionFMODObject.release();
-
+                    StartCoroutine(Explosions_TopS());
                 }
 
             }

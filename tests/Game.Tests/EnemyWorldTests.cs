@@ -70,6 +70,31 @@ namespace Game.Tests
             Assert.False(attack.enabled);
         }
 
+        [Fact]
+        public void Sentry_that_keeps_the_player_in_sight_fires_a_shot_every_one_and_a_half_seconds_after_its_warnings()
+        {
+            player_manager player = SceneBuilder.Create<player_manager>("Main Camera");
+            player.tag = "MainCamera";
+            player.gameObject.AddComponent<Camera>();
+            player.transform.position = new Vector3(0f, 1.6f, 10f);
+            BoxCollider body = SceneBuilder.Create<BoxCollider>("Player");   // around the camera
+            body.gameObject.AddComponent<Rigidbody>();
+            body.transform.position = new Vector3(0f, 1f, 10f);
+            body.size = new Vector3(1f, 2f, 1f);
+            AI_Sentry sentry = SceneBuilder.Create<AI_Sentry>("Sentry");   // at the origin
+            sentry.thePlayer = body.gameObject;
+            sentry.myCamera = player.gameObject;
+            sentry.thePlayer_aimAtme.transform.position = new Vector3(0f, 1.2f, 10f);
+            sentry.muzzlePos.transform.position = new Vector3(0f, 1.5f, 0f);
+
+            Seconds(4f);   // three warnings, then firing from 3 s on
+            Assert.Equal(100f, player.myHealth);
+
+            Seconds(1f);   // the first shot at 4.5 s takes 5 to 7
+
+            Assert.InRange(player.myHealth, 93f, 95f);
+        }
+
         // ---- world objects ----
 
         [Fact]

@@ -127,6 +127,27 @@ namespace Game.Tests
             Assert.Equal(1, player._A_killedMonsters);
         }
 
+        [Fact]
+        public void Creature_caught_in_a_grenade_blast_loses_150_and_dies_in_the_next_one()
+        {
+            player_manager player = Player();
+            AI_Creature creature = Creature(player);
+            AIhit body = SceneBuilder.Create<AIhit>("Spine");
+            body.mother = creature.gameObject;
+            Runtime.Frame();
+
+            body.SendMessage("EnemyHit_Grenade", Vector3.one);
+            Seconds(0.2f);
+            Assert.Equal(0f, creature.Health);
+            Assert.False(creature.ragdollUtility.isRagdoll);
+
+            body.SendMessage("EnemyHit_Grenade", Vector3.one);
+            Seconds(0.2f);
+
+            Assert.True(creature.ragdollUtility.isRagdoll);
+            Assert.Equal(1, player._A_killedMonsters);
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]

@@ -797,10 +797,10 @@ public partial class QuickSave : MonoBehaviour
 
             // Find the ID
 
-            for (int i = 0; i < 290; i++)
+            for (int i = 0; i < 290; i += 3)
             {
-                // IDs are matched by value anywhere in the array, so a flag value equal to a table
-                // ID can also register as a match.
+                // Only the first entry of each triple holds a table ID, so a flag value is never
+                // taken for an ID.
                 if (myWoodBreak[i] == objScript.ID)
                 {
                     i++;

@@ -1118,7 +1118,7 @@ public partial class QuickSave : MonoBehaviour
 
             for (int i = 0; i < 290; i++)
             {
-                if (mySaveBarrelExplode[i] == objScript.ID)
+                if (i % 2 == 0 && mySaveBarrelExplode[i] == objScript.ID)
                 {
                     // Steps onto the flag so it is not compared as an ID. The scan then continues,
                     // so every matching pair in range is applied.

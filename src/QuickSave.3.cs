@@ -22,11 +22,12 @@ public partial class QuickSave : MonoBehaviour
         // Null checks run against mySquad, but the transforms written are tempSquad's. Every
         // caller assigns tempSquad first and passes it in, so both refer to the same squad. Keep
         // that order if you add a caller.
+
+        // Steps past the count at index 0 before the first read, whether or not Soldier1 is
+        // present. This is why callers pass 0 here while SaveSoldiers is passed 1.
+        _currentAI++;
         if (mySquad.Soldier1 != null)
         {
-            // Steps past the count at index 0 before the first read. This is why callers pass 0
-            // here while SaveSoldiers is passed 1.
-            _currentAI++;
             soldierPos.x = myAI[_currentAI];
             _currentAI++;
             soldierPos.y = myAI[_currentAI];
@@ -38,8 +39,8 @@ public partial class QuickSave : MonoBehaviour
             soldierRot.y = myAI[_currentAI];
             _currentAI++;
             soldierRot.z = myAI[_currentAI];
-            // The seventh increment leaves the index on Soldier2's first value. The later blocks
-            // read first and then increment, so every slot advances by exactly six.
+            // The sixth increment leaves the index on Soldier2's first value. Every block reads
+            // first and then increments, so every slot advances by exactly six.
             _currentAI++;
 
             // Rotation is restored through eulerAngles, the same representation SaveSoldiers

@@ -3370,10 +3370,10 @@ public class QuickSaveW : MonoBehaviour
         foreach (BreakTable obj in FindObjectsOfType<BreakTable>())
         {
             script = obj.GetComponent<BreakTable>();
-            // Searches the ID in the first 290 ints. After a match the next two ints are the joint
-            // flags and i is set to 1000 to leave the loop, so only the first record with that ID
-            // is used.
-            for (int i = 0; i < 290; i++) {
+            // Searches the ID at the start of each triple in the first 290 ints. After a match the
+            // next two ints are the joint flags and i is set to 1000 to leave the loop, so only the
+            // first record with that ID is used.
+            for (int i = 0; i < 290; i += 3) {
                
                 if (myWoodBreak[i] == script.ID) {
                     i++;

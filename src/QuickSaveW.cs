@@ -3523,9 +3523,9 @@ public class QuickSaveW : MonoBehaviour
             // Searches the first 290 ints. There is no early exit, so every matching ID in the
             // range is applied.
             for (int i = 0; i < 290; i++) {
-                // An ID of 0 also matches unused slots left at zero, whose flag is 0, so those
-                // matches do nothing.
-                if (mySaveBarrelExplode[i] == script.ID)
+                // Only even entries hold IDs. An ID of 0 also matches unused slots left at zero,
+                // whose flag is 0, so those matches do nothing.
+                if (i % 2 == 0 && mySaveBarrelExplode[i] == script.ID)
                 {
                     i++;
                     if(mySaveBarrelExplode[i] == 1){

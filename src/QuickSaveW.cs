@@ -5584,11 +5584,12 @@ public class QuickSaveW : MonoBehaviour
         foreach (PipesH obj in FindObjectsOfType<PipesH>())
         {
             script = obj.GetComponent<PipesH>();
-            // After a matching ID the next twelve floats are read in order into smoke 1 and smoke
-            // 2; a pipe with no smoke gets zero position and angles.
+            // Only the first float of each 13-float record is compared with the ID, and the scan
+            // stops at the first match. After it the next twelve floats are read in order into
+            // smoke 1 and smoke 2; a pipe with no smoke gets zero position and angles.
             for (int i = 0; i < 4990; i++)
             {
-                if (mySavePipes[i] == script.ID)
+                if (i % 13 == 0 && mySavePipes[i] == script.ID)
                 {
                     i++;
                     // thePos and theRot are fields reused for every pipe, so each value is written
@@ -5627,7 +5628,7 @@ public class QuickSaveW : MonoBehaviour
                     script.SetPosSmoke2(thePos);
                     script.SetRotSmoke2(theRot);
                     // 05-01-2023 ^
-
+                    break;
                 }
             }
         }

@@ -5808,7 +5808,8 @@ public class QuickSaveW : MonoBehaviour
 
             if (script)
             {
-                for (int i = 0; i < 590; i++)
+                // Only the first int of each [ID, damaged, hit] triple holds an ID.
+                for (int i = 0; i < 590; i += 3)
                 {
                     if (mySaveLights[i] == script.ID)
                     {

@@ -2530,12 +2530,13 @@ public class QuickSaveW : MonoBehaviour
     public void LoadZombie(int _currentAI, ZombieManager mySquad)
     {
 
+        // Moves past the count at index 0 before the first zombie's values, whether or not Z1 is
+        // present.
+        _currentAI++;
+
         if (mySquad.Z1 != null)
         {
            
-            // Moves past the count at index 0 before the first zombie's values.
-            _currentAI++;
-
             Vector3 pos;
             pos.x = myAI[_currentAI];
             _currentAI++;

@@ -3660,6 +3660,7 @@ public class QuickSaveW : MonoBehaviour
                         // old references point at disabled objects.
                         if (script.pick1 != null)
                         {
+                            myItemPick = null;
                             Setup_PickUp(script.pick1_saveID);
                             if (myItemPick != null)
                             {

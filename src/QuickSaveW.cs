@@ -4188,6 +4188,11 @@ public class QuickSaveW : MonoBehaviour
                 }
             }
         }
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int i = c; i < myCementBreak.Length; i++)
+        {
+            myCementBreak[i] = int.MinValue;
+        }
 
         if (id == 2)
         {

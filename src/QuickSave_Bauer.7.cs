@@ -775,7 +775,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
             // its current state.
             for (int i = 0; i < 290; i++)
             {
-                if (mySaveBarrelExplode[i] == myExplode.ID)
+                if (i % 2 == 0 && mySaveBarrelExplode[i] == myExplode.ID)
                 {
                     // Moves from the ID to its flag, so the next iteration starts at the following
                     // pair.

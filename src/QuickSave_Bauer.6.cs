@@ -291,7 +291,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 	/// <summary>
 	/// A cement piece counts as broken when it is named "cement_break" and has no Renderer left,
 	/// matching what LoadCE_Break removes. Only the IDs are stored, one per entry. Entries after
-	/// the last written index keep whatever the array held before.
+	/// the last written index are marked unused with int.MinValue.
 	/// </summary>
 	public void SaveCE_Break(int id)
 	{
@@ -307,6 +307,11 @@ public partial class QuickSave_Bauer : MonoBehaviour
 				myCementBreak[num] = component.ID;
 				num++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < myCementBreak.Length; k++)
+		{
+			myCementBreak[k] = int.MinValue;
 		}
 		if (id == 1)
 		{

@@ -1115,7 +1115,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 	
 	/// <summary>
 	/// Records the IDs of cement pieces named "cement_break" whose Renderer is gone, as a flat
-	/// list. The rest of the array keeps its earlier contents.
+	/// list. The rest of the array is marked unused with int.MinValue.
 	/// </summary>
 	public void SaveCE_Break(int idd)
 	{
@@ -1131,6 +1131,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 				this.myCementBreak[num] = id2.ID;
 				num++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < this.myCementBreak.Length; k++)
+		{
+			this.myCementBreak[k] = int.MinValue;
 		}
 		if (idd == 1)
 		{

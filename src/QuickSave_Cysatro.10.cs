@@ -43,6 +43,10 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 				}
 			}
 		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = g; k < myCementBreak.Length; k++) {
+			myCementBreak [k] = int.MinValue;
+		}
 		// This file is always written, whether or not currentSaveID maps to a slot folder.
 		ES3.Save<int[]> ("BENEATH_Cement", myCementBreak, "MySave/cysatro_saveCementB1.txt");
 		// Only these currentSaveID values map to a folder under Path_to_Save, for example 35 gives

@@ -963,7 +963,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 				// The loop covers 290 entries. G++ on a match moves to the flag, as in
 				// LoadLockers.
 				for (int G = 0; G < 290; G++) {
-					if (mySaveBarrelExplode [G] == myii.ID) {
+					if (G % 2 == 0 && mySaveBarrelExplode [G] == myii.ID) {
 						G++;
 						if (mySaveBarrelExplode [G] == 1) {
 							myii.setExplode ();

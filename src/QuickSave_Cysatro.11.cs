@@ -781,8 +781,9 @@ public partial class QuickSave_Cysatro : MonoBehaviour
                 {
                     int i;
 
-                    // Only the first 590 entries are searched, matching the cap used when saving.
-                    for (i = 0; i < 590; i++)
+                    // Only the first 590 entries are searched, matching the cap used when saving,
+                    // and only the first int of each triple, which holds the ID.
+                    for (i = 0; i < 590; i += 3)
                     {
                         if (mySaveLights[i] == a.ID)
                         {

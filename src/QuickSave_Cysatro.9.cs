@@ -584,10 +584,10 @@ public partial class QuickSave_Cysatro : MonoBehaviour
                 BreakTable id2 = brks.GetComponent<BreakTable>();
                 // Table records are triples: table ID, joint1 flag, joint2 flag. A flag of 0 means
                 // that joint was broken when saved. Only the first 290 entries are searched.
-                for (int z = 0; z < 290; z++)
+                for (int z = 0; z < 290; z += 3)
                 {
-                    // An ID match is tested at every index, not only at triple boundaries, so a
-                    // flag value equal to a table's ID would also be taken as a match.
+                    // An ID match is tested only at triple boundaries, so a flag value is never
+                    // taken for a table's ID.
                     if (myWoodBreak[z] != id2.ID)
                     {
                         continue;

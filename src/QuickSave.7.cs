@@ -89,7 +89,8 @@ public partial class QuickSave : MonoBehaviour
             script = obj.GetComponent<DynaLights>();
             if (script)
             {
-                for (int i = 0; i < 590; i++)
+                // Only the first int of each [ID, damaged, hit] triple holds an ID.
+                for (int i = 0; i < 590; i += 3)
                 {
                     if (mySaveLights[i] == script.ID)
                     {

@@ -339,8 +339,9 @@ public partial class QuickSave : MonoBehaviour
                         // points at the scene object with the matching save ID.
                         if(myCabinet.pick1 != null)
                         {
-                            // Setup_PickUp writes into the myItemPick field. If no item has that
-                            // save ID, the field keeps the item from an earlier lookup.
+                            // Setup_PickUp writes into the myItemPick field. It is cleared first,
+                            // so it stays null if no item has that save ID.
+                            myItemPick = null;
                             Setup_PickUp(myCabinet.pick1_saveID);
                             if (myItemPick != null)
                             {

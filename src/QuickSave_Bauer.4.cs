@@ -381,11 +381,11 @@ public partial class QuickSave_Bauer : MonoBehaviour {
 	/// </summary>
 	public void LoadSoldiers(int _currentAI,SquadManager mySquad){
 		Vector3 _pos, _rotation;
+		// The first read is preceded by an increment so that index 0, which holds the squad count
+		// written by SaveAI, is skipped whether or not Soldier1 is present. Position x of the
+		// first present soldier is therefore read from index 1.
+		_currentAI++;
 		if (mySquad.Soldier1 != null) {
-			_currentAI++;
-			// The first soldier's read is preceded by an increment so that index 0, which holds
-			// the squad count written by SaveAI, is skipped. Position x of soldier 1 is therefore
-			// read from index 1.
 			_pos.x = myAI [_currentAI];
 			_currentAI++;
 			_pos.y = myAI [_currentAI];

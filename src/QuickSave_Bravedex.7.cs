@@ -14,11 +14,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
         Vector3 rot;
         // A null slot reads nothing and does not advance the index. The saved squad must have the
         // same members present, or every later record shifts.
+        // The index is advanced once before the first read, whether or not Z1 is present, so the
+        // first present member starts one float past _currentAI.
+        _currentAI++;
         if(mySquad.Z1 != null)
         {
-            // Only this first block advances the index before reading. So Z1 starts one float past
-            // _currentAI.
-            _currentAI++;
             pos.x = myAI[_currentAI];
             _currentAI++;
             pos.y = myAI[_currentAI];

@@ -133,6 +133,79 @@ namespace Game.Tests
             Assert.Equal(shown, EndBauerMenuLabel());
         }
 
+        [Fact]
+        public void A_Bauer_checkpoint_saves_the_broken_planks_and_the_load_breaks_only_those()
+        {
+            QuickSave_Bauer save = SceneBuilder.Create<QuickSave_Bauer>("Main Camera");
+            GameObject broken = Plank(5);
+            UnityEngine.Object.Destroy(broken.GetComponent<Renderer>());   // shot to pieces
+            GameObject whole = Plank(3);
+            Runtime.Frame();
+
+            save.SaveWood(1);
+
+            // The chapter's scene opens again with both planks whole, and the load breaks plank 5.
+            UnityEngine.Object.Destroy(broken);
+            UnityEngine.Object.Destroy(whole);
+            Runtime.Frame();
+            GameObject freshBroken = Plank(5);
+            GameObject freshWhole = Plank(3);
+            save.LoadWood(1);
+            Runtime.Frame();
+
+            Assert.Null(freshBroken.GetComponent<Renderer>());
+            Assert.NotNull(freshWhole.GetComponent<Renderer>());
+        }
+
+        [Fact]
+        public void Loading_the_Cysatro_slot_of_checkpoint_40_opens_the_door_to_the_train()
+        {
+            QuickSave_Cysatro save = SceneBuilder.Create<QuickSave_Cysatro>("Main Camera");
+            save.fpsPlayer.AddComponent<CharacterController>();
+            ButtonA button = save.BigDoor_toTrain_Button.AddComponent<ButtonA>();
+            SceneBuilder.Fill(button);
+            int[] slot = new int[100];
+            slot[0] = 2;
+            slot[2] = 40;
+            slot[42] = 80;   // health
+            ES3.Save<int[]>("BENEATH", slot, "MySaves/Cysatro/Cysatro_3/save.txt");
+
+            save.SendMessage("QuickLoad_ID_from_SaveSlot", 40);   // as from_save sends it
+
+            Assert.True(button.myDoor.GetBool("Open"));
+        }
+
+        [Fact]
+        public void A_Bravedex_checkpoint_puts_the_zombies_back_where_they_stood()
+        {
+            QuickSave_Bravedex save = SceneBuilder.Create<QuickSave_Bravedex>("Main Camera");
+            SceneBuilder.Fill(save.AI0_squad.AddComponent<SquadManager>());
+            ZombieManager group = save.ZombieGroup1.AddComponent<ZombieManager>();
+            SceneBuilder.Fill(group);
+            group.Z1.transform.localPosition = new Vector3(1f, 2f, 3f);
+            group.Z2.transform.localPosition = new Vector3(4f, 5f, 6f);
+            save.SaveAI(2, 11);
+
+            group.Z1.transform.localPosition = Vector3.zero;
+            group.Z2.transform.localPosition = Vector3.zero;
+            save.LoadAI(2, 11);
+
+            Assert.Equal(new Vector3(1f, 2f, 3f), group.Z1.transform.localPosition);
+            Assert.Equal(new Vector3(4f, 5f, 6f), group.Z2.transform.localPosition);
+        }
+
+        /// <summary>A breakable plank as the chapters hold them: tagged Wood, with its ID, collider and body.</summary>
+        static GameObject Plank(int id)
+        {
+            GameObject plank = SceneBuilder.CreateObject("Plank");
+            plank.tag = "Wood";
+            plank.AddComponent<id>().ID = id;
+            plank.AddComponent<BoxCollider>();
+            plank.AddComponent<Rigidbody>();
+            plank.AddComponent<MeshRenderer>();
+            return plank;
+        }
+
         /// <summary>
         /// Sierra's save object (on the camera, as OnSave and from_saveSierra message it), with one
         /// breakable lamp and one explosive barrel, sized and wired as the scene holds them.

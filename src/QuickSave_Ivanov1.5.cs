@@ -598,10 +598,10 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour {
 			myPickups[listPosition] = currentPickup.transform.eulerAngles.z;
 			listPosition = listPosition + 1; ;
 		}
-		// Everything after the last record, up to index 4999, is set to -100. This covers
-		// leftovers from an earlier, longer save. With three pickups, indices 24 to 4999 become
-		// -100.
-		for (int g = listPosition; g < 5000; g = g + 1)
+		// Everything after the last record, up to the end of the array, is set to -100. This
+		// covers leftovers from an earlier, longer save. With three pickups, indices 24 to the
+		// last one become -100.
+		for (int g = listPosition; g < myPickups.Length; g = g + 1)
 		{
 			myPickups[g] = -100f;
 		}

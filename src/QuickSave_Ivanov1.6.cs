@@ -217,7 +217,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
             // Each branch below advances a by 7 inside the body. The loop's own increment makes 8,
             // which lands exactly on the next record's type code. Any change to the record layout
             // must change the save side and every branch here together.
-            for (a = 0; a < 4990; a++)
+            for (a = 0; a < myPickups.Length - 7; a++)
             {
                 // Type codes are small whole numbers stored as floats. Exact == comparison matches
                 // them, because such values are represented exactly in a float.

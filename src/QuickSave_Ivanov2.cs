@@ -3307,7 +3307,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			index = 0;
 			// Each branch moves index through seven fields, and the loop's own ++ moves it onto
 			// the next record. Type ids with no branch are passed over one float at a time.
-			for (; index<4990; index++)
+			for (; index<myPickups.Length-7; index++)
 			{
 				if (myPickups[index]==8)
 				{

@@ -981,10 +981,10 @@ public partial class QuickSave_Velledex : MonoBehaviour
             myPickups[Saveslot] = cabinet.transform.eulerAngles.z;
             Saveslot = Saveslot + 1;
         }
-        // Fills the rest of the 5000-entry array with -100 as an end marker. For example, three
-        // pickups use entries 0 to 23, and entries 24 to 4999 become -100. myPickups must hold at
-        // least 5000 floats, which allows up to 625 pickups.
-        for (int i = Saveslot; i < 5000; i++)
+        // Fills the rest of the array with -100 as an end marker. For example, three pickups use
+        // entries 0 to 23, and entries 24 to the last one become -100. The array must hold 8
+        // floats per pickup.
+        for (int i = Saveslot; i < myPickups.Length; i++)
         {
             myPickups[i] = -100f;
         }

@@ -214,7 +214,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
             // past the last rotation value. Example: a record starting at index 0 uses indices 0
             // through 7, and the next record starts at 8. Any change to the record size must be
             // made both here and in the code that writes the file.
-            for (i = 0; i < 4990; i++)
+            for (i = 0; i < myPickups.Length - 7; i++)
             {
                 // Type ids are compared as floats. The stored values are whole numbers, so exact
                 // equality matches them. The first value of each record selects the prefab to

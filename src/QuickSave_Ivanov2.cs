@@ -2584,14 +2584,14 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only acts when the door is already open in the scene. A closed safe is never opened from a
-	/// slot file.
+	/// Only acts while the door is still closed in the scene, so a safe saved open is opened from
+	/// the slot file.
 	/// </summary>
 	public void LoadSafeN(int val)
 	{
 		if (this.mySafe)
 		{
-			if (this.mySafe.Door_Open)
+			if (!this.mySafe.Door_Open)
 			{
 				string p = "";
 				if (val==2)

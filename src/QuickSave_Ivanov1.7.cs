@@ -643,6 +643,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				// nothing matches, the old reference is kept.
 				if (cabinet.pick1 != null)
 				{
+					myItemPick = null;
 					Setup_PickUp(cabinet.pick1_saveID);
 					if (myItemPick != null)
 					{

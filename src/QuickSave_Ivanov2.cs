@@ -2753,9 +2753,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 						
 						if (myItem.pick1!=null)
 						{
+							myItemPick = null;
 							Setup_PickUp(myItem.pick1_saveID);
-							// myItemPick keeps the result of an earlier search when no pickup
-							// matches, so a miss can reuse the previous item.
+							// myItemPick is cleared first, so a miss leaves it null and never
+							// reuses the previous item.
 							if (myItemPick!=null)
 							{
 								if (mySaveCabinets[i]==0)

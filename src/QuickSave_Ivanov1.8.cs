@@ -171,9 +171,9 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                 // barrel record is two ints (ID, exploded flag), so this covers 145 barrels.
                 for (int n = 0; n < (30 * 9) + 20; n++)
                 {
-                    // Every slot is compared with the barrel ID, including flag slots, so an ID of
-                    // 0 or 1 can also match a flag value. The scan does not stop after a match.
-                    if (mySaveBarrelExplode[n] == E_Barrels.ID)
+                    // Only record starts (even slots) are compared with the barrel ID, so a flag
+                    // value never matches an ID. The scan does not stop after a match.
+                    if (n % 2 == 0 && mySaveBarrelExplode[n] == E_Barrels.ID)
                     {
                         // Stepping over the ID makes the next read the exploded flag, and the loop
                         // increment then moves past that flag.
@@ -339,7 +339,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                 // 990 ints. Each record is two ints: ID, then destroyed flag.
                 for (int n = 0; n < 45 * 22; n++) 
                 {
-                    if (mySaveMonitors[n] == Monitor.ID) 
+                    if (n % 2 == 0 && mySaveMonitors[n] == Monitor.ID) 
                     {
                         n++;
                         if (mySaveMonitors[n] == 1)//state
@@ -1061,10 +1061,9 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                     // value), so this covers about 196 lights.
                     for (int n = 0; n < (25 * 20) + 90; n++)
                     {
-                        // Any slot, not only record starts, is compared with the ID, so a damaged
-                        // flag or hit value equal to some light's ID can be read as that light's
-                        // record.
-                        if (mySaveLights[n] == Lightss.ID)
+                        // Only record starts (every third slot) are compared with the ID, so a
+                        // damaged flag or hit value is never read as a light's record.
+                        if (n % 3 == 0 && mySaveLights[n] == Lightss.ID)
                         {
                             n++;
 

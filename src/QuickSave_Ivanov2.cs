@@ -2442,7 +2442,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				myItem = foundObject.GetComponent<BreakTable>();
 				for (int i=0; i<290; i++)
 				{
-					if (myWoodBreak[i]==myItem.ID)
+					if (i%3==0 && myWoodBreak[i]==myItem.ID)
 					{
 						i = i + 1;
 						// A stored 0 means that joint was broken, so it is re-broken on load.
@@ -2541,11 +2541,11 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			foreach (ExplosiveBarrel foundObject in FindObjectsOfType<ExplosiveBarrel>()) 
 			{
 				myItem = foundObject.GetComponent<ExplosiveBarrel>();
-				// The scan does not stop at a match and steps by one, so a flag value equal to an
-				// ID can be taken as a match.
+				// The scan does not stop at a match and steps by one, but only even slots hold IDs,
+				// so a flag value is never taken as a match.
 				for (int i=0; i<290; i++)
 				{
-					if (mySaveBarrelExplode[i]==myItem.ID)
+					if (i%2==0 && mySaveBarrelExplode[i]==myItem.ID)
 					{
 						
 						i = i + 1;
@@ -2743,7 +2743,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				
 				for (int i=0; i<190; i++)
 				{
-					if (mySaveCabinets[i]==myItem.ID)
+					if (i%2==0 && mySaveCabinets[i]==myItem.ID)
 					{
 						
 						i = i + 1;
@@ -2843,7 +2843,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				myItem = foundObject.GetComponent<Monitor_Impact>();
 				for (int i=0; i<990; i++)
 				{
-					if (mySaveMonitors[i]==myItem.ID)
+					if (i%2==0 && mySaveMonitors[i]==myItem.ID)
 					{
 						i = i + 1;
 						if (mySaveMonitors[i]==1) { myItem.setDestroyed(); }
@@ -4690,7 +4690,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				// the origin.
 				for (int i=0; i<4990; i++)
 				{
-					if (mySavePipes[i]==myItem.ID)
+					if (i%13==0 && mySavePipes[i]==myItem.ID)
 					{
 						i=i + 1;
 						thePos.x = mySavePipes[i];
@@ -4813,7 +4813,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 					// light.
 					for (int i=0; i<590; i++)
 					{
-						if (mySaveLights[i]==myObj.ID)
+						if (i%3==0 && mySaveLights[i]==myObj.ID)
 						{
 							i = i + 1;
 							if (mySaveLights[i]==1) 

@@ -4557,6 +4557,23 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 					index++;
 					mySavePipes[index] = myItem.smoke1Inst.transform.eulerAngles.z;
 					index++;
+				} else if (myItem.smoke2Inst!=null)
+				{
+					// Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+					for (int z=0; z<6; z++) { mySavePipes[index] = 0; index++; }
+					mySavePipes[index] = myItem.smoke2Inst.transform.position.x;
+					index++;
+					mySavePipes[index] = myItem.smoke2Inst.transform.position.y;
+					index++;
+					mySavePipes[index] = myItem.smoke2Inst.transform.position.z;
+					index++;
+					mySavePipes[index] = myItem.smoke2Inst.transform.eulerAngles.x;
+					index++;
+					mySavePipes[index] = myItem.smoke2Inst.transform.eulerAngles.y;
+					index++;
+					mySavePipes[index] = myItem.smoke2Inst.transform.eulerAngles.z;
+					index++;
+					continue;
 				} else
 				{
 					temStateSave = true;

@@ -2720,7 +2720,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                 // the 300-entry array.
                 for (int i = 0; i < 290; i++)
                 {
-                    if (myWoodBreak[i] == thisTable.ID)
+                    if (i % 3 == 0 && myWoodBreak[i] == thisTable.ID)
                     {
                         i++;
 
@@ -2849,11 +2849,11 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                 thisBarrel = c.GetComponent<ExplosiveBarrel>();
 
                 #region LagOutbreak
-                // The scan does not stop at the first match, so every position holding this ID
-                // with a following 1 triggers setExplode.
+                // The scan does not stop at the first match, so every record start holding this ID
+                // with a following 1 triggers setExplode. Flag slots are never compared.
                 for (int i = 0; i < 290; i++)
                 {
-                    if (mySaveBarrelExplode[i] == thisBarrel.ID)
+                    if (i % 2 == 0 && mySaveBarrelExplode[i] == thisBarrel.ID)
                     {
                         i++;
 
@@ -2928,7 +2928,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                 #region LagOutbreak
                 for (int i = 0; i < 190; i++)
                 {
-                    if (mySaveCabinets[i] == thisLocker.ID)
+                    if (i % 2 == 0 && mySaveCabinets[i] == thisLocker.ID)
                     {
                         i++;
 
@@ -3044,7 +3044,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                 #region LagOutbreak
                 for (int i = 0; i < 990; i++)
                 {
-                    if (mySaveMonitors[i] == thisMonitor.ID)
+                    if (i % 2 == 0 && mySaveMonitors[i] == thisMonitor.ID)
                     {
                         i++;
 
@@ -5428,7 +5428,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                 #region LagOutbreak
                 for (int i = 0; i < 4990; i++)
                 {
-                    if (mySavePipes[i] == thisPipe.ID)
+                    if (i % 13 == 0 && mySavePipes[i] == thisPipe.ID)
                     {
                         i++;
                         thePos.x = mySavePipes[i];
@@ -5594,7 +5594,7 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                     // ends the scan after the first match.
                     for (int i = 0; i < 590; i++)
                     {
-                        if (mySaveLights[i] == thisLamp.ID)
+                        if (i % 3 == 0 && mySaveLights[i] == thisLamp.ID)
                         {
                             i++;
 

@@ -5280,6 +5280,24 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
                     mySavePipes[currentDataSlot] = thisPipe.smoke1Inst.transform.eulerAngles.z;
                     currentDataSlot++;
                 }
+                else if (thisPipe.smoke2Inst)
+                {
+                    // Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+                    for (int z = 0; z < 6; z++) { mySavePipes[currentDataSlot] = 0f; currentDataSlot++; }
+                    mySavePipes[currentDataSlot] = thisPipe.smoke2Inst.transform.position.x;
+                    currentDataSlot++;
+                    mySavePipes[currentDataSlot] = thisPipe.smoke2Inst.transform.position.y;
+                    currentDataSlot++;
+                    mySavePipes[currentDataSlot] = thisPipe.smoke2Inst.transform.position.z;
+                    currentDataSlot++;
+                    mySavePipes[currentDataSlot] = thisPipe.smoke2Inst.transform.eulerAngles.x;
+                    currentDataSlot++;
+                    mySavePipes[currentDataSlot] = thisPipe.smoke2Inst.transform.eulerAngles.y;
+                    currentDataSlot++;
+                    mySavePipes[currentDataSlot] = thisPipe.smoke2Inst.transform.eulerAngles.z;
+                    currentDataSlot++;
+                    continue;
+                }
                 else
                 {
                     foundNull = true;

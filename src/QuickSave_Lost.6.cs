@@ -1190,7 +1190,7 @@ public partial class QuickSave_Lost : MonoBehaviour
 			for (int ind = 0; ind < 290; ind++)
 			{
 
-				if (myWoodBreak[ind] == myPick.ID)
+				if (ind % 3 == 0 && myWoodBreak[ind] == myPick.ID)
 				{
 
 					ind++;

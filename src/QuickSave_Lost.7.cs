@@ -143,7 +143,7 @@ public partial class QuickSave_Lost : MonoBehaviour
 				// 0.
 				for (num = 0; num < 599; num++)
 				{
-					if (myStatues[num] == component.ID)
+					if (num % 2 == 0 && myStatues[num] == component.ID)
 					{
 						// Advances to the flag that follows the matched ID. The loop increment
 						// then skips past the pair.
@@ -510,7 +510,7 @@ public partial class QuickSave_Lost : MonoBehaviour
 				// Reads only the first 290 of the 300 entries, which covers 145 barrel pairs.
 				for (num = 0; num < 290; num++)
 				{
-					if (mySaveBarrelExplode[num] == component.ID)
+					if (num % 2 == 0 && mySaveBarrelExplode[num] == component.ID)
 					{
 						num++;
 						if (mySaveBarrelExplode[num] == 1)

@@ -3534,7 +3534,7 @@ public class QuickSave_ScienceS : MonoBehaviour
             // we are serializing each item and search for its matching pair
             for (int i = 0; i < 290; i++)
             {
-                if (myWoodBreak[i] == _table.ID)
+                if (i % 3 == 0 && myWoodBreak[i] == _table.ID)
                 {
                     // for joint 1
                     i++;
@@ -4106,7 +4106,7 @@ public class QuickSave_ScienceS : MonoBehaviour
                 for (int i = 0; i < 190; i++)
                 {
                     // Pairs are matched by ID, and a following 1 opens the cabinet.
-                    if (mySaveCabinets[i] == _cabinet.ID)
+                    if (i % 2 == 0 && mySaveCabinets[i] == _cabinet.ID)
                     {
                         // check if we will dsable the interaction of saver object
                         i++;
@@ -4247,7 +4247,7 @@ public class QuickSave_ScienceS : MonoBehaviour
             for (int i = 0; i < 290; i++)
             {
                 // Pairs are matched by ID, and a following 1 explodes the barrel again.
-                if (mySaveBarrelExplode[i] == _EBarrel.ID)
+                if (i % 2 == 0 && mySaveBarrelExplode[i] == _EBarrel.ID)
                 {
                     // check if we will dsable the interaction of saver object
                     i++;
@@ -4287,7 +4287,7 @@ public class QuickSave_ScienceS : MonoBehaviour
             for (int i = 0; i < 990; i++)
             {
                 // Pairs are matched by ID, and a following 1 sets the monitor destroyed again.
-                if (mySaveMonitors[i] == _monitor.ID)
+                if (i % 2 == 0 && mySaveMonitors[i] == _monitor.ID)
                 {
                     // check if we will dsable the interaction of saver object
                     i++;
@@ -4430,7 +4430,7 @@ public class QuickSave_ScienceS : MonoBehaviour
                 // After a matching ID, 12 floats follow: smoke 1 then smoke 2, each as position
                 // and euler angles. A pipe that had no smoke gets zeros, which places its smokes
                 // at the world origin.
-                if (mySavePipes[i] == _pipe.ID)
+                if (i % 13 == 0 && mySavePipes[i] == _pipe.ID)
                 {
                     // check if we will dsable the interaction of saver object
                     i++;
@@ -4771,7 +4771,7 @@ public class QuickSave_ScienceS : MonoBehaviour
                     // After a matching ID, a 1 marks the light damaged and any other value
                     // restores it. The next int is its hit count. Setting i to 1000 then ends the
                     // search for this light.
-                    if (mySaveLights[i] == _Light.ID)
+                    if (i % 3 == 0 && mySaveLights[i] == _Light.ID)
                     {
                         // check if we will dsable the interaction of saver object
                         i++;

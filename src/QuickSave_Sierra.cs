@@ -1768,7 +1768,7 @@ public bool advance;
                     tempID = wObject.GetComponent<BreakTable>();
                     for (int i = 0; i < 290; i++)
                     {
-                        if (this.myWoodBreak[i] == tempID.ID)
+                        if (i % 3 == 0 && this.myWoodBreak[i] == tempID.ID)
                         {
                             i++;
                             if (myWoodBreak[i] == 0) tempID.loadJoint1();
@@ -1857,7 +1857,7 @@ public bool advance;
                     theID = wObject.GetComponent<ExplosiveBarrel>();
                     for (int i = 0; i < 290; i++)
                     {
-                        if (this.mySaveBarrelExplode[i] == theID.ID)
+                        if (i % 2 == 0 && this.mySaveBarrelExplode[i] == theID.ID)
                         {
                             i++;
                             if (this.mySaveBarrelExplode[i] == 1)
@@ -1910,7 +1910,7 @@ public bool advance;
                     theID = wObject.GetComponent<Cabinet1>();
                     for (int i = 0; i < 190; i++)
                     {
-                        if (this.mySaveCabinets[i] == theID.ID)
+                        if (i % 2 == 0 && this.mySaveCabinets[i] == theID.ID)
                         {
                             i++;
                             if (this.mySaveCabinets[i] == 1)
@@ -2010,7 +2010,7 @@ public bool advance;
                     theID = wObject.GetComponent<Monitor_Impact>();
                     for (int i = 0; i < 990; i++)
                     {
-                        if (this.mySaveMonitors[i] == theID.ID)
+                        if (i % 2 == 0 && this.mySaveMonitors[i] == theID.ID)
                         {
                             i++;
                             if (this.mySaveMonitors[i] == 1)
@@ -3953,7 +3953,7 @@ public bool advance;
                     theID = wObject.GetComponent<PipesH>();
                     for (int i = 0; i < 4990; i++)
                     {
-                        if (this.mySavePipes[i] == theID.ID)
+                        if (i % 13 == 0 && this.mySavePipes[i] == theID.ID)
                         {
                             i++;
                             //smoke 1
@@ -4078,7 +4078,7 @@ public bool advance;
                     {
                         for (int i = 0; i < 590; i++)
                         {
-                            if (mySaveLights[i] == _holder.ID)
+                            if (i % 3 == 0 && mySaveLights[i] == _holder.ID)
                             {
                                 i++;
                                 if (mySaveLights[i] == 1)

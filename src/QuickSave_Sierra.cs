@@ -3838,6 +3838,24 @@ public bool advance;
                         mySavePipes[a] = theID.smoke1Inst.transform.eulerAngles.z;
                         a++;
                     }
+                    else if (theID.smoke2Inst)
+                    {
+                        // Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+                        for (int z = 0; z < 6; z++) { mySavePipes[a] = 0; a++; }
+                        mySavePipes[a] = theID.smoke2Inst.transform.position.x;
+                        a++;
+                        mySavePipes[a] = theID.smoke2Inst.transform.position.y;
+                        a++;
+                        mySavePipes[a] = theID.smoke2Inst.transform.position.z;
+                        a++;
+                        mySavePipes[a] = theID.smoke2Inst.transform.eulerAngles.x;
+                        a++;
+                        mySavePipes[a] = theID.smoke2Inst.transform.eulerAngles.y;
+                        a++;
+                        mySavePipes[a] = theID.smoke2Inst.transform.eulerAngles.z;
+                        a++;
+                        continue;
+                    }
                     else
                     { can_save = true; }
 

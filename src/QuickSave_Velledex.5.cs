@@ -1208,7 +1208,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 {
                     // A match on the ID reads the two following slots as the joint1 and joint2
                     // flags.
-                    if (myWoodBreak[ii] == temp.ID)
+                    if (ii % 3 == 0 && myWoodBreak[ii] == temp.ID)
                     {
                         ii++;
                         if (myWoodBreak[ii] == 0)

@@ -79,7 +79,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 // The bound of 590 keeps the two reads after a match inside the 600 entries.
                 for (int i = 0; i < 590; i++)
                 {
-                    if (mySaveLights[i] == script.ID)
+                    if (i % 3 == 0 && mySaveLights[i] == script.ID)
                     {
                         i++;
                         script.setDamage(mySaveLights[i] == 1);
@@ -182,7 +182,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         {
             for (int c = 0; c < 4990 && c + 12 < mySavePipes.Length; c++)
             {
-                if (mySavePipes[c] == pk.ID)
+                if (c % 13 == 0 && mySavePipes[c] == pk.ID)
                 {
                     thePos = new Vector3(mySavePipes[c + 1], mySavePipes[c + 2], mySavePipes[c + 3]);
                     theRot = new Vector3(mySavePipes[c + 4], mySavePipes[c + 5], mySavePipes[c + 6]);

@@ -96,8 +96,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
     /// Writes 13 floats per PipesH: its ID, then smoke 1 and smoke 2 as world position and
     /// eulerAngles (zeros for a missing smoke), to MySave/velledex_savePI3/4/5.txt for level id
     /// 1, 2 or 3 and to the checkpoint folder when currentSaveID maps to one. numSmokes is
-    /// recounted from the live smoke instances. If a pipe still has smoke 2 but lost smoke 1, the
-    /// layout cannot say so and nothing is written.
+    /// recounted from the live smoke instances. If a pipe still has smoke 2 but lost smoke 1, smoke
+    /// 1's slots are zeros and smoke 2 keeps its own.
     /// </summary>
     public void SavePipes(int id)
     {
@@ -121,12 +121,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
             {
                 pk.numSmokes = count;
             }
-            if (count >= 1 && !pk.smoke1Inst)
-            {
-                notYet = true;
-            }
-
-            GameObject[] smokes = { count >= 1 ? pk.smoke1Inst : null, count >= 2 ? pk.smoke2Inst : null };
+            GameObject[] smokes = { count >= 1 ? pk.smoke1Inst : null, count >= 2 || (count == 1 && !pk.smoke1Inst) ? pk.smoke2Inst : null };
             foreach (GameObject s in smokes)
             {
                 Vector3 pos = s ? s.transform.position : Vector3.zero;

@@ -126,8 +126,8 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 			cement_break2 = cement_break3.GetComponent<cement_break>();
 			// Every saved ID is compared against every cement piece, so this is a linear scan per
 			// object. It reads exactly 290 entries, so a loaded array shorter than 290 throws
-			// IndexOutOfRangeException. Unused slots hold 0, so a piece whose ID is 0 also matches
-			// them.
+			// IndexOutOfRangeException. Unused slots hold -1 (0 in older saves, which a piece whose
+			// ID is 0 also matches).
 			for (int j = 0; j < 290; j++)
 			{
 				if (myCementBreak[j] == cement_break2.ID)
@@ -162,12 +162,16 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 			// Renderer is gone, which is what LoadCE_Break leaves behind.
 			if (cement_break2.name == "cement_break" && cement_break3.GetComponent<Renderer>() == null)
 			{
-				// Entries past num are not cleared. An array reused from a load may still hold
-				// stale IDs that get written back out. There is no bound check, so more broken
-				// pieces than the array length throw.
+				// Entries past num are set to -1 after the scan, so stale IDs from a load are
+				// never written back out. There is no bound check, so more broken pieces than the
+				// array length throw.
 				myCementBreak[num] = cement_break2.ID;
 				num++;
 			}
+		}
+		for (int k = num; k < myCementBreak.Length; k++)
+		{
+			myCementBreak[k] = -1;
 		}
 		// The standard slot is always written first. Only ids 3, 4 and 5 are handled, and any
 		// other id skips both writes.
@@ -239,11 +243,15 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 			{
 				wood2 = gameObject.GetComponent<wood>();
 				// There is no null check on the wood component here, unlike LoadWood, so a tagged
-				// object without one throws. The same stale-tail caveat as the cement array
-				// applies.
+				// object without one throws. Entries past num are set to -1 after the scan, as
+				// for the cement array.
 				myWood[num] = wood2.ID;
 				num++;
 			}
+		}
+		for (int k = num; k < myWood.Length; k++)
+		{
+			myWood[k] = -1;
 		}
 		if (id == 3)
 		{
@@ -405,7 +413,8 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 				continue;
 			}
 			// The loop reads a fixed 590 entries, so the loaded wood array must hold at least 590
-			// or this throws. Zero-filled unused entries match any plank whose ID is 0.
+			// or this throws. Unused entries hold -1; zero-filled ones in older saves match any
+			// plank whose ID is 0.
 			for (int j = 0; j < 590; j++)
 			{
 				if (myWood[j] == wood2.ID)

@@ -3601,6 +3601,8 @@ public class QuickSave_ScienceS : MonoBehaviour
                 }
             }
         }
+        // Unused triples are written as ID 0 with both joints intact, so they break nothing.
+        for (int b = num; b < myWoodBreak.Length; b++) myWoodBreak[b] = (b - num) % 3 == 0 ? 0 : 1;
 
 
 
@@ -3745,6 +3747,8 @@ public class QuickSave_ScienceS : MonoBehaviour
                 }
             }
         }
+        // Unused entries are set to -1, so no stale or zero ID is written.
+        for (int k = num; k < myCementBreak.Length; k++) myCementBreak[k] = -1;
 
 
 
@@ -3840,6 +3844,8 @@ public class QuickSave_ScienceS : MonoBehaviour
                 num++;
             }
         }
+        // Unused entries are set to -1, so no stale or zero ID is written.
+        for (int k = num; k < myWood.Length; k++) myWood[k] = -1;
 
 
 
@@ -4857,6 +4863,8 @@ public class QuickSave_ScienceS : MonoBehaviour
                 num++;
             }
         }
+        // Unused entries are set to -1, so no stale or zero ID is written.
+        for (int k = num; k < myGlass.Length; k++) myGlass[k] = -1;
 
 
 

@@ -59,6 +59,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 }
             }
         }
+        // Unused triples are written as ID 0 with both joints intact, so they break nothing.
+        for (int b = tempInt; b < myWoodBreak.Length; b++) myWoodBreak[b] = (b - tempInt) % 3 == 0 ? 0 : 1;
 
         // The id picks which table file is written. It must match the id later passed to
         // LoadWoodenTables, or the load reads a different file.

@@ -616,6 +616,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 
         }
+        // Unused entries are set to -1, so no stale or zero ID is written.
+        for (int k = j; k < myGlass.Length; k++) myGlass[k] = -1;
         if(idd == 1)
         {
             ES3.Save("BENEATH_Glass", myGlass, "MySave/velledex_saveGl3.txt");
@@ -987,6 +989,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
 
 
         }
+        // Unused entries are set to -1, so no stale or zero ID is written.
+        for (int k = j; k < myWood.Length; k++) myWood[k] = -1;
 
         if (idd == 1)
         {

@@ -354,6 +354,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 }
             }
         }
+        // Unused entries are set to -1, so no stale or zero ID is written.
+        for (int k = Saveslot; k < myCementBreak.Length; k++) myCementBreak[k] = -1;
 
         // The numbered file in MySave is always written. The per-slot copy below is only written
         // for checkpoint IDs.

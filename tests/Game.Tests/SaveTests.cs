@@ -88,6 +88,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void A_plank_broken_before_a_Sierra_checkpoint_stays_broken_after_the_load_and_a_whole_one_stays_whole()
+        {
+            QuickSave_Sierra save = SierraScene(out _, out _);
+            UnityEngine.Object.Destroy(Plank(4).GetComponent<Renderer>());   // a plank smashed: its renderer is gone
+            Plank(5);
+            Runtime.Frame();
+
+            WalkInto(Checkpoint(save, 26, 1, 66));
+            SceneManager.LoadScene("Sierra");   // the chapter opens again, whole
+            Runtime.Frame();
+            QuickSave_Sierra again = SierraScene(out _, out _);
+            GameObject broken = Plank(4), whole = Plank(5);
+            SceneBuilder.Create<from_saveSierra>("from_save").myCamera = again.gameObject;
+            Runtime.Frames(2);
+
+            Assert.Null(broken.GetComponent<Renderer>());
+            Assert.NotNull(whole.GetComponent<Renderer>());
+        }
+
+        [Fact]
         public void A_load_with_no_world_files_leaves_the_lights_and_barrels_as_they_are()
         {
             QuickSave_Sierra save = SierraScene(out DynaLights lamp, out ExplosiveBarrel barrel);

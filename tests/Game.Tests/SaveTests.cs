@@ -9,7 +9,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// The per-chapter checkpoint saves: QuickSave_Sierra as an OnSave checkpoint reaches it,
-    /// from_saveSierra loading it back, and the EndBauer slot save shown by its load menu.
+    /// from_saveSierra loading it back, the science ship's QuickSave_ScienceS, and the EndBauer
+    /// slot save shown by its load menu.
     /// </summary>
     public class SaveTests : World
     {
@@ -105,6 +106,31 @@ namespace Game.Tests
 
             Assert.Null(broken.GetComponent<Renderer>());
             Assert.NotNull(whole.GetComponent<Renderer>());
+        }
+
+        [Fact]
+        public void The_weapon_and_paint_parts_held_at_a_science_ship_checkpoint_come_back_on_its_load()
+        {
+            QuickSave_ScienceS save = SceneBuilder.Create<QuickSave_ScienceS>("Main Camera");
+            save.fpsPlayer.AddComponent<CharacterController>();
+            player_manager player = save.gameObject.AddComponent<player_manager>();
+            SceneBuilder.Fill(player);
+            save.PlayerDetails = player;
+            player._WeaponParts = 6;
+            player._PaintParts = 2;
+            OnSave checkpoint = SceneBuilder.Create<OnSave>("Save_Point");
+            checkpoint.thePlayer = save.gameObject;
+            checkpoint.saveID = 1;
+            checkpoint.saveFloorID = 1;
+            checkpoint.saveLevelID = 1;
+            WalkInto(checkpoint);
+
+            player._WeaponParts = 0;
+            player._PaintParts = 0;
+            save.SendMessage("QuickLoad_ID", 1);   // as the chapter's from_save sends it
+
+            Assert.Equal(6, player._WeaponParts);
+            Assert.Equal(2, player._PaintParts);
         }
 
         [Fact]

@@ -3438,6 +3438,12 @@ public class xml_Bravedex : MonoBehaviour
                     case "Locked":
                         obj.Add("Locked", levelitems.InnerText);
                         break;
+                    case "KeyObject1":
+                        obj.Add("KeyObject1", levelitems.InnerText);
+                        break;
+                    case "KeyObject2":
+                        obj.Add("KeyObject2", levelitems.InnerText);
+                        break;
                     case "Lift_Power":
                         obj.Add("Lift_Power", levelitems.InnerText);
                         break;

@@ -161,6 +161,33 @@ namespace Game.Tests
         }
 
         [Theory]
+        [InlineData("Ivanov")]
+        [InlineData("LostCity")]
+        [InlineData("Mivazo")]
+        [InlineData("Sierra")]
+        [InlineData("Velledex")]
+        [InlineData("Bravedex")]
+        public void Each_chapters_table_answers_a_pickups_key_tip(string chapter)
+        {
+            hud = SceneBuilder.Create<UIShow_Text>("UIShow_Text");
+            MonoBehaviour tables = chapter == "Ivanov" ? SceneBuilder.Create<xml_Ivanov>("UI")
+                : chapter == "LostCity" ? SceneBuilder.Create<xml_LostCity>("UI")
+                : chapter == "Mivazo" ? SceneBuilder.Create<xml_Mivazo>("UI")
+                : chapter == "Sierra" ? SceneBuilder.Create<xml_Sierra>("UI")
+                : chapter == "Velledex" ? SceneBuilder.Create<xml_Velledex>("UI")
+                : (MonoBehaviour)SceneBuilder.Create<xml_Bravedex>("UI");
+            tables.GetType().GetField("UIShow_Text").SetValue(tables, hud.gameObject);
+            tables.SendMessage("setXmlFile", new TextAsset("<texts><level>" +
+                "<object name=\"KeyObject1\">A key card</object>" +
+                "<object name=\"KeyObject2\">A fuse</object>" +
+                "</level></texts>"));
+
+            tables.SendMessage("GetIObjPick_Tip", 2);   // as the pickup asks (Pickup_'s ID)
+
+            Assert.Equal("A fuse", hud.Tip_Text.text);
+        }
+
+        [Theory]
         [InlineData("setVisibleID", true, true)]
         [InlineData("setVisibleID", false, false)]
         [InlineData("setVisibleID_noCheck", false, true)]   // after a load, whatever the cutscene

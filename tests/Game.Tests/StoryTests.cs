@@ -133,6 +133,40 @@ namespace Game.Tests
             Assert.Equal(secondShown, objectives.theObjective2G.activeSelf);
         }
 
+        [Fact]
+        public void Velledex_objective_9_shows_its_own_line_as_the_objectives_key_replays_it()
+        {
+            xml_Velledex ui = SceneBuilder.Create<xml_Velledex>("UI");
+            string lines = "";
+            for (int i = 1; i <= 8; i++)
+                lines += "<object name=\"_Objective" + i + "_\">Line " + i + "</object>";
+            ui.GameAsset = new TextAsset("<objectives><level>" + lines + "</level></objectives>");
+            ObjectiveController_Velledex objectives = SceneBuilder.Create<ObjectiveController_Velledex>("Objectives");
+            ui.Objectives = objectives.gameObject;
+            objectives.UI = ui.gameObject;
+            objectives._theObjectiveText = Label("ObjectiveText").gameObject;
+            objectives._theObjectiveText2 = Label("ObjectiveText2").gameObject;
+            Runtime.Frame();
+
+            objectives.gameObject.SendMessage("showObjective", 9);
+            Assert.Equal("Line 7", TextOf(objectives._theObjectiveText));
+            objectives.gameObject.SendMessage("showObjectiveN");   // the objectives key (O)
+            Assert.Equal("Line 7", TextOf(objectives._theObjectiveText));
+        }
+
+        [Fact]
+        public void A_text_whose_logT_sits_on_another_object_takes_the_lines_sent_to_it()
+        {
+            TextMeshProUGUI label = SceneBuilder.Create<TextMeshProUGUI>("Line");
+            GameObject holder = SceneBuilder.CreateObject("LineHolder");   // no text of its own
+            holder.AddComponent<logT>().txt_new = label;
+            Runtime.Frame();
+
+            holder.SendMessage("UpdateText", "Reactor online");
+
+            Assert.Equal("Reactor online", label.text);
+        }
+
         // ---- localisation: xml_LoadingScreens with the languageSelection beside it ----
 
         static TextAsset LoadingTable(string location, string description) => new TextAsset(

@@ -99,6 +99,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void The_weapon_head_bob_toggle_saves_its_own_slot_and_leaves_the_cameras()
+        {
+            MainMenu menu = StartMenu();
+            menu.gameObject.SendMessage("StartGameplayConfig");
+            Seconds(0.5f);
+
+            menu.gameObject.SendMessage("Toggle_HeadBobW");
+
+            int[] saved = ES3.Load<int[]>("BENEATH_SETTINGS", SettingsFile);
+            Assert.Equal(0, saved[15]);   // weapon head-bob, on by default
+            Assert.Equal(0, saved[13]);   // camera head-bob, off by default
+        }
+
+        [Fact]
         public void Saving_settings_leaves_slots_28_to_30_as_loaded()
         {
             int[] config = new int[100];

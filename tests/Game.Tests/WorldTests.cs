@@ -99,6 +99,23 @@ namespace Game.Tests
             Assert.Equal(typedRight, IsOpen(door.myAnimator));
         }
 
+        [Fact]
+        public void A_safe_opened_from_a_save_leaves_the_players_camera_where_it_stands()
+        {
+            KeyCode_ safe = SceneBuilder.Create<KeyCode_>("Safe");
+            GameObject camera = new GameObject("Main Camera");
+            camera.transform.position = new Vector3(3f, 1.6f, 5f);
+            camera.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+            safe.oJogador = camera;
+            Runtime.Frame();
+
+            safe.Open_Safe_From_Save();
+            Seconds(1f);
+
+            Assert.True(Vector3.Distance(new Vector3(3f, 1.6f, 5f), camera.transform.position) < 0.001f);
+            Assert.True(Quaternion.Angle(Quaternion.Euler(0f, 90f, 0f), camera.transform.rotation) < 0.1f);
+        }
+
         // ---- enemies ----
 
         [Fact]

@@ -331,7 +331,7 @@ public class ComputerScript2 : MonoBehaviour
         Open_now = true;
         Cursor.visible = true; // Show the cursor
         Cursor.lockState = CursorLockMode.None; // Unlock the cursor
-        // The portal manager is turned off here but never turned back on in this class.
+        // The portal manager is turned off here and back on in ExitComputer.
         PortalManager.active = false;
         exitTime = 0;
 
@@ -401,6 +401,7 @@ public class ComputerScript2 : MonoBehaviour
             myIcon.SetActive(true);
         }
         oJogador.SendMessage("Show_UI_Objectives");
+        PortalManager.active = true;
         // Squads are unpaused here and again when the exit timer finishes, so they receive
         // UnPause_Platoon twice per exit.
         SearchAI_unPause();

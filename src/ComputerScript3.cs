@@ -134,6 +134,7 @@ public class ComputerScript3 : MonoBehaviour
 
 
         oJogador.SendMessage("Show_UI_Objectives");
+        PortalManager.active = true;
         SearchAI_unPause();
         isZoomedIn = false;
         

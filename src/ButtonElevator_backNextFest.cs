@@ -77,6 +77,7 @@ public class ButtonElevator_backNextFest : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.25f);
 		myButton.material = GreenHand;
+		done = false;
 		FMOD.Studio.EventInstance eventInstance = FMODUnity.RuntimeManager.CreateInstance("event:/UI/UI_error");
 		eventInstance.start();
 		eventInstance.release();

@@ -100,6 +100,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Letting_a_stuck_door_slide_back_hands_the_interactions_back_to_retry_it()
+        {
+            BuildPlayer();
+            DoorStuck door = SceneBuilder.Create<DoorStuck>("DoorStuck");
+            door.oJogador = Manager.gameObject;
+            door.fpsPlayer = Player.gameObject;
+            Seconds(1.1f);   // a new try waits 1 s
+
+            door.SendMessage("OpenComputer");
+            Assert.False(Manager.Game_Interact);
+            Seconds(5.5f);   // the opening takes 4.8 s; the bar, left alone, drains out
+
+            Assert.True(Manager.Game_Interact);
+        }
+
+        [Fact]
         public void A_pistol_ammo_pickup_adds_its_rounds_up_to_the_cap_and_no_further()
         {
             BuildPlayer();

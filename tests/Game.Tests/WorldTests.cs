@@ -29,6 +29,59 @@ namespace Game.Tests
             Assert.False(IsOpen(door.myAnimator));
         }
 
+        [Fact]
+        public void A_door_walked_through_while_locked_stays_open_on_the_player_when_an_enemy_leaves()
+        {
+            AutoDoor door = SceneBuilder.Create<AutoDoor>("AutoDoor");
+            door.TurnOff = true;
+            Runtime.Frame();
+            Collider player = Tagged("Player");
+            Collider enemy = Tagged("Enemy");
+
+            door.SendMessage("OnTriggerEnter", player);   // refused: locked
+            door.SendMessage("OnTriggerExit", player);
+            door.SendMessage("EnableDoor");
+            door.SendMessage("OnTriggerEnter", player);
+            door.SendMessage("OnTriggerEnter", enemy);
+            door.SendMessage("OnTriggerExit", enemy);
+
+            Assert.True(IsOpen(door.myAnimator));   // the player is still inside
+        }
+
+        [Fact]
+        public void A_sliding_door_sent_CloseDoor_while_open_closes()
+        {
+            Button_ button = SceneBuilder.Create<Button_>("DoorButton");
+            button.Horizontal = true;
+            button._helmetOn = null;       // no diving helmet worn
+            button.water_on = null;
+            button.Twin_Button = null;
+            button.LightManager = null;
+            Runtime.Frame();
+            button.SendMessage("ChangeState");
+            Seconds(1f);
+            Assert.True(button.DoorOpen);
+            Vector3 open = button.theDoor.transform.position;
+
+            button.SendMessage("CloseDoor");
+            Seconds(1f);
+
+            Assert.False(button.DoorOpen);
+            Assert.True(button.theDoor.transform.position.x < open.x);
+        }
+
+        [Fact]
+        public void The_security_close_leaves_a_closed_door_closed()
+        {
+            ButtonA button = SceneBuilder.Create<ButtonA>("DoorButton");
+            Runtime.Frame();
+
+            button.SendMessage("Close_Security");   // as _CloseDoor's trigger sends it
+            Seconds(0.5f);
+
+            Assert.False(button.myDoor.GetBool("Open"));
+        }
+
         [Theory]
         [InlineData(false, false, false, true)]  // plain button
         [InlineData(true, false, false, false)]  // needs power, socket empty

@@ -470,6 +470,11 @@ public class Pickup2 : MonoBehaviour
 	{
 		if (!done)
 		{
+			if (thePlayer != null && thePlayer._InventoryID[1] != -1 && thePlayer._InventoryID[2] != -1)
+			{
+				return;
+			}
+
 			done = true;
 
 			if (Lever)

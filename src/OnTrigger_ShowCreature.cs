@@ -73,6 +73,8 @@ public class OnTrigger_ShowCreature : MonoBehaviour
 			if (exitTime >= 0.4)
 			{
 				Close_now = false;
+				oJogador.transform.position = myCamera_Pos;
+				oJogador.transform.rotation = myCamera_Rot;
 				oJogador.transform.parent = oJogadorRecoil.transform;
 				oJogador.SendMessage("UICursor");
 				fpsPlayer.SendMessage("UnLockMovement");

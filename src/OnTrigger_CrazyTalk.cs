@@ -150,6 +150,8 @@ public class OnTrigger_CrazyTalk : MonoBehaviour
                 
                 mySquad.SendMessage("Alert");
                 oJogador.SendMessage("Activate_FpsWeapons");
+                oJogador.transform.position = myCamera_Pos;
+                oJogador.transform.rotation = myCamera_Rot;
                 oJogador.transform.parent = oJogadorRecoil.transform;
 
                 oJogador.SendMessage("UICursor");

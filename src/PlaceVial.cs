@@ -125,6 +125,8 @@ public class PlaceVial : MonoBehaviour {
 
 				if (exitTime >= 0.4f ) {
 					Close_now = false ;
+					oJogador.transform.position = myCamera_Pos ;
+					oJogador.transform.rotation = myCamera_Rot ;
 					oJogador.transform.parent = oJogadorRecoil.transform ;
 					oJogador.SendMessage("UICursor");
 					fpsPlayer.SendMessage("UnLockMovement");

@@ -232,7 +232,7 @@ public class onKirilov : MonoBehaviour {
 			oJogador.transform.rotation = Quaternion.Lerp (rot, myCamera_Rot, Time.deltaTime * smooth);
 
 			exitTime += Time.deltaTime;
-			// After 0.4 s the return is cut short, so the pose may not fully reach the stored one.
+			// After 0.4 s the return is cut short and the pose is set to the stored one.
 			if (exitTime >= 0.4f) {
 				Close_now = false;
 				fakeSoldier1.active = false;
@@ -249,6 +249,8 @@ public class onKirilov : MonoBehaviour {
 
 				mySquad.SendMessage ("Alert");
 
+				oJogador.transform.position = myCamera_Pos;
+				oJogador.transform.rotation = myCamera_Rot;
 				oJogador.transform.parent = oJogadorRecoil.transform;
 
 				oJogador.SendMessage ("UICursor");

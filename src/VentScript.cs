@@ -180,6 +180,8 @@ public class VentScript : MonoBehaviour
 			if (flag)
 			{
 				this.Close_now = false;
+				this.oJogador.transform.position = this.myCamera_Pos;
+				this.oJogador.transform.rotation = this.myCamera_Rot;
 				this.oJogador.transform.parent = this.oJogadorRecoil.transform;
 				this.oJogador.SendMessage("UICursor");
 				this.fpsPlayer.SendMessage("UnLockMovement");

@@ -165,6 +165,8 @@ public class Turn_Dead : MonoBehaviour
 			if (flag3)
 			{
 				this.Close_now = false;
+				this.oJogador.transform.position = this.myCamera_Pos;
+				this.oJogador.transform.rotation = this.myCamera_Rot;
 				this.oJogador.transform.parent = this.oJogadorRecoil.transform;
 				this.oJogador.SendMessage("UICursor");
 				this.fpsPlayer.SendMessage("UnLockMovement");

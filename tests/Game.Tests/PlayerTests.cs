@@ -63,6 +63,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void With_both_slots_taken_the_medal_stays_to_be_picked_up_later()
+        {
+            FirstPersonController player = BuildPlayer();
+            Manager._InventoryID = new[] { 201, 607, -1, -1, -1 };   // the ID card and the battery
+            Pickup_ medal = SceneBuilder.Create<Pickup_>("Medal");
+            medal.thePlayer = Manager;
+            medal.oJogador = Manager.gameObject;
+            medal.fpsPlayer = player.gameObject;
+            medal.pickup_ID = Medal;
+            medal.Inventory.SetActive(false);   // the inventory panel, closed
+            Runtime.Frame();
+
+            medal.gameObject.SendMessage("OpenComputer");   // the player's interact on it
+            Seconds(0.5f);
+            InputState.PressKey(KeyCode.JoystickButton0);
+            Runtime.Frames(2);
+
+            Assert.True(medal.gameObject.activeSelf);
+            Assert.False(medal.Inventory.activeSelf);
+            Assert.Equal(new[] { 201, 607, -1, -1, -1 }, Manager._InventoryID);
+            InputState.SetAxis("V_Xbox_PC", 1f);
+            Runtime.Frames(30);   // half a second of walking: the player is not held
+            Assert.Equal(2.5f, player.transform.position.z, 3);
+        }
+
+        [Fact]
         public void Enemy_hits_take_health_until_a_shock_kills_the_player_and_the_death_screen_shows()
         {
             FirstPersonController player = BuildPlayer();

@@ -324,9 +324,10 @@ public partial class QuickSave : MonoBehaviour
                 // slots.
                 for (int i = 0; i < (5 * 38); i++) //Has to equal all cabinets array sizes.
                 {
-                    // A match is only meaningful at an even index. Bumping i moves onto the state
-                    // value, and the loop's own i++ then lands on the next ID.
-                    if (mySaveCabinets[i] == myCabinet.ID)
+                    // Only even indexes hold an ID, so a state value is never taken for one.
+                    // Bumping i moves onto the state value, and the loop's own i++ then lands on
+                    // the next ID.
+                    if (i % 2 == 0 && mySaveCabinets[i] == myCabinet.ID)
                     {
                         i = i + 1;
 
@@ -554,7 +555,7 @@ public partial class QuickSave : MonoBehaviour
             // stores ID/state pairs the same way as the cabinets.
             for (int i = 0; i < (9 * 110); i++) //Has to equal all monitor array sizes.
             {
-                if (mySaveMonitors[i] == myMon.ID)
+                if (i % 2 == 0 && mySaveMonitors[i] == myMon.ID)
                 {
                     // Steps from the ID onto its state value, so the next pass starts at the
                     // following ID.

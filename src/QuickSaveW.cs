@@ -3645,7 +3645,7 @@ public class QuickSaveW : MonoBehaviour
                 script = obj.GetComponent<Cabinet1>();
                 for (int i = 0; i < 190; i++)
                 {
-                    if (mySaveCabinets[i] == script.ID)
+                    if (i % 2 == 0 && mySaveCabinets[i] == script.ID)
                     {
 
                         i++;
@@ -3789,7 +3789,7 @@ public class QuickSaveW : MonoBehaviour
             // Monitors are stored as ID and destroyed flag pairs; the first 990 ints are searched.
             for (int i = 0; i < 990; i++)
             {
-                if (mySaveMonitors[i] == script.ID)
+                if (i % 2 == 0 && mySaveMonitors[i] == script.ID)
                 {
                     i++;
                     if (mySaveMonitors[i] == 1)

@@ -365,7 +365,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
                 // restored.
                 for (int i = 0; i < 190; i++)
                 {
-                    if (mySaveCabinets[i] == myLocker.ID)
+                    if (i % 2 == 0 && mySaveCabinets[i] == myLocker.ID)
                     {
                         // Steps from the ID to its flag. The loop's own increment then moves past
                         // the flag to the next pair's ID.
@@ -988,7 +988,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
             // hold at least that many.
             for (int i = 0; i < 990; i++)
             {
-                if (mySaveMonitors[i] == myMonitor.ID)
+                if (i % 2 == 0 && mySaveMonitors[i] == myMonitor.ID)
                 {
                     // Skips to the flag for this monitor, so the next iteration reads the next
                     // pair's ID.

@@ -273,11 +273,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 			foreach (Cabinet1 cabinet1 in array2)
 			{
 				Cabinet1 cabinet = cabinet1.GetComponent<Cabinet1>();
-				// Reads up to index 190 after the increment, so the loaded array needs at least
-				// 191 entries.
+				// Reads up to index 189 after the increment, so the loaded array needs at least
+				// 190 entries.
 				for (int j = 0; j < 190; j++)
 				{
-					if (this.mySaveCabinets[j] == cabinet.ID)
+					if (j % 2 == 0 && this.mySaveCabinets[j] == cabinet.ID)
 					{
 						j++;
 						if (this.mySaveCabinets[j] == 1)
@@ -458,11 +458,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 			foreach (Monitor_Impact monitor_Impact in array)
 			{
 				Monitor_Impact component = monitor_Impact.GetComponent<Monitor_Impact>();
-				// Reads up to index 990 after the increment, so the loaded array needs at least
-				// 991 entries.
+				// Reads up to index 989 after the increment, so the loaded array needs at least
+				// 990 entries.
 				for (int j = 0; j < 990; j++)
 				{
-					if (this.mySaveMonitors[j] == component.ID)
+					if (j % 2 == 0 && this.mySaveMonitors[j] == component.ID)
 					{
 						j++;
 						if (this.mySaveMonitors[j] == 1)

@@ -682,7 +682,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 				// The loop covers 190 entries, which is 95 pairs, so the saved array must have at
 				// least that many.
 				for (int I = 0; I < 190; I++) {
-					if (mySaveCabinets [I] == myie.ID) {
+					if (I % 2 == 0 && mySaveCabinets [I] == myie.ID) {
 						I++;
 						if (mySaveCabinets [I] == 1) {
 							myie.setOpen ();
@@ -1108,7 +1108,7 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 				myie = myp.GetComponent<Monitor_Impact> ();
 				// The loop reads 990 entries, so the loaded array must be at least that long.
 				for (int G = 0; G < 990; G++) {
-					if (mySaveMonitors [G] == myie.ID) {
+					if (G % 2 == 0 && mySaveMonitors [G] == myie.ID) {
 						G++;
 						if (mySaveMonitors [G] == 1) {
 							myie.setDestroyed ();

@@ -4663,7 +4663,7 @@ public class QuickSaveW : MonoBehaviour
             c++;
         }
 
-        for (int i = c; i < 5000; i++)
+        for (int i = c; i < myPickups.Length; i++)
         {
             myPickups[i] = -100;
         }
@@ -4770,7 +4770,7 @@ public class QuickSaveW : MonoBehaviour
             i = 0;
             // Walks the list record by record; each matched record moves i by seven and the shared
             // i++ below moves it onto the next record. A value matching no code moves i by one.
-            while (i < 4990)
+            while (i < myPickups.Length - 7)
             {
                 if (myPickups[i] == 8)
                 {

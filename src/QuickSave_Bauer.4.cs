@@ -598,10 +598,10 @@ public partial class QuickSave_Bauer : MonoBehaviour {
 		}
 
 
-			// Every slot after the last item is filled with -100, so a shorter list does not leave
-			// entries from an earlier save behind. Each item takes 8 floats, so 5000 slots hold at
-			// most 625 items before the index runs past the fill range.
-			for (int i = pos; i < 5000; i++) {
+			// Every slot after the last item, up to the end of the array, is filled with -100, so a
+			// shorter list does not leave entries from an earlier save behind. Each item takes 8
+			// floats, so the array must hold 8 floats per item.
+			for (int i = pos; i < myPickups.Length; i++) {
 				myPickups [i] = -100;
 			}
 		// The floor id chooses the pickup file, and only floors 1 to 3 are written. Any other id

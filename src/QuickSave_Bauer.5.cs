@@ -224,8 +224,8 @@ public partial class QuickSave_Bauer : MonoBehaviour
             i = 0;
             // Each record is eight floats: type id, save id, position x y z, rotation x y z. A
             // record at index 0 uses slots 0 to 7 and the next one starts at 8. The last pass, at
-            // i = 4989, reads up to index 4996, so myPickups must hold at least 4997 entries.
-            while (i < 4990)
+            // i = myPickups.Length - 8, reads up to the last index.
+            while (i < myPickups.Length - 7)
             {
                 if (myPickups[i] == 80)//metal scrap 3
                 {

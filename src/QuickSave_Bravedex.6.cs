@@ -22,7 +22,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour
     public int[] myGameLogic = new int[20];
     /// <summary>
     /// Flat pickup records of 8 floats each: item id, SaveID, position x/y/z, euler x/y/z.
-    /// SavePickups writes through index 4999, so this array must hold at least 5000 entries.
+    /// SavePickups writes through its last index, so it must hold 8 entries per pickup.
     /// </summary>
     public float[] myPickups = new float[400];
     public bool canPickup = true;
@@ -286,8 +286,8 @@ public partial class QuickSave_Bravedex : MonoBehaviour
         }
         // Pads every unused slot with -100, which matches no item id in LoadPickups, so the reader
         // steps past it one float at a time. For example, 3 items fill indices 0 to 23, and 24 to
-        // 4999 become -100. At most 625 items fit before the writes overrun 5000 entries.
-        for (int a = i; a < 5000; a++)
+        // the last one become -100.
+        for (int a = i; a < myPickups.Length; a++)
         {
             myPickups[a] = -100;
         }
@@ -559,9 +559,9 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             //show carry objects
             i = 0;
             // Reads records only while the start index is below 4490. A record that starts there
-            // or later is not restored, since the last starting index reached is 4489. A full
-            // 8-float read from 4489 ends at 4496, inside the 5000-entry array.
-            while (i < (4490))
+            // or later is not restored, since the last starting index reached is 4489. A record
+            // must also start early enough for its full 8-float read to stay inside the array.
+            while (i < (4490) && i < myPickups.Length - 7)
             {
                 // Each branch below consumes 7 more floats, and the shared i++ at the bottom makes
                 // 8, landing on the next record's id. An id that matches no branch advances only

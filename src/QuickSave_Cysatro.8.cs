@@ -544,8 +544,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 			// pickups is already an ItemsPick, so this returns that component, or another
 			// ItemsPick on the same object.
 			saveManager = pickups.GetComponent<ItemsPick>();
-			// Eight slots per pickup means 5000 slots hold at most 625 pickups. One more would
-			// write past slot 4999.
+			// Each pickup takes eight slots, so the array must hold eight per pickup, or a write
+			// runs past its last slot.
 			myPickups[currentPickup] = saveManager.id;	currentPickup++;
 			myPickups[currentPickup] = saveManager.SaveID;	currentPickup++;
 			myPickups[currentPickup] = pickups.transform.position.x;	currentPickup++;
@@ -557,10 +557,10 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 		}
 
 		//Fills blank slots for when we attemp to load PickupManager.
-		for (int i = currentPickup; i < 5000; i++) {
+		for (int i = currentPickup; i < myPickups.Length; i++) {
 			// -100 marks unused slots so a loader can tell where real records end. With 3 pickups,
-			// slots 24 to 4999 become -100. This assumes no real id, SaveID or coordinate equals
-			// -100.
+			// slots 24 to the last one become -100. This assumes no real id, SaveID or coordinate
+			// equals -100.
 			myPickups[i] = -100;
 		}
 

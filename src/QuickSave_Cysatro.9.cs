@@ -127,8 +127,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 
             i = 0;
             // Each record is 8 floats: type code, save ID, position x,y,z, then Euler angles
-            // x,y,z. The scan covers indices below 4990, so at most about 623 records are read.
-            for (; i < 4990; i++)
+            // x,y,z. The scan stops where the last whole record can start.
+            for (; i < myPickups.Length - 7; i++)
             {
                 // Worked layout: a record starting at i=16 has its code at 16, save ID at 17,
                 // position at 18..20 and rotation at 21..23. The loop's own i++ then lands on 24,

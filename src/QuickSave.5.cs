@@ -37,7 +37,7 @@ public partial class QuickSave : MonoBehaviour
 	/// </summary>
 	public int[] myCementBreak;
 	/// <summary>
-	/// Must hold at least 5000 floats, because SavePickups pads up to index 4999.
+	/// Must hold 8 floats per pickup; SavePickups pads the rest up to its last index.
 	/// </summary>
 	public float[] myPickups;
 
@@ -925,9 +925,9 @@ public partial class QuickSave : MonoBehaviour
 			mySavePickupsLoopCount ++;
 
 		}
-		// -100 marks unused slots. Since the buffer is 5000 long, more than 625 pickups would
-		// index past the end.
-		for(int i = mySavePickupsLoopCount; i < 5000; i ++)
+		// -100 marks unused slots up to the end of the buffer. More pickups than the buffer holds
+		// at 8 floats each would index past the end.
+		for(int i = mySavePickupsLoopCount; i < myPickups.Length; i ++)
 		{
 			myPickups[i] = -100;
 		}

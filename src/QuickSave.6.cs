@@ -141,13 +141,12 @@ public partial class QuickSave : MonoBehaviour
             // Each branch reads the first seven and the loop's own increment steps past the last,
             // so the next pass starts on the next record's type code. A record that is shorter or
             // longer than this puts every later record out of step.
-            for (; i < 4490; i++)
+            for (; i < 4490 && i < myPickups.Length - 7; i++)
             {
                 // A value that matches no type code is skipped one float at a time, so zero
-                // padding would read as glock records (code 0). The loop always runs to 4490
-                // whatever length the loaded array has, so a shorter array throws
-                // IndexOutOfRangeException. A record that starts near the end can also read past
-                // 4490.
+                // padding would read as glock records (code 0). The loop stops at 4490, or
+                // earlier in a shorter array, where its last whole record can start. A record
+                // that starts near 4490 can read past 4490.
                 if (myPickups[i] == 8) //drug 
                 {
                     // The type code itself is passed to setID, so setID gets the item kind and

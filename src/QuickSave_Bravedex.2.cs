@@ -14,12 +14,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
         if (id == 1)
         {
             // All lights are switched on before their saved state is applied, so LoadLights sees
-            // every light. Culling is only re-enabled after the light, barrel, locker, monitor and
-            // pipe states are set.
+            // every light. Culling is only re-enabled after the light, barrel, monitor and pipe
+            // states are set. Lockers load after the pickups, so they link the placed pickups.
             myCulling_lv3.SendMessage("EnableAll_Lights");
             LoadLights(1);
             LoadBarrelsExplode(1);
-            LoadLockers(1);
             LoadMonitors(1);
             LoadPipes(1);
 
@@ -29,6 +28,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             LoadWood(1);
             LoadWoodenTables(1);
             LoadPickups(1);
+            LoadLockers(1);
             // LoadAI takes currentFloor and currentSaveID rather than id, so both fields must be
             // set before this method runs.
             LoadAI(currentFloor, currentSaveID);
@@ -39,7 +39,6 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             myCulling_lv4.SendMessage("EnableAll_Lights");
             LoadLights(2);
             LoadBarrelsExplode(2);            
-            LoadLockers(2);
             LoadMonitors(2);
             LoadPipes(2);
 
@@ -49,6 +48,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             LoadWood(2);
             LoadWoodenTables(2);
             LoadPickups(2);
+            LoadLockers(2);
             LoadAI(currentFloor, currentSaveID);
             // Squads and groups are switched on by save progress. A save ID of 11 or more includes
             // these encounters, and 12 or more also includes ZombieGroup4. The thresholds are
@@ -76,7 +76,6 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             myCulling_lv5.SendMessage("EnableAll_Lights");
             LoadLights(3);
             LoadBarrelsExplode(3);
-            LoadLockers(3);
             LoadMonitors(3);
             LoadPipes(3);
 
@@ -86,6 +85,7 @@ public partial class QuickSave_Bravedex : MonoBehaviour
             LoadWood(3);
             LoadWoodenTables(3);
             LoadPickups(3);
+            LoadLockers(3);
             LoadAI(currentFloor, currentSaveID);
             // On this floor, game logic is loaded before the progress-gated managers. Floors 1 and
             // 2 load it last.

@@ -612,6 +612,24 @@ public partial class QuickSave : MonoBehaviour
                     mySavePipes[i] = pk.smoke1Inst.transform.eulerAngles.z;
                     i++;
                 }
+                else if (pk.smoke2Inst)
+                {
+                    // Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+                    for (int z = 0; z < 6; z++) { mySavePipes[i] = 0; i++; }
+                    mySavePipes[i] = pk.smoke2Inst.transform.position.x;
+                    i++;
+                    mySavePipes[i] = pk.smoke2Inst.transform.position.y;
+                    i++;
+                    mySavePipes[i] = pk.smoke2Inst.transform.position.z;
+                    i++;
+                    mySavePipes[i] = pk.smoke2Inst.transform.eulerAngles.x;
+                    i++;
+                    mySavePipes[i] = pk.smoke2Inst.transform.eulerAngles.y;
+                    i++;
+                    mySavePipes[i] = pk.smoke2Inst.transform.eulerAngles.z;
+                    i++;
+                    continue;
+                }
                 else
                 {
                     // When an expected instance is missing, canSavePipes is set to true. Despite

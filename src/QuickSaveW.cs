@@ -5408,6 +5408,24 @@ public class QuickSaveW : MonoBehaviour
                     mySavePipes[c] = script.smoke1Inst.transform.eulerAngles.z;
                     c++;
                 }
+                else if (script.smoke2Inst)
+                {
+                    // Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+                    for (int z = 0; z < 6; z++) { mySavePipes[c] = 0; c++; }
+                    mySavePipes[c] = script.smoke2Inst.transform.position.x;
+                    c++;
+                    mySavePipes[c] = script.smoke2Inst.transform.position.y;
+                    c++;
+                    mySavePipes[c] = script.smoke2Inst.transform.position.z;
+                    c++;
+                    mySavePipes[c] = script.smoke2Inst.transform.eulerAngles.x;
+                    c++;
+                    mySavePipes[c] = script.smoke2Inst.transform.eulerAngles.y;
+                    c++;
+                    mySavePipes[c] = script.smoke2Inst.transform.eulerAngles.z;
+                    c++;
+                    continue;
+                }
                 else
                 {
                     // A missing smoke reference here stops the whole pipe file from being written,

@@ -703,10 +703,28 @@ public partial class QuickSave_Bravedex : MonoBehaviour
                     mySavePipes[numSave] = tempPipes.smoke1Inst.transform.eulerAngles.z;
                     numSave += 1;
                 }
+                else if (tempPipes.smoke2Inst)
+                {
+                    // Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+                    for (int z = 0; z < 6; z++) { mySavePipes[numSave] = 0; numSave += 1; }
+                    mySavePipes[numSave] = tempPipes.smoke2Inst.transform.position.x;
+                    numSave += 1;
+                    mySavePipes[numSave] = tempPipes.smoke2Inst.transform.position.y;
+                    numSave += 1;
+                    mySavePipes[numSave] = tempPipes.smoke2Inst.transform.position.z;
+                    numSave += 1;
+                    mySavePipes[numSave] = tempPipes.smoke2Inst.transform.eulerAngles.x;
+                    numSave += 1;
+                    mySavePipes[numSave] = tempPipes.smoke2Inst.transform.eulerAngles.y;
+                    numSave += 1;
+                    mySavePipes[numSave] = tempPipes.smoke2Inst.transform.eulerAngles.z;
+                    numSave += 1;
+                    continue;
+                }
                 else
                 {
-                    // After the recount this branch implies smoke1Inst exists. If it does not, the
-                    // flag blocks every write below for this call.
+                    // After the recount this branch implies smoke1Inst or smoke2Inst exists. If
+                    // neither does, the flag blocks every write below for this call.
                     NotYetExit = true;
                 }
 

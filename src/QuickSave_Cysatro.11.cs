@@ -228,6 +228,24 @@ public partial class QuickSave_Cysatro : MonoBehaviour
                     mySavePipes[j] = a.smoke1Inst.transform.eulerAngles.z;
                     j++;
                 }
+                else if (a.smoke2Inst)
+                {
+                    // Only smoke 2 survives: smoke 1's slots are zero and smoke 2 keeps its own.
+                    for (int z = 0; z < 6; z++) { mySavePipes[j] = 0; j++; }
+                    mySavePipes[j] = a.smoke2Inst.transform.position.x;
+                    j++;
+                    mySavePipes[j] = a.smoke2Inst.transform.position.y;
+                    j++;
+                    mySavePipes[j] = a.smoke2Inst.transform.position.z;
+                    j++;
+                    mySavePipes[j] = a.smoke2Inst.transform.eulerAngles.x;
+                    j++;
+                    mySavePipes[j] = a.smoke2Inst.transform.eulerAngles.y;
+                    j++;
+                    mySavePipes[j] = a.smoke2Inst.transform.eulerAngles.z;
+                    j++;
+                    continue;
+                }
                 else anyMissing = true;
 
                 // When only one smoke is tracked, the smoke 2 slots are zero-filled. This keeps

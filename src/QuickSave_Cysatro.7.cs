@@ -295,9 +295,11 @@ public partial class QuickSave_Cysatro : MonoBehaviour
         // definite assignment without calling new Vector3(). The two vectors are reused for each
         // member, and each member overwrites all six fields.
         Vector3 temp, temp2;
+        // Steps from the start index the callers pass (-1 for records SaveZombieL wrote from 0)
+        // onto the first record, whether or not Z1 is present.
+        _currentAI++;
         if (mySquad.Z1 != null)
         {
-            _currentAI++;
             temp.x = myAI[_currentAI];
             _currentAI++;
             temp.y = myAI[_currentAI];
@@ -578,9 +580,12 @@ public partial class QuickSave_Cysatro : MonoBehaviour
         // Both vectors are fully assigned field by field before use, as in LoadZombieL. Each
         // soldier overwrites all six values.
         Vector3 temp, temp2;
+        // Skips index 0, which SaveAI fills with the squad's soldier count, so the first present
+        // soldier's record starts at index 1 whether or not Soldier1 is present. The callers pass
+        // 0 here while SaveAI passes 1 to SaveSoldiers.
+        _currentAI++;
         if (mySquad.Soldier1 != null)
         {
-            _currentAI++;
             temp.x = myAI[_currentAI];
             _currentAI++;
             temp.y = myAI[_currentAI];

@@ -240,6 +240,24 @@ namespace Game.Tests
             Assert.Equal(new Vector3(4f, 5f, 6f), group.Z2.transform.localPosition);
         }
 
+        [Fact]
+        public void A_Cysatro_checkpoint_puts_a_mutant_group_back_when_its_first_member_is_gone()
+        {
+            QuickSave_Cysatro save = SceneBuilder.Create<QuickSave_Cysatro>("Main Camera");
+            ZombieManager group = save.ZombieManager1.AddComponent<ZombieManager>();
+            SceneBuilder.Fill(group);
+            UnityEngine.Object.Destroy(group.Z1);
+            Runtime.Frame();
+            group.Z2.transform.localPosition = new Vector3(4f, 5f, 6f);
+            save.currentSaveID = 37;
+            save.SaveAI(1, 37);
+
+            group.Z2.transform.localPosition = Vector3.zero;
+            save.LoadAI(1, 37);
+
+            Assert.Equal(new Vector3(4f, 5f, 6f), group.Z2.transform.localPosition);
+        }
+
         /// <summary>A breakable plank as the chapters hold them: tagged Wood, with its ID, collider and body.</summary>
         static GameObject Plank(int id)
         {

@@ -12,12 +12,13 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 	public void LoadZombie(int _currentAI, ZombieManager mySquad)
 	{
 		// The index is passed by value, so the caller's own counter does not move. The caller must
-		// work out where the next squad's records begin.
+		// work out where the next squad's records begin. The one-step skip before the first
+		// record runs whether or not Z1 is present.
+		_currentAI++;
 		if (mySquad.Z1 != null)	//if a zombie squad exist
 		{
 			Vector3 pos = new Vector3();
 			Vector3 rot = new Vector3();
-			_currentAI++;	//x
 			pos.x = myAI[_currentAI];
 			_currentAI++;	//y
 			pos.y = myAI[_currentAI];
@@ -43,8 +44,8 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 		{
 			Vector3 pos = new Vector3();
 			Vector3 rot = new Vector3();
-			// For example, if Z1 is null and _currentAI is 0, Z2 reads slots 0 to 6 and Z3 starts
-			// at slot 7.
+			// For example, if Z1 is null and _currentAI is 0, Z2 reads slots 1 to 7 and Z3 starts
+			// at slot 8.
 			pos.x = myAI[_currentAI];
 			_currentAI++;	//x
 			pos.y = myAI[_currentAI];

@@ -664,12 +664,12 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
     {
         Vector3 tempPos, tempRot;
 
+        // The index is passed in as 0, so this first step moves past the count slot, whether or
+        // not Soldier1 is present. Soldier1's six values come from slots 1 to 6, and the index
+        // ends at 7, where Soldier2's block starts.
+        _currentAI++;
         if (mySquad.Soldier1 != null)
         {
-            // The index is passed in as 0, so this first step moves past the count slot.
-            // Soldier1's six values come from slots 1 to 6, and the index ends at 7, where
-            // Soldier2's block starts.
-            _currentAI++;
             tempPos.x = myAI[_currentAI];
             _currentAI++;
             tempPos.y = myAI[_currentAI];

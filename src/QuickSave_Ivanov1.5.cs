@@ -13,9 +13,10 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour {
 		// before it uses them.
 		Vector3 _tempPos, _tempRot;
 
+		// Steps past the count slot before the first record, whether or not Z1 is present.
+		_currentAI = _currentAI + 1;
 		if (mySquad.Z1 != null)
 		{
-			_currentAI = _currentAI + 1;
 			_tempPos.x = myAI[(_currentAI)];
 			_currentAI = _currentAI + 1;
 			_tempPos.y = myAI[(_currentAI)];

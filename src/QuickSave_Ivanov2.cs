@@ -1881,10 +1881,9 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 	{
 		Vector3 temp;
 		Vector3 temp2;
+		_currentAI = _currentAI + 1;
 		if (mySquad.Soldier1!=null)
 		{
-			
-			_currentAI = _currentAI + 1;
 			
 			temp.x = myAI[_currentAI];
 			_currentAI = _currentAI + 1;
@@ -3883,10 +3882,9 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 	{
 		Vector3 temp;
 		Vector3 temp2;
+		_currentAI = _currentAI + 1;
 		if (mySquad.Z1!=null)
 		{
-			
-			_currentAI = _currentAI + 1;
 			
 			temp.x = myAI[_currentAI];
 			_currentAI = _currentAI + 1;

@@ -2128,9 +2128,9 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 thePos;
         UnityEngine.Vector3 theRot;
 
+        _currentAI++;
         if (mySquad.Soldier1 != null)
         {
-            _currentAI++;
             thePos.x = myAI[_currentAI];
             _currentAI++;
             thePos.y = myAI[_currentAI];
@@ -4314,9 +4314,9 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 thePos;
         UnityEngine.Vector3 theRot;
 
+        _currentAI++;
         if (myLarva.Z1 != null)
         {
-            _currentAI++;
             thePos.x = myAI[_currentAI];
             _currentAI++;
             thePos.y = myAI[_currentAI];
@@ -4543,9 +4543,9 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 thePos;
         UnityEngine.Vector3 theRot;
 
+        _currentAI++;
         if (mySquad.Z1 != null)
         {
-            _currentAI++;
             thePos.x = myAI[_currentAI];
             _currentAI++;
             thePos.y = myAI[_currentAI];

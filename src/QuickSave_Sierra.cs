@@ -1469,11 +1469,12 @@ public bool advance;
         {
             Vector3 tempPos;
             Vector3 tempRot;
+            // Steps past index 0 (the soldier count) before reading, whether or not Soldier1 is
+            // present, so the first soldier starts at index 1, and each block then ends on the
+            // next soldier's first value.
+            _currentAI++;
             if (mySquad.Soldier1 != null)
             {
-                // The first block steps past index 0 (the soldier count) before reading, so it
-                // starts at index 1, and each block then ends on the next soldier's first value.
-                _currentAI++;
                 tempPos.x = myAI[_currentAI];
                 _currentAI++;
                 tempPos.y = myAI[_currentAI];
@@ -3218,17 +3219,17 @@ public bool advance;
 
         /// <summary>
         /// Zombie records hold seven floats each: local position x, y, z, Euler x, y, z, then a
-        /// dead flag. The first block steps past a leading count slot before reading. Positions are
+        /// dead flag. The index steps past a leading count slot before any block reads. Positions are
         /// local, so they depend on each zombie's parent staying where it was at save time.
         /// </summary>
         public void LoadZombieL(int _currentAI, ZombieManager mySquad)
         {
             Vector3 tempPos;
             Vector3 tempRot;
+            _currentAI++;
             if (mySquad.Z1 != null)
             {
 
-                _currentAI++;
                 tempPos.x = myAI[_currentAI];
                 _currentAI++;
                 tempPos.y = myAI[_currentAI];

@@ -160,12 +160,11 @@ public partial class QuickSave_Velledex : MonoBehaviour
         // Soldiers are read in the same order and with the same null checks SaveSoldiers used. If
         // a soldier that was null at save time is present now, every later soldier reads shifted
         // values.
+        // The increment happens once, before the first block, whether or not Soldier1 is
+        // present. The later blocks keep reading from wherever the index has reached.
+        _currentAI += 1;
         if (mySquad.Soldier1 != null)
         {
-            // The increment happens only here, in the first block. The later blocks keep reading
-            // from wherever the index has reached.
-            _currentAI += 1;
-
             Vector3 myPos;
 
             myPos.x = myAI[_currentAI];

@@ -814,12 +814,13 @@ public partial class QuickSave_Velledex : MonoBehaviour
     {
         Vector3 vPlace;
         Vector3 vRot;
+        // The value at the incoming index is stepped over before the first member is read,
+        // whether or not Z1 is present. The first present member's seven values therefore start
+        // one slot later than the passed index. Example: an incoming index of 10 reads Z1 from
+        // slots 11 through 17.
+        _currentAI++;
         if (mySquad.Z1 != null)
         {
-            // The value at the incoming index is stepped over before Z1's position is read. Z1's
-            // seven values therefore start one slot later than the passed index. Example: an
-            // incoming index of 10 reads Z1 from slots 11 through 17.
-            _currentAI++;
             vPlace.x = myAI[_currentAI];
             _currentAI++;
             vPlace.y = myAI[_currentAI];

@@ -55,15 +55,15 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 		
 	/// <summary>
 	/// Cement pieces, glass and wood hold a flat list of the IDs of pieces that are already broken.
-	/// Nothing clears the slots past the current count, so IDs left over from an earlier save stay
-	/// in the array.
+	/// The savers mark the slots past the current count unused with int.MinValue, which no ID
+	/// matches.
 	/// </summary>
 	public int[] myCementBreak = new int[300];
 	public int[] myGlass = new int[1000];
 	public int[] myWoodd = new int[1200];
 	/// <summary>
 	/// Wooden tables are saved as triples of ID, joint1 present and joint2 present, and only for
-	/// tables that have lost at least one joint.
+	/// tables that have lost at least one joint. The slots past them are marked with int.MinValue.
 	/// </summary>
 	public int[] myWoodBreak = new int[300];
 	/// <summary>
@@ -1849,6 +1849,11 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				}
 			}
 		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = index; k < myWoodBreak.Length; k++)
+		{
+			myWoodBreak[k] = int.MinValue;
+		}
 		// Always written to the quick-save file as well. The slot copy follows only for
 		// checkpoints that have a folder.
 		ES3.Save<int[]>("BENEATH_Tables", myWoodBreak, "MySave/IVA2_saveTB2.txt");
@@ -2871,6 +2876,11 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 				index = index + 1;
 			}
 		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = index; k < myGlass.Length; k++)
+		{
+			myGlass[k] = int.MinValue;
+		}
 			ES3.Save<int[]>("BENEATH_Glass", myGlass, "MySave/IVA2_saveG2.txt");
 		
 		tempPath = "";
@@ -2901,6 +2911,11 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			
 				index = index + 1;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = index; k < myWoodd.Length; k++)
+		{
+			myWoodd[k] = int.MinValue;
 		}
 		ES3.Save<int[]>("BENEATH_Wood", myWoodd, "MySave/IVA2_saveWW2.txt");
 		
@@ -3110,6 +3125,11 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 		
 				index = index + 1;
 				}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = index; k < myCementBreak.Length; k++)
+		{
+			myCementBreak[k] = int.MinValue;
 		}
 		ES3.Save<int[]>("BENEATH_Cement", myCementBreak, "MySave/IVA2_saveCementB.txt");
 		

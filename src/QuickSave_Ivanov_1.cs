@@ -2091,6 +2091,11 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
         }
 
 
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = currentDataSlot; k < myWoodBreak.Length; k++)
+        {
+            myWoodBreak[k] = int.MinValue;
+        }
         // Always written to the main store. A copy goes to Ivanov_16, 17 or 18 only for save IDs
         // 10, 11 and 13.
         ES3.Save<int[]>("BENEATH_Tables", myWoodBreak, "MySave/IVA1_saveTB2.txt");
@@ -3080,6 +3085,11 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
             }
         }
 
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = currentSlot; k < myGlass.Length; k++)
+        {
+            myGlass[k] = int.MinValue;
+        }
         ES3.Save<int[]>("BENEATH_Glass", myGlass, "MySave/IVA1_saveG1.txt");
 
         string replaceName = "";
@@ -3127,6 +3137,11 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
             }
         }
 
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = currentSlot; k < myWoodd.Length; k++)
+        {
+            myWoodd[k] = int.MinValue;
+        }
         ES3.Save<int[]>("BENEATH_Wood", myWoodd, "MySave/IVA1_saveWW2.txt");
 
         if (currentSaveID == 10)
@@ -3377,6 +3392,11 @@ public class QuickSave_Ivanov_1 : UnityEngine.MonoBehaviour
             }
         }
 
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = currentSlot; k < myCementBreak.Length; k++)
+        {
+            myCementBreak[k] = int.MinValue;
+        }
         ES3.Save<int[]>("BENEATH_Cement", myCementBreak, "MySave/IVA1_saveCementB.txt");
 
         if (currentSaveID == 10)

@@ -195,6 +195,11 @@ public partial class QuickSave_Lost : MonoBehaviour
 			}
 			num++;
 		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < myWoodBreak.Length; k++)
+		{
+			myWoodBreak[k] = int.MinValue;
+		}
 		ES3.Save("BENEATH_Tables", myWoodBreak, "MySave/LostCity_saveTb.txt");
 	}
 
@@ -262,8 +267,8 @@ public partial class QuickSave_Lost : MonoBehaviour
 
 	/// <summary>
 	/// A cement piece counts as broken when it is named cement_break and has no Renderer, which
-	/// matches the state LoadCE_Break leaves behind. The array is not cleared, so entries from an
-	/// earlier, longer save stay in it.
+	/// matches the state LoadCE_Break leaves behind. The entries past the broken pieces are marked
+	/// unused with int.MinValue.
 	/// </summary>
 	public void SaveCE_Break(int idd)
 	{
@@ -278,6 +283,11 @@ public partial class QuickSave_Lost : MonoBehaviour
 				myCementBreak[num] = component.ID;
 				num++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < myCementBreak.Length; k++)
+		{
+			myCementBreak[k] = int.MinValue;
 		}
 		ES3.Save("BENEATH_Cement", myCementBreak, "MySave/LostCity_saveCementB3.txt");
 		string text = "";
@@ -314,6 +324,11 @@ public partial class QuickSave_Lost : MonoBehaviour
 				myWood[num] = component.ID;
 				num++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < myWood.Length; k++)
+		{
+			myWood[k] = int.MinValue;
 		}
 		ES3.Save("BENEATH_Wood", myWood, "MySave/LostCity_saveW3.txt");
 		string text = "";

@@ -1444,6 +1444,12 @@ public bool advance;
                 }
             }
 
+            // Entries past the broken pieces found now are marked unused, so no piece matches them.
+            for (int k = a; k < myWoodBreak.Length; k++)
+            {
+                myWoodBreak[k] = int.MinValue;
+            }
+
             // The main copy is always written. The slot copy is written only for checkpoints 26,
             // 28, 30 and 31.
             ES3.Save("BENEATH_Tables", myWoodBreak, "MySave/sierra_saveTb3.txt");
@@ -2043,6 +2049,12 @@ public bool advance;
                 }
             }
 
+            // Entries past the broken pieces found now are marked unused, so no piece matches them.
+            for (int k = a; k < myGlass.Length; k++)
+            {
+                myGlass[k] = int.MinValue;
+            }
+
             ES3.Save("BENEATH_Glass", myGlass, "MySave/sierra_saveGl3.txt");
             string t_Path = "";
             if (currentSaveID == 26) t_Path = "Sierra_0";
@@ -2074,6 +2086,12 @@ public bool advance;
                     this.myWood[a] = theID.ID;
                     a++;
                 }
+            }
+
+            // Entries past the broken pieces found now are marked unused, so no piece matches them.
+            for (int k = a; k < myWood.Length; k++)
+            {
+                myWood[k] = int.MinValue;
             }
 
             ES3.Save("BENEATH_Wood", myWood, "MySave/sierra_saveW3.txt");
@@ -2271,6 +2289,12 @@ public bool advance;
                     myCementBreak[a] = theID.ID;
                     a++;
                 }
+            }
+
+            // Entries past the broken pieces found now are marked unused, so no piece matches them.
+            for (int k = a; k < myCementBreak.Length; k++)
+            {
+                myCementBreak[k] = int.MinValue;
             }
 
             ES3.Save("BENEATH_Cement", myCementBreak, "MySave/sierra_saveCementB3.txt");

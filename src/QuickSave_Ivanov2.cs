@@ -3326,7 +3326,7 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 			
 			index = 0;
 			// Each branch moves index through seven fields, and the loop's own ++ moves it onto
-			// the next record. Type ids with no branch are passed over one float at a time.
+			// the next record. Records with no branch are skipped whole the same way.
 			for (; index<myPickups.Length-7; index++)
 			{
 				if (myPickups[index]==8)
@@ -3885,6 +3885,10 @@ public class QuickSave_Ivanov2 : MonoBehaviour {
 					tempW.transform.parent = myLevel1PickupFolder.transform;
 					tempW.SendMessage("setID",tempID);
 					tempW.SendMessage("setSaveID",tempSID);
+				} else
+				{
+					// Records of any other type, and the -100 filler, are skipped whole.
+					index = index + 7;
 				}
 			}
 		}

@@ -3237,6 +3237,11 @@ public bool advance;
                         _hold.SendMessage("setID", _theID); //set the type of pickup it is
                         _hold.SendMessage("setSaveID", _SaveID);
                     }
+                    else
+                    {
+                        // Records of any other type, and the -100 filler, are skipped whole.
+                        i += 7;
+                    }
                 }
             }
         }

@@ -3508,6 +3508,11 @@ public class QuickSave_ScienceS : MonoBehaviour
                     ins.SendMessage("setID", _id);
                     ins.SendMessage("setSaveID", _SaveId);
                 }
+                else
+                {
+                    // Records of any other type, and the -100 filler, are skipped whole.
+                    i += 7;
+                }
             }
         }
     }

@@ -577,8 +577,8 @@ public partial class QuickSave_Lost : MonoBehaviour
 				actual_index = 0;
 				// Records are 8 floats long and start at index 0. Each matching branch advances
 				// actual_index 7 times and the loop's own increment adds the eighth, so the next
-				// pass lands on the next record's id. An index that matches no id, such as the
-				// -100 filler, is stepped over one float at a time.
+				// pass lands on the next record's id. A record that matches no id, such as the
+				// -100 filler, is skipped whole the same way.
 				for (; actual_index < 4490; actual_index++)
 				{
 					// The value tested here is the record's first float, the item id. Each branch
@@ -1160,6 +1160,11 @@ public partial class QuickSave_Lost : MonoBehaviour
 						newPickUp.SendMessage("setID", _id);
 						newPickUp.SendMessage("setSaveID", _SaveID);
 
+					}
+					else
+					{
+						// Records of any other type, and the -100 filler, are skipped whole.
+						actual_index += 7;
 					}
 
 				}

@@ -800,6 +800,11 @@ public partial class QuickSave_Velledex : MonoBehaviour
                     i++;
                     i++;
                 }
+                else
+                {
+                    // Records of any other type, and the -100 filler, are skipped whole.
+                    i += 7;
+                }
             }
         }
     }

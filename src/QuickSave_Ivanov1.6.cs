@@ -633,6 +633,11 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
                     newDot.SendMessage("setID", myID); newDot.SendMessage("setSaveID", saveID);
 
                 }
+                else
+                {
+                    // Records of any other type, and the -100 filler, are skipped whole.
+                    a += 7;
+                }
             }
 
         }

@@ -4476,11 +4476,12 @@ public class Workbench : MonoBehaviour
             // Each frame moves the player a fraction Time.deltaTime * smooth of the remaining
             // distance back to the spot saved in OpenComputer, so the motion eases out and never
             // lands exactly. At 60 fps that fraction is about 0.083, and over the 0.4 s window (24
-            // frames) roughly 12% of the original offset is still left when the branch stops.
+            // frames) roughly 12% of the original offset is still left, so the pose is set
+            // exactly when the branch stops.
             oJogador.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
             oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
             exitTime += Time.deltaTime;
-            // The return always ends after 0.4 s of accumulated time, wherever the player is. The
+            // The return always ends after 0.4 s of accumulated time, at the saved pose. The
             // steps below run once, at that moment.
             if (exitTime >= 0.4)
             {
@@ -4490,6 +4491,8 @@ public class Workbench : MonoBehaviour
                 // Reparenting happens only after the lerp has finished. Doing it earlier would
                 // give the player a moving parent while this script is still writing its world
                 // position.
+                oJogador.transform.position = myCamera_Pos;
+                oJogador.transform.rotation = myCamera_Rot;
                 oJogador.transform.parent = oJogadorRecoil.transform;
                 //again
                 oJogador.SendMessage("RecalculateAmmo");

@@ -128,11 +128,13 @@ public class Zombie_getup : MonoBehaviour
 			oJogador.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
 			oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
 			exitTime += Time.deltaTime;
-			// After 0.4 s of easing back, control and the normal game state are restored all at
-			// once.
+			// After 0.4 s of easing back, the pose is set to the stored one and control and the
+			// normal game state are restored all at once.
 			if (exitTime >= 0.4)
 			{
 				Close_now = false;
+				oJogador.transform.position = myCamera_Pos;
+				oJogador.transform.rotation = myCamera_Rot;
 				oJogador.transform.parent = oJogadorRecoil.transform;
 				oJogador.SendMessage("UICursor");
 				fpsPlayer.SendMessage("UnLockMovement");

@@ -96,14 +96,16 @@ public class talkCynthia : MonoBehaviour
                     oJogador.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
                     oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
                     exitTime += Time.deltaTime;
-                    // The return glide lasts only about 0.1 s, so the camera may not be fully back
-                    // at the saved pose before it is reparented.
+                    // The return glide lasts only about 0.1 s, so the camera is set to the saved
+                    // pose before it is reparented.
                     if (exitTime >= 0.1)
                     {
                         Close_now = false;
                         fullDone = true;
                         // The camera's parent is set back to the recoil object before movement and
                         // input are unlocked.
+                        oJogador.transform.position = myCamera_Pos;
+                        oJogador.transform.rotation = myCamera_Rot;
                         oJogador.transform.parent = oJogadorRecoil.transform;
                         oJogador.SendMessage("UICursor");
                         fpsPlayer.SendMessage("UnLockMovement");

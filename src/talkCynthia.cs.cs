@@ -225,13 +225,15 @@ public class talkCynthia : MonoBehaviour
     }
 
     /// <summary>
-    /// Restores the finished state on load without running the scene, but Trigger_to_Enable must be
-    /// assigned here, unlike in OnTriggerEnter.
+    /// Restores the finished state on load without running the scene.
     /// </summary>
     public void fromLoad()
     {
         done = true;
         fullDone = true;
-        Trigger_to_Enable.active = true;
+        if (Trigger_to_Enable)
+        {
+            Trigger_to_Enable.active = true;
+        }
     }
 }

@@ -94,6 +94,8 @@ public class talkCynthia2 : MonoBehaviour
                     {
                         Close_now = false;
                         fullDone = true;
+                        oJogador.transform.position = myCamera_Pos;
+                        oJogador.transform.rotation = myCamera_Rot;
                         oJogador.transform.parent = oJogadorRecoil.transform;
                         oJogador.SendMessage("UICursor");
                         fpsPlayer.SendMessage("UnLockMovement");

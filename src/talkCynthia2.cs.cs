@@ -177,7 +177,9 @@ public class talkCynthia2 : MonoBehaviour
     {
         done = true;
         fullDone = true;
-        // Trigger_to_Enable must be assigned here, since no null check is made.
-        Trigger_to_Enable.active = true;
+        if (Trigger_to_Enable)
+        {
+            Trigger_to_Enable.active = true;
+        }
     }
 }

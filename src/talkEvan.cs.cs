@@ -78,6 +78,8 @@ public class talkEvan : MonoBehaviour
                     {
                         Close_now = false;
                         fullDone = true;
+                        oJogador.transform.position = myCamera_Pos;
+                        oJogador.transform.rotation = myCamera_Rot;
                         oJogador.transform.parent = oJogadorRecoil.transform;
                         oJogador.SendMessage("UICursor");
                         fpsPlayer.SendMessage("UnLockMovement");

@@ -95,6 +95,8 @@ public class talkNicoleBravedex : MonoBehaviour
 					Close_now = false ;
 					fullDone = true ;
 		oJogador.SendMessage("ClearInventorySlot", 1);
+					oJogador.transform.position = myCamera_Pos ;
+					oJogador.transform.rotation = myCamera_Rot ;
 					oJogador.transform.parent = oJogadorRecoil.transform ;
 					oJogador.SendMessage("UICursor");
 					fpsPlayer.SendMessage("UnLockMovement");

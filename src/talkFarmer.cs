@@ -87,6 +87,8 @@ public class talkFarmer : MonoBehaviour
 						Close_now = false ;
 						fullDone = true ;
 		oJogador.SendMessage("ClearInventorySlot", 1);
+						oJogador.transform.position = myCamera_Pos ;
+						oJogador.transform.rotation = myCamera_Rot ;
 						oJogador.transform.parent = oJogadorRecoil.transform ;
 						oJogador.SendMessage("UICursor");
 						fpsPlayer.SendMessage("UnLockMovement");

@@ -405,7 +405,7 @@ public class Talk_Radio : MonoBehaviour
 				this.rot = this.oJogador.transform.rotation;
 				// Each frame the view moves deltaTime*smooth of the way that is left. At 60 fps
 				// that is about 8% per frame, so the move slows as it nears the stored pose and
-				// gets close but not all the way in 0.4 s.
+				// gets close but not all the way in 0.4 s; the pose is set exactly at the end.
 				this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera_Pos, Time.deltaTime * this.smooth);
 				this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera_Rot, Time.deltaTime * this.smooth);
 				this.exitTime += Time.deltaTime;
@@ -422,6 +422,8 @@ public class Talk_Radio : MonoBehaviour
 					this.Close_now = false;
 					// The view is handed back to the recoil rig, undoing the move to myCamera3
 					// made on entry.
+					this.oJogador.transform.position = this.myCamera_Pos;
+					this.oJogador.transform.rotation = this.myCamera_Rot;
 					this.oJogador.transform.parent = this.oJogadorRecoil.transform;
 					this.oJogador.SendMessage("UICursor");
 					this.fpsPlayer.SendMessage("UnLockMovement");
@@ -513,6 +515,8 @@ public class Talk_Radio : MonoBehaviour
 					{
 						this.Close_now = false;
 						this.Radio_Arms2.active = false;
+						this.oJogador.transform.position = this.myCamera_Pos;
+						this.oJogador.transform.rotation = this.myCamera_Rot;
 						this.oJogador.transform.parent = this.oJogadorRecoil.transform;
 						this.oJogador.SendMessage("UICursor");
 						this.fpsPlayer.SendMessage("UnLockMovement");

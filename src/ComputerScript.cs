@@ -408,6 +408,8 @@ public void ExitComputer()
             if (exitTime >= 0.2f)
             {
                 Close_now = false;
+                _main.transform.position = myCamera_Pos;
+                _main.transform.rotation = myCamera_Rot;
                 // These messages go to the main camera here, while ComputerScript2 sends them to
                 // oJogador.
                 _main.SendMessage("UICursor");

@@ -508,8 +508,8 @@ public class ComputerScript2 : MonoBehaviour
             pos = _main.transform.position;
             rot = _main.transform.rotation;
             // Lerp with factor deltaTime*5 closes about 8% of the gap per frame at 60 fps, so
-            // after 0.2 s (12 frames) roughly 63% remains. Control comes back before the camera
-            // fully arrives.
+            // after 0.2 s (12 frames) roughly a third remains, so the pose is set when the timer
+            // ends.
             _main.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
             _main.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
 
@@ -518,6 +518,8 @@ public class ComputerScript2 : MonoBehaviour
             if (exitTime >= 0.2f)
             {    
                Close_now = false;
+               _main.transform.position = myCamera_Pos;
+               _main.transform.rotation = myCamera_Rot;
                oJogador.SendMessage("UICursor");
                fpsPlayer.SendMessage("UnLockMovement");
                fpsPlayer.SendMessage("canMove");

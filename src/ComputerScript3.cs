@@ -389,7 +389,7 @@ public class ComputerScript3 : MonoBehaviour
             }
         }
         // Eases the player back to the stored pose for 0.2 s; with smooth 5 this covers only part
-        // of the distance before control returns.
+        // of the distance, so the pose is set before control returns.
         if (Close_now)
         {
             pos = oJogador.transform.position;
@@ -400,6 +400,8 @@ public class ComputerScript3 : MonoBehaviour
             if (exitTime >= 0.2f)
             {
                 Close_now = false;
+                oJogador.transform.position = myCamera_Pos;
+                oJogador.transform.rotation = myCamera_Rot;
                 oJogador.SendMessage("UICursor");
                 fpsPlayer.SendMessage("UnLockMovement");
                 fpsPlayer.SendMessage("canMove");

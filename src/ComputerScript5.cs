@@ -152,11 +152,12 @@ public class ComputerScript5 : MonoBehaviour
             oJogador.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
             oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
             exitTime += Time.deltaTime;
-            // Control comes back after 0.2 s even if the player has not yet reached the stored
-            // pose.
+            // Control comes back after 0.2 s, with the player set to the stored pose.
             if (exitTime >= 0.2)
             {
                 Close_now = false;
+                oJogador.transform.position = myCamera_Pos;
+                oJogador.transform.rotation = myCamera_Rot;
                 oJogador.SendMessage("UICursor");
                 fpsPlayer.SendMessage("UnLockMovement");
                 fpsPlayer.SendMessage("canMove");

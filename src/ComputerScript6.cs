@@ -289,11 +289,12 @@ public class ComputerScript6 : MonoBehaviour
             cam.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
 
             exitTime = exitTime + Time.deltaTime;
-            // After 0.2 s the camera may still be short of the stored pose; the player is freed
-            // anyway.
+            // After 0.2 s the camera is set to the stored pose and the player is freed.
             if (exitTime >= 0.2f)
             {
                 Close_now = false;
+                cam.transform.position = myCamera_Pos;
+                cam.transform.rotation = myCamera_Rot;
                 oJogador.SendMessage("UICursor");
                 fpsPlayer.SendMessage("UnLockMovement");
                 fpsPlayer.SendMessage("canMove");

@@ -699,14 +699,15 @@ public class ComputerS : MonoBehaviour
 			
 			exitTime += Time.deltaTime;
 
-			// Control is handed back after a fixed 0.2 s whether or not the camera has reached the
-			// saved pose. At smooth = 5 the camera has covered only part of the gap by then, so
-			// the glide finishes with movement already unlocked.
+			// Control is handed back after a fixed 0.2 s. At smooth = 5 the camera has covered
+			// only part of the gap by then, so it is set to the saved pose here.
 			if (exitTime >= 0.2f)
 			{
 				// Clearing Close_now here makes the hand-back messages below fire exactly once per
 				// exit.
 				Close_now = false;
+				mainCamera.transform.position = myCamera_Pos;
+				mainCamera.transform.rotation = myCamera_Rot;
 
 				oJogador.SendMessage("UICursor");
 				fpsPlayer.SendMessage("UnLockMovement");

@@ -1868,11 +1868,13 @@ public class AI_Monstrum : MonoBehaviour
                     myCamera.transform.position = Vector3.Lerp(pos, myCamera_Pos, Time.deltaTime * smooth);
                     myCamera.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
                     exitTime += Time.deltaTime;
-                    // Zoom-out is cut off after 0.4 s, even if the camera hasn't fully reached the
-                    // stored pose, and then player control is restored.
+                    // Zoom-out is cut off after 0.4 s, the camera is set to the stored pose, and
+                    // then player control is restored.
                     if (exitTime >= 0.4f)
                     {
                         outZoom = false;
+                        myCamera.transform.position = myCamera_Pos;
+                        myCamera.transform.rotation = myCamera_Rot;
                         myCamera.SendMessage("UICursor");
                         thePlayer.SendMessage("UnLockMovement");
                         thePlayer.SendMessage("canMove");

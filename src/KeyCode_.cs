@@ -648,6 +648,8 @@ if(_Button0){
 						openTimer += Time.deltaTime;
 						if(openTimer >= 0.6f){
 							 Exit_now = false;
+							 oJogador.transform.position = myCamera_Pos;
+							 oJogador.transform.rotation = myCamera_Rot;
 							
 							if(_Button0){
 					_Button0.interactable = false;

@@ -251,11 +251,13 @@ public class OnReach_Doctor : MonoBehaviour
         oJogador.transform.rotation = Quaternion.Lerp(rot, myCamera_Rot, Time.deltaTime * smooth);
 
         exitTime += Time.deltaTime;
-        // Half a second of easing back, then the doctor idles and the keycard appears; the pose is
-        // left wherever the ease got to.
+        // Half a second of easing back, then the pose is set to the preserved one, the doctor
+        // idles and the keycard appears.
         if (exitTime >= 0.5f)
         {
             letsExit = false;
+            oJogador.transform.position = myCamera_Pos;
+            oJogador.transform.rotation = myCamera_Rot;
             Doctor.CrossFade("Idle", 0.5f);
             keyCard.active = true;
             Wait_key_to_Exit = true;

@@ -6,7 +6,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The player's body state (player_manager.7, FirstPersonController.3): the locks that hold the
+    /// The player's body state (player_manager.BodyState, FirstPersonController.BodyState): the locks that hold the
     /// body, the O2 bottle's air and the sanity meter, through the scripts that send them.
     /// </summary>
     public class PlayerBodyTests : World
@@ -43,7 +43,7 @@ namespace Game.Tests
             GameObject stabPoint = SceneBuilder.CreateObject("stabMe");
             stabPoint.transform.position = new Vector3(3f, 1f, 3f);
 
-            // As a soldier's _Stealth_Kill sends them (AI_Enemy.3.cs, AI_EnemyMG.cs).
+            // As a soldier's _Stealth_Kill sends them (AI_Enemy.Hits.cs, AI_EnemyMG.cs).
             player.gameObject.SendMessage("setTarget", stabPoint);
             player.gameObject.SendMessage("KillAI");
             InputState.SetAxis("V_Xbox_PC", 1f);

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace UnityStandardAssets.Characters.FirstPerson
 {
     /// <summary>
-    /// Moves the player: walks, runs and crouches on the bound keys (FirstPersonController.2.cs), jumps (Jump button)
+    /// Moves the player: walks, runs and crouches on the bound keys (FirstPersonController.KeyMovement.cs), jumps (Jump button)
     /// through its CharacterController, and turns the body and the camera with its MouseLook.
     /// The game's scripts switch parts of it off and on by messages: LockMovement/UnLockMovement
     /// (walking and the view), cantMove/canMove (walking), Stop_toFollow/Resume_toFollow (around a

@@ -10,7 +10,7 @@ public partial class player_manager
     public GameObject Inst_Grenade;
     /// <summary>The flare thrown, tagged "Flare" (AI_Serpmare_Flares and CUnder react to it).</summary>
     public GameObject Inst_Flare;
-    /// <summary>The forward force of a throw, grenade or flare: the soldiers' far throw (AI_Enemy.7.cs).</summary>
+    /// <summary>The forward force of a throw, grenade or flare: the soldiers' far throw (AI_Enemy.Shooting.cs).</summary>
     public float ThrowForce = 300f;
 
     // ---- the syringe ----

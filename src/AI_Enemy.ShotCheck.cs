@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The member that PlayHit (AI_Enemy.7.cs) calls and no AI_Enemy piece holds. Modelled on the
+/// The member that PlayHit (AI_Enemy.Shooting.cs) calls and no AI_Enemy piece holds. Modelled on the
 /// twin AI_EnemyMG.CheckPlayer_While_Shooting, which uses the same fields (layer masks,
 /// Layer_AI_use, rndR, t_ray, Shoot_away, the impact prefabs) and the same shoot_DrawTracer and
 /// MissedSound; the twin's minigun-only branches are left out.

@@ -13,14 +13,14 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		BreakTable[] array = FindObjectsOfType<BreakTable>();
 		foreach (BreakTable breakTable in array)
 		{
-			BreakTable component = ((Component)breakTable).GetComponent<BreakTable>();
+			BreakTable component = breakTable.GetComponent<BreakTable>();
 			// A destroyed joint compares equal to null through Unity's Object equality, so this
 			// also catches joints removed earlier in play.
-			if (((Object)component).name == "rigidB" && ((Object)component.joint1 == (Object)null || (Object)component.joint2 == (Object)null))
+			if (component.name == "rigidB" && (component.joint1 == null || component.joint2 == null))
 			{
 				myWoodBreak[num] = component.ID;
 				num++;
-				if ((Object)component.joint1 == (Object)null)
+				if (component.joint1 == null)
 				{
 					myWoodBreak[num] = 0;
 				}
@@ -29,7 +29,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 					myWoodBreak[num] = 1;
 				}
 				num++;
-				if ((Object)component.joint2 == (Object)null)
+				if (component.joint2 == null)
 				{
 					myWoodBreak[num] = 0;
 				}
@@ -44,18 +44,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		// in the named save folder below.
 		if (id == 1)
 		{
-			int[] obj = myWoodBreak;
-			ES3.Save("BENEATH_Tables", obj, "MySave/Bauer_saveTb1.txt");
+			ES3.Save("BENEATH_Tables", myWoodBreak, "MySave/Bauer_saveTb1.txt");
 		}
 		if (id == 2)
 		{
-			int[] obj2 = myWoodBreak;
-			ES3.Save("BENEATH_Tables", obj2, "MySave/Bauer_saveTb2.txt");
+			ES3.Save("BENEATH_Tables", myWoodBreak, "MySave/Bauer_saveTb2.txt");
 		}
 		if (id == 3)
 		{
-			int[] obj3 = myWoodBreak;
-			ES3.Save("BENEATH_Tables", obj3, "MySave/Bauer_saveTb3.txt");
+			ES3.Save("BENEATH_Tables", myWoodBreak, "MySave/Bauer_saveTb3.txt");
 		}
 		// Only the listed values of currentSaveID give a folder name. Any other value leaves text
 		// empty, so the path becomes Path_to_Save followed directly by "/Bauer_saveTb…".
@@ -94,21 +91,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj4 = myWoodBreak;
-			string text2 = Path_to_Save + text + "/Bauer_saveTb1.txt";
-			ES3.Save("BENEATH_Tables", obj4, text2);
+			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + text + "/Bauer_saveTb1.txt");
 		}
 		if (id == 2)
 		{
-			int[] obj5 = myWoodBreak;
-			string text3 = Path_to_Save + text + "/Bauer_saveTb2.txt";
-			ES3.Save("BENEATH_Tables", obj5, text3);
+			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + text + "/Bauer_saveTb2.txt");
 		}
 		if (id == 3)
 		{
-			int[] obj6 = myWoodBreak;
-			string text4 = Path_to_Save + text + "/Bauer_saveTb3.txt";
-			ES3.Save("BENEATH_Tables", obj6, text4);
+			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + text + "/Bauer_saveTb3.txt");
 		}
 	}
 
@@ -269,7 +260,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		global::id[] array = FindObjectsOfType<global::id>();
 		foreach (global::id obj in array)
 		{
-			global::id component = ((Component)obj).GetComponent<global::id>();
+			global::id component = obj.GetComponent<global::id>();
 			for (int j = 0; j < 290; j++)
 			{
 				if (myCementBreak[j] == component.ID)
@@ -278,10 +269,10 @@ public partial class QuickSave_Bauer : MonoBehaviour
 					// still found by the lookups after it is destroyed. The piece ends up with no
 					// physics, no collision, no culling tag and no renderer, which is the state
 					// SaveCE_Break later reads as broken.
-					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Rigidbody>());
-					Object.Destroy((Object)((Component)component).GetComponent<Collider>());
-					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<global::Koenigz.PerfectCulling.PerfectCullingRendererTag>());
-					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Renderer>());
+					Object.Destroy(component.GetComponent<Collider>().gameObject.GetComponent<Rigidbody>());
+					Object.Destroy(component.GetComponent<Collider>());
+					Object.Destroy(component.GetComponent<Collider>().gameObject.GetComponent<global::Koenigz.PerfectCulling.PerfectCullingRendererTag>());
+					Object.Destroy(component.GetComponent<Collider>().gameObject.GetComponent<Renderer>());
 					j++;
 				}
 			}
@@ -299,10 +290,10 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		global::id[] array = FindObjectsOfType<global::id>();
 		foreach (global::id item in array)
 		{
-			global::id component = ((Component)item).GetComponent<global::id>();
+			global::id component = item.GetComponent<global::id>();
 			// The name check keeps other id objects, such as wood pieces, out of the cement list
 			// even when their renderer is gone.
-			if (((Object)component).name == "cement_break" && (Object)((Component)item).GetComponent<Renderer>() == (Object)null)
+			if (component.name == "cement_break" && item.GetComponent<Renderer>() == null)
 			{
 				myCementBreak[num] = component.ID;
 				num++;
@@ -315,18 +306,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj = myCementBreak;
-			ES3.Save("BENEATH_Cement", obj, "MySave/Bauer_saveCementB1.txt");
+			ES3.Save("BENEATH_Cement", myCementBreak, "MySave/Bauer_saveCementB1.txt");
 		}
 		else if (id == 2)
 		{
-			int[] obj2 = myCementBreak;
-			ES3.Save("BENEATH_Cement", obj2, "MySave/Bauer_saveCementB2.txt");
+			ES3.Save("BENEATH_Cement", myCementBreak, "MySave/Bauer_saveCementB2.txt");
 		}
 		else if (id == 3)
 		{
-			int[] obj3 = myCementBreak;
-			ES3.Save("BENEATH_Cement", obj3, "MySave/Bauer_saveCementB3.txt");
+			ES3.Save("BENEATH_Cement", myCementBreak, "MySave/Bauer_saveCementB3.txt");
 		}
 		// Folder names follow the same mapping as in SaveWoodenTables. Unlisted values of
 		// currentSaveID leave the name empty.
@@ -365,21 +353,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj4 = myCementBreak;
-			string text2 = Path_to_Save + text + "/Bauer_saveCementB1.txt";
-			ES3.Save("BENEATH_Cement", obj4, text2);
+			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + text + "/Bauer_saveCementB1.txt");
 		}
 		else if (id == 2)
 		{
-			int[] obj5 = myCementBreak;
-			string text3 = Path_to_Save + text + "/Bauer_saveCementB2.txt";
-			ES3.Save("BENEATH_Cement", obj5, text3);
+			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + text + "/Bauer_saveCementB2.txt");
 		}
 		else if (id == 3)
 		{
-			int[] obj6 = myCementBreak;
-			string text4 = Path_to_Save + text + "/Bauer_saveCementB3.txt";
-			ES3.Save("BENEATH_Cement", obj6, text4);
+			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + text + "/Bauer_saveCementB3.txt");
 		}
 	}
 
@@ -393,7 +375,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		GameObject[] array = GameObject.FindGameObjectsWithTag("Wood");
 		foreach (GameObject gameObject in array)
 		{
-			if ((Object)gameObject.GetComponent<Renderer>() == (Object)null)
+			if (gameObject.GetComponent<Renderer>() == null)
 			{
 				// Each counted wood object must carry an id component, because its ID is read
 				// without a null check.
@@ -404,18 +386,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj = myWood;
-			ES3.Save("BENEATH_Wood", obj, "MySave/Bauer_saveW1.txt");
+			ES3.Save("BENEATH_Wood", myWood, "MySave/Bauer_saveW1.txt");
 		}
 		else if (id == 2)
 		{
-			int[] obj2 = myWood;
-			ES3.Save("BENEATH_Wood", obj2, "MySave/Bauer_saveW2.txt");
+			ES3.Save("BENEATH_Wood", myWood, "MySave/Bauer_saveW2.txt");
 		}
 		else if (id == 3)
 		{
-			int[] obj3 = myWood;
-			ES3.Save("BENEATH_Wood", obj3, "MySave/Bauer_saveW3.txt");
+			ES3.Save("BENEATH_Wood", myWood, "MySave/Bauer_saveW3.txt");
 		}
 		string text = "";
 		if (currentSaveID == 1)
@@ -452,21 +431,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj4 = myWood;
-			string text2 = Path_to_Save + text + "/Bauer_saveW1.txt";
-			ES3.Save("BENEATH_Wood", obj4, text2);
+			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + text + "/Bauer_saveW1.txt");
 		}
 		else if (id == 2)
 		{
-			int[] obj5 = myWood;
-			string text3 = Path_to_Save + text + "/Bauer_saveW2.txt";
-			ES3.Save("BENEATH_Wood", obj5, text3);
+			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + text + "/Bauer_saveW2.txt");
 		}
 		else if (id == 3)
 		{
-			int[] obj6 = myWood;
-			string text4 = Path_to_Save + text + "/Bauer_saveW3.txt";
-			ES3.Save("BENEATH_Wood", obj6, text4);
+			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + text + "/Bauer_saveW3.txt");
 		}
 	}
 
@@ -626,7 +599,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 			global::id component = gameObject.GetComponent<global::id>();
 			// Wood objects without an id component are skipped, because they cannot be matched to
 			// a saved entry.
-			if (!((Object)component != (Object)null))
+			if (!(component != null))
 			{
 				continue;
 			}
@@ -638,10 +611,10 @@ public partial class QuickSave_Bauer : MonoBehaviour
 				{
 					// Removal works as in LoadCE_Break. The deferred Destroy keeps the Collider
 					// reachable for the lookups that follow.
-					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Rigidbody>());
-					Object.Destroy((Object)((Component)component).GetComponent<Collider>());
-					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<global::Koenigz.PerfectCulling.PerfectCullingRendererTag>());
-					Object.Destroy((Object)((Component)((Component)component).GetComponent<Collider>()).gameObject.GetComponent<Renderer>());
+					Object.Destroy(component.GetComponent<Collider>().gameObject.GetComponent<Rigidbody>());
+					Object.Destroy(component.GetComponent<Collider>());
+					Object.Destroy(component.GetComponent<Collider>().gameObject.GetComponent<global::Koenigz.PerfectCulling.PerfectCullingRendererTag>());
+					Object.Destroy(component.GetComponent<Collider>().gameObject.GetComponent<Renderer>());
 					j++;
 				}
 			}
@@ -659,10 +632,10 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		Cabinet1[] array = FindObjectsOfType<Cabinet1>();
 		foreach (Cabinet1 cabinet in array)
 		{
-			Cabinet1 component = ((Component)cabinet).GetComponent<Cabinet1>();
+			Cabinet1 component = cabinet.GetComponent<Cabinet1>();
 			mySaveCabinets[num] = component.ID;
 			num++;
-			if (((Component)component).tag == "Untagged")
+			if (component.tag == "Untagged")
 			{
 				mySaveCabinets[num] = 1;
 			}
@@ -674,18 +647,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj = mySaveCabinets;
-			ES3.Save("BENEATH_Cabinets", obj, "MySave/Bauer_saveCa1.txt");
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, "MySave/Bauer_saveCa1.txt");
 		}
 		else if (id == 2)
 		{
-			int[] obj2 = mySaveCabinets;
-			ES3.Save("BENEATH_Cabinets", obj2, "MySave/Bauer_saveCa2.txt");
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, "MySave/Bauer_saveCa2.txt");
 		}
 		else if (id == 3)
 		{
-			int[] obj3 = mySaveCabinets;
-			ES3.Save("BENEATH_Cabinets", obj3, "MySave/Bauer_saveCa3.txt");
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, "MySave/Bauer_saveCa3.txt");
 		}
 		// Folder names follow the same currentSaveID mapping as the other save methods.
 		string text = "";
@@ -723,21 +693,15 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		if (id == 1)
 		{
-			int[] obj4 = mySaveCabinets;
-			string text2 = Path_to_Save + text + "/Bauer_saveCa1.txt";
-			ES3.Save("BENEATH_Cabinets", obj4, text2);
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + text + "/Bauer_saveCa1.txt");
 		}
 		else if (id == 2)
 		{
-			int[] obj5 = mySaveCabinets;
-			string text3 = Path_to_Save + text + "/Bauer_saveCa2.txt";
-			ES3.Save("BENEATH_Cabinets", obj5, text3);
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + text + "/Bauer_saveCa2.txt");
 		}
 		else if (id == 3)
 		{
-			int[] obj6 = mySaveCabinets;
-			string text4 = Path_to_Save + text + "/Bauer_saveCa3.txt";
-			ES3.Save("BENEATH_Cabinets", obj6, text4);
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + text + "/Bauer_saveCa3.txt");
 		}
 	}
 }

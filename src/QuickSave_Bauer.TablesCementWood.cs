@@ -9,7 +9,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 	/// </summary>
 	public void SaveWoodenTables(int id)
 	{
-		int num = 0;
+		int pos = 0;
 		BreakTable[] array = FindObjectsOfType<BreakTable>();
 		foreach (BreakTable breakTable in array)
 		{
@@ -18,26 +18,26 @@ public partial class QuickSave_Bauer : MonoBehaviour
 			// also catches joints removed earlier in play.
 			if (component.name == "rigidB" && (component.joint1 == null || component.joint2 == null))
 			{
-				myWoodBreak[num] = component.ID;
-				num++;
+				myWoodBreak[pos] = component.ID;
+				pos++;
 				if (component.joint1 == null)
 				{
-					myWoodBreak[num] = 0;
+					myWoodBreak[pos] = 0;
 				}
 				else
 				{
-					myWoodBreak[num] = 1;
+					myWoodBreak[pos] = 1;
 				}
-				num++;
+				pos++;
 				if (component.joint2 == null)
 				{
-					myWoodBreak[num] = 0;
+					myWoodBreak[pos] = 0;
 				}
 				else
 				{
-					myWoodBreak[num] = 1;
+					myWoodBreak[pos] = 1;
 				}
-				num++;
+				pos++;
 			}
 		}
 		// The same array goes to two places: first the quick-save file under MySave, then the copy
@@ -54,52 +54,52 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		{
 			ES3.Save("BENEATH_Tables", myWoodBreak, "MySave/Bauer_saveTb3.txt");
 		}
-		// Only the listed values of currentSaveID give a folder name. Any other value leaves text
+		// Only the listed values of currentSaveID give a folder name. Any other value leaves slotFolder
 		// empty, so the path becomes Path_to_Save followed directly by "/Bauer_saveTb…".
-		string text = "";
+		string slotFolder = "";
 		if (currentSaveID == 1)
 		{
-			text = "Bauer_1";
+			slotFolder = "Bauer_1";
 		}
 		if (currentSaveID == 3)
 		{
-			text = "Bauer_3";
+			slotFolder = "Bauer_3";
 		}
 		if (currentSaveID == 4)
 		{
-			text = "Bauer_4";
+			slotFolder = "Bauer_4";
 		}
 		if (currentSaveID == 5)
 		{
-			text = "Bauer_5";
+			slotFolder = "Bauer_5";
 		}
 		if (currentSaveID == 7)
 		{
-			text = "Bauer_7";
+			slotFolder = "Bauer_7";
 		}
 		if (currentSaveID == 8)
 		{
-			text = "Bauer_8";
+			slotFolder = "Bauer_8";
 		}
 		if (currentSaveID == 9)
 		{
-			text = "Bauer_9";
+			slotFolder = "Bauer_9";
 		}
 		if (currentSaveID == 10)
 		{
-			text = "Bauer_10";
+			slotFolder = "Bauer_10";
 		}
 		if (id == 1)
 		{
-			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + text + "/Bauer_saveTb1.txt");
+			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + slotFolder + "/Bauer_saveTb1.txt");
 		}
 		if (id == 2)
 		{
-			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + text + "/Bauer_saveTb2.txt");
+			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + slotFolder + "/Bauer_saveTb2.txt");
 		}
 		if (id == 3)
 		{
-			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + text + "/Bauer_saveTb3.txt");
+			ES3.Save("BENEATH_Tables", myWoodBreak, Path_to_Save + slotFolder + "/Bauer_saveTb3.txt");
 		}
 	}
 
@@ -286,7 +286,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 	/// </summary>
 	public void SaveCE_Break(int id)
 	{
-		int num = 0;
+		int pos = 0;
 		global::id[] array = FindObjectsOfType<global::id>();
 		foreach (global::id item in array)
 		{
@@ -295,12 +295,12 @@ public partial class QuickSave_Bauer : MonoBehaviour
 			// even when their renderer is gone.
 			if (component.name == "cement_break" && item.GetComponent<Renderer>() == null)
 			{
-				myCementBreak[num] = component.ID;
-				num++;
+				myCementBreak[pos] = component.ID;
+				pos++;
 			}
 		}
 		// Entries past the broken pieces found now are marked unused, so no piece matches them.
-		for (int k = num; k < myCementBreak.Length; k++)
+		for (int k = pos; k < myCementBreak.Length; k++)
 		{
 			myCementBreak[k] = int.MinValue;
 		}
@@ -318,50 +318,50 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		}
 		// Folder names follow the same mapping as in SaveWoodenTables. Unlisted values of
 		// currentSaveID leave the name empty.
-		string text = "";
+		string slotFolder = "";
 		if (currentSaveID == 1)
 		{
-			text = "Bauer_1";
+			slotFolder = "Bauer_1";
 		}
 		if (currentSaveID == 3)
 		{
-			text = "Bauer_3";
+			slotFolder = "Bauer_3";
 		}
 		if (currentSaveID == 4)
 		{
-			text = "Bauer_4";
+			slotFolder = "Bauer_4";
 		}
 		if (currentSaveID == 5)
 		{
-			text = "Bauer_5";
+			slotFolder = "Bauer_5";
 		}
 		if (currentSaveID == 7)
 		{
-			text = "Bauer_7";
+			slotFolder = "Bauer_7";
 		}
 		if (currentSaveID == 8)
 		{
-			text = "Bauer_8";
+			slotFolder = "Bauer_8";
 		}
 		if (currentSaveID == 9)
 		{
-			text = "Bauer_9";
+			slotFolder = "Bauer_9";
 		}
 		if (currentSaveID == 10)
 		{
-			text = "Bauer_10";
+			slotFolder = "Bauer_10";
 		}
 		if (id == 1)
 		{
-			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + text + "/Bauer_saveCementB1.txt");
+			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + slotFolder + "/Bauer_saveCementB1.txt");
 		}
 		else if (id == 2)
 		{
-			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + text + "/Bauer_saveCementB2.txt");
+			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + slotFolder + "/Bauer_saveCementB2.txt");
 		}
 		else if (id == 3)
 		{
-			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + text + "/Bauer_saveCementB3.txt");
+			ES3.Save("BENEATH_Cement", myCementBreak, Path_to_Save + slotFolder + "/Bauer_saveCementB3.txt");
 		}
 	}
 
@@ -371,7 +371,7 @@ public partial class QuickSave_Bauer : MonoBehaviour
 	/// </summary>
 	public void SaveWood(int id)
 	{
-		int num = 0;
+		int pos = 0;
 		GameObject[] array = GameObject.FindGameObjectsWithTag("Wood");
 		foreach (GameObject gameObject in array)
 		{
@@ -380,8 +380,8 @@ public partial class QuickSave_Bauer : MonoBehaviour
 				// Each counted wood object must carry an id component, because its ID is read
 				// without a null check.
 				global::id component = gameObject.GetComponent<global::id>();
-				myWood[num] = component.ID;
-				num++;
+				myWood[pos] = component.ID;
+				pos++;
 			}
 		}
 		if (id == 1)
@@ -396,50 +396,50 @@ public partial class QuickSave_Bauer : MonoBehaviour
 		{
 			ES3.Save("BENEATH_Wood", myWood, "MySave/Bauer_saveW3.txt");
 		}
-		string text = "";
+		string slotFolder = "";
 		if (currentSaveID == 1)
 		{
-			text = "Bauer_1";
+			slotFolder = "Bauer_1";
 		}
 		if (currentSaveID == 3)
 		{
-			text = "Bauer_3";
+			slotFolder = "Bauer_3";
 		}
 		if (currentSaveID == 4)
 		{
-			text = "Bauer_4";
+			slotFolder = "Bauer_4";
 		}
 		if (currentSaveID == 5)
 		{
-			text = "Bauer_5";
+			slotFolder = "Bauer_5";
 		}
 		if (currentSaveID == 7)
 		{
-			text = "Bauer_7";
+			slotFolder = "Bauer_7";
 		}
 		if (currentSaveID == 8)
 		{
-			text = "Bauer_8";
+			slotFolder = "Bauer_8";
 		}
 		if (currentSaveID == 9)
 		{
-			text = "Bauer_9";
+			slotFolder = "Bauer_9";
 		}
 		if (currentSaveID == 10)
 		{
-			text = "Bauer_10";
+			slotFolder = "Bauer_10";
 		}
 		if (id == 1)
 		{
-			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + text + "/Bauer_saveW1.txt");
+			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + slotFolder + "/Bauer_saveW1.txt");
 		}
 		else if (id == 2)
 		{
-			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + text + "/Bauer_saveW2.txt");
+			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + slotFolder + "/Bauer_saveW2.txt");
 		}
 		else if (id == 3)
 		{
-			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + text + "/Bauer_saveW3.txt");
+			ES3.Save("BENEATH_Wood", myWood, Path_to_Save + slotFolder + "/Bauer_saveW3.txt");
 		}
 	}
 
@@ -628,22 +628,22 @@ public partial class QuickSave_Bauer : MonoBehaviour
 	/// </summary>
 	public void SaveLockers(int id)
 	{
-		int num = 0;
+		int pos = 0;
 		Cabinet1[] array = FindObjectsOfType<Cabinet1>();
 		foreach (Cabinet1 cabinet in array)
 		{
 			Cabinet1 component = cabinet.GetComponent<Cabinet1>();
-			mySaveCabinets[num] = component.ID;
-			num++;
+			mySaveCabinets[pos] = component.ID;
+			pos++;
 			if (component.tag == "Untagged")
 			{
-				mySaveCabinets[num] = 1;
+				mySaveCabinets[pos] = 1;
 			}
 			else
 			{
-				mySaveCabinets[num] = 0;
+				mySaveCabinets[pos] = 0;
 			}
-			num++;
+			pos++;
 		}
 		if (id == 1)
 		{
@@ -658,50 +658,50 @@ public partial class QuickSave_Bauer : MonoBehaviour
 			ES3.Save("BENEATH_Cabinets", mySaveCabinets, "MySave/Bauer_saveCa3.txt");
 		}
 		// Folder names follow the same currentSaveID mapping as the other save methods.
-		string text = "";
+		string slotFolder = "";
 		if (currentSaveID == 1)
 		{
-			text = "Bauer_1";
+			slotFolder = "Bauer_1";
 		}
 		if (currentSaveID == 3)
 		{
-			text = "Bauer_3";
+			slotFolder = "Bauer_3";
 		}
 		if (currentSaveID == 4)
 		{
-			text = "Bauer_4";
+			slotFolder = "Bauer_4";
 		}
 		if (currentSaveID == 5)
 		{
-			text = "Bauer_5";
+			slotFolder = "Bauer_5";
 		}
 		if (currentSaveID == 7)
 		{
-			text = "Bauer_7";
+			slotFolder = "Bauer_7";
 		}
 		if (currentSaveID == 8)
 		{
-			text = "Bauer_8";
+			slotFolder = "Bauer_8";
 		}
 		if (currentSaveID == 9)
 		{
-			text = "Bauer_9";
+			slotFolder = "Bauer_9";
 		}
 		if (currentSaveID == 10)
 		{
-			text = "Bauer_10";
+			slotFolder = "Bauer_10";
 		}
 		if (id == 1)
 		{
-			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + text + "/Bauer_saveCa1.txt");
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + slotFolder + "/Bauer_saveCa1.txt");
 		}
 		else if (id == 2)
 		{
-			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + text + "/Bauer_saveCa2.txt");
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + slotFolder + "/Bauer_saveCa2.txt");
 		}
 		else if (id == 3)
 		{
-			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + text + "/Bauer_saveCa3.txt");
+			ES3.Save("BENEATH_Cabinets", mySaveCabinets, Path_to_Save + slotFolder + "/Bauer_saveCa3.txt");
 		}
 	}
 }

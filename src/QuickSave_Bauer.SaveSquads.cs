@@ -578,7 +578,7 @@ public partial class QuickSave_Bauer : MonoBehaviour {
 		foreach (var item in FindObjectsOfType(typeof(ItemsPick)))
 		{
 			// Each item is stored as 8 floats: id, SaveID, position x, y, z, then euler x, y, z.
-			itempick = ((GameObject)(item as Component).gameObject).GetComponent<ItemsPick> ();
+			itempick = (item as Component).gameObject.GetComponent<ItemsPick> ();
 				myPickups [pos] = itempick.id;
 			pos ++;
 			myPickups [pos] = itempick.SaveID;

@@ -284,7 +284,7 @@ public class QuickSave_Sierra : MonoBehaviour
     this.PlayerDetails.myHealth = (float) this.mySave[42];
     this.PlayerDetails.ActiveGun = this.mySave[43];
     this.PlayerDetails.Medic_amt = this.mySave[44];
-    Debug.Log((object) this.PlayerDetails.OxygenTimer);
+    Debug.Log(this.PlayerDetails.OxygenTimer);
     // Oxygen is also truncated by its (int) cast on save: 37.8 seconds returns as 37.
     this.PlayerDetails.OxygenTimer = (float) this.mySave[45];
     // A copy is cached because later load steps call messages that may change OxygenTimer.
@@ -336,9 +336,9 @@ public class QuickSave_Sierra : MonoBehaviour
         this.PlayerDetails.pickingWtime = 0.0f;
         // The HUD text is refreshed by message because it is not bound to the ammo fields.
         string text = this.PlayerDetails.Shotgun_Current_Clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) text);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", text);
         string str = this.PlayerDetails.Shotgun_Total_Ammo.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str);
         this.PlayerDetails._DoubleBarrelShotgun.active = true;
         this.PlayerDetails.double_shotgun_icon.active = true;
         this.PlayerDetails._DoubleBarrelShotgun_Animation.Play("Shot_Idle");
@@ -353,9 +353,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str1 = this.PlayerDetails.Shotgun_Current_Clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str1);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str1);
         string str2 = this.PlayerDetails.Shotgun_Total_Ammo.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str2);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str2);
         this.PlayerDetails._Shotgun.active = true;
         this.PlayerDetails.shotgun_icon.active = true;
         this.PlayerDetails._Shotgun.SendMessage("EquipFlash");
@@ -374,9 +374,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str3 = this.PlayerDetails.Pistol_Current_Clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str3);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str3);
         string str4 = this.PlayerDetails.Pistol_Total_Ammo.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str4);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str4);
         this.PlayerDetails._Pistol.active = true;
         this.PlayerDetails.pistol_icon.active = true;
         this.PlayerDetails.Pistolgun_Shoot.Play("ShotEmpty");
@@ -389,9 +389,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string text = this.PlayerDetails.Pistol_Current_Clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) text);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", text);
         string str = this.PlayerDetails.Pistol_Total_Ammo.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str);
         this.PlayerDetails._Beretta.active = true;
         this.PlayerDetails._Beretta_Animation.CrossFade("Idle", 0.3f);
       }
@@ -405,9 +405,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str5 = this.PlayerDetails.magnum_current_clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str5);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str5);
         string str6 = this.PlayerDetails.magnum_total_clip.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str6);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str6);
         this.PlayerDetails._Magnum.active = true;
         this.PlayerDetails.pistol_Magnum.active = true;
         this.PlayerDetails._Magnum_Animation.CrossFade("Idle", 0.3f);
@@ -432,9 +432,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str7 = this.PlayerDetails.MachineGun_Current_Clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str7);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str7);
         string str8 = this.PlayerDetails.MachineGun_Total_Ammo.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str8);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str8);
         this.PlayerDetails.smg_icon.active = true;
         this.PlayerDetails.newPistol_Idle.Play("RifleAimBasicIdle");
       }
@@ -449,9 +449,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str9 = this.PlayerDetails.MachineGun_Current_Clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str9);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str9);
         string str10 = this.PlayerDetails.MachineGun_Total_Ammo.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str10);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str10);
         this.PlayerDetails.hk416_icon.active = true;
         this.PlayerDetails.HK416_Animation.Play("RifleAimBasicIdle");
       }
@@ -468,9 +468,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str11 = this.PlayerDetails.MachineGun_Current_Clip_762.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str11);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str11);
         string str12 = this.PlayerDetails.MachineGun_Total_Ammo_762.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str12);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str12);
         this.PlayerDetails.ak15_icon.active = true;
         this.PlayerDetails.AK12_Animation.Play("RifleAimBasicIdle");
       }
@@ -489,9 +489,9 @@ public class QuickSave_Sierra : MonoBehaviour
         this.PlayerDetails.pickingWtime = 0.0f;
         // All three small SMGs share the smg9 ammo counters.
         string str13 = this.PlayerDetails.smg9_current_clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str13);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str13);
         string str14 = this.PlayerDetails.smg9_total_clip.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str14);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str14);
         this.PlayerDetails.Uzi_icon.active = true;
         this.PlayerDetails._Uzi.active = true;
         this.PlayerDetails._Uzi_Animation.CrossFadeQueued("Idle", 0.3f);
@@ -504,9 +504,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str15 = this.PlayerDetails.smg9_current_clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str15);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str15);
         string str16 = this.PlayerDetails.smg9_total_clip.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str16);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str16);
         this.PlayerDetails.MP15_icon.active = true;
         this.PlayerDetails._Mp5.active = true;
         this.PlayerDetails._Mp5_Animation.CrossFade("Idle", 0.3f);
@@ -521,9 +521,9 @@ public class QuickSave_Sierra : MonoBehaviour
           this.PlayerDetails.myAmmo.active = true;
         this.PlayerDetails.pickingWtime = 0.0f;
         string str17 = this.PlayerDetails.smg9_current_clip.ToString();
-        this.PlayerDetails.myAmmo.SendMessage("UpdateText", (object) str17);
+        this.PlayerDetails.myAmmo.SendMessage("UpdateText", str17);
         string str18 = this.PlayerDetails.smg9_total_clip.ToString();
-        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", (object) str18);
+        this.PlayerDetails.myTotalAmmo.SendMessage("UpdateText", str18);
         this.PlayerDetails.MP9_icon.active = true;
         this.PlayerDetails._Mp9.active = true;
         this.PlayerDetails._Mp9_Animation.CrossFade("Idle", 0.3f);
@@ -571,9 +571,9 @@ public class QuickSave_Sierra : MonoBehaviour
   public void QuickLoad_ID_from_SaveSlot(int idSlot)
   {
     int id = -1;
-    Debug.Log((object) "/////////////////////////////////////////QuickLoad_ID_from_SaveSlot///////////////////////////////////////////////");
-    Debug.Log((object) id);
-    Debug.Log((object) "/////////////////////////////////////////QuickLoad_ID_from_SaveSlot///////////////////////////////////////////////");
+    Debug.Log("/////////////////////////////////////////QuickLoad_ID_from_SaveSlot///////////////////////////////////////////////");
+    Debug.Log(id);
+    Debug.Log("/////////////////////////////////////////QuickLoad_ID_from_SaveSlot///////////////////////////////////////////////");
     this.Load_Custom_Level = true;
     this.Load_Custom_Slot = idSlot;
     this.currentSaveID = idSlot;
@@ -615,7 +615,7 @@ public class QuickSave_Sierra : MonoBehaviour
       this.currentFloor = 1;
       this.LoadLevelData(1);
       this.myPlayer.SendMessage("Pickup_Vial_from_Save");
-      this.fpsPlayer.SendMessage("Resume_toFollow", (object) this.fpsPlayer.transform);
+      this.fpsPlayer.SendMessage("Resume_toFollow", this.fpsPlayer.transform);
     }
     else if (id == 27)
     {
@@ -635,7 +635,7 @@ public class QuickSave_Sierra : MonoBehaviour
       this.currentFloor = 1;
       this.LoadLevelData(1);
       this.WaterIn.SendMessage("Beneath_fromSave");
-      this.fpsPlayer.SendMessage("Resume_toFollow", (object) this.fpsPlayer.transform);
+      this.fpsPlayer.SendMessage("Resume_toFollow", this.fpsPlayer.transform);
       this.myPlayer.SendMessage("HelmetOn");
       this.Helmet_Spotlight.active = true;
       this.onExitSub.active = false;
@@ -669,7 +669,7 @@ public class QuickSave_Sierra : MonoBehaviour
       this.currentFloor = 1;
       this.LoadLevelData(1);
       this.WaterIn.SendMessage("Beneath_fromSave");
-      this.fpsPlayer.SendMessage("Resume_toFollow", (object) this.fpsPlayer.transform);
+      this.fpsPlayer.SendMessage("Resume_toFollow", this.fpsPlayer.transform);
       this.myPlayer.SendMessage("HelmetOn");
       this.Helmet_Spotlight.active = true;
       this.onExitSub.active = false;
@@ -693,8 +693,8 @@ public class QuickSave_Sierra : MonoBehaviour
       this.myPlayer.SendMessage("Check_HelmetO2");
       this.myPlayer.SendMessage("Pickup_Vial_from_Save");
       ObjectiveController.SendMessage("HideAllWayPoints");
-      ObjectiveController.SendMessage("setWaypointID", (object) 2);
-      ObjectiveController.SendMessage("showObjective", (object) 2);
+      ObjectiveController.SendMessage("setWaypointID", 2);
+      ObjectiveController.SendMessage("showObjective", 2);
     }
     else if (id == 29)
     {
@@ -714,7 +714,7 @@ public class QuickSave_Sierra : MonoBehaviour
       this.currentFloor = 1;
       this.LoadLevelData(1);
       this.WaterIn.SendMessage("Beneath_fromSave");
-      this.fpsPlayer.SendMessage("Resume_toFollow", (object) this.fpsPlayer.transform);
+      this.fpsPlayer.SendMessage("Resume_toFollow", this.fpsPlayer.transform);
       this.myPlayer.SendMessage("HelmetOn");
       this.Helmet_Spotlight.active = true;
       this.onExitSub.active = false;
@@ -737,8 +737,8 @@ public class QuickSave_Sierra : MonoBehaviour
       this.myPlayer.SendMessage("Pickup_Vial_from_Save");
       this.myPlayer.SendMessage("Pickup_Medalion_From_Save_under");
       ObjectiveController.SendMessage("HideAllWayPoints");
-      ObjectiveController.SendMessage("setWaypointID", (object) 5);
-      ObjectiveController.SendMessage("showObjective", (object) 3);
+      ObjectiveController.SendMessage("setWaypointID", 5);
+      ObjectiveController.SendMessage("showObjective", 3);
     }
     else if (id == 30)
     {
@@ -762,7 +762,7 @@ public class QuickSave_Sierra : MonoBehaviour
       this.fpsPlayer.transform.eulerAngles = eulerAngles;
       this.currentFloor = 1;
       this.LoadLevelData(1);
-      this.fpsPlayer.SendMessage("Resume_toFollow", (object) this.fpsPlayer.transform);
+      this.fpsPlayer.SendMessage("Resume_toFollow", this.fpsPlayer.transform);
       this.onExitSub.active = false;
       this._underFlash.active = false;
       this.EvacuationTrigger.active = false;
@@ -781,8 +781,8 @@ public class QuickSave_Sierra : MonoBehaviour
       this.myPlayer.SendMessage("Pickup_Vial_from_Save");
       this.myPlayer.SendMessage("Pickup_Medalion_From_Save_under");
       ObjectiveController.SendMessage("HideAllWayPoints");
-      ObjectiveController.SendMessage("setWaypointID", (object) 7);
-      ObjectiveController.SendMessage("showObjective", (object) 5);
+      ObjectiveController.SendMessage("setWaypointID", 7);
+      ObjectiveController.SendMessage("showObjective", 5);
       ChangeObjective_1.active = false;
     }
     else if (id == 31)
@@ -807,7 +807,7 @@ public class QuickSave_Sierra : MonoBehaviour
       this.fpsPlayer.transform.eulerAngles = eulerAngles;
       this.currentFloor = 1;
       this.LoadLevelData(1);
-      this.fpsPlayer.SendMessage("Resume_toFollow", (object) this.fpsPlayer.transform);
+      this.fpsPlayer.SendMessage("Resume_toFollow", this.fpsPlayer.transform);
       this.onExitSub.active = false;
       this._underFlash.active = false;
       this.EvacuationTrigger.active = false;
@@ -831,31 +831,31 @@ public class QuickSave_Sierra : MonoBehaviour
       this.metal_around.active = true;
       this.cave_around.active = false;
       ObjectiveController.SendMessage("HideAllWayPoints");
-      ObjectiveController.SendMessage("setWaypointID", (object) 9);
-      ObjectiveController.SendMessage("showObjective", (object) 5);
+      ObjectiveController.SendMessage("setWaypointID", 9);
+      ObjectiveController.SendMessage("showObjective", 5);
       ChangeObjective_1.active = false;
     }
     // Slot weapon data goes to the workbench before LoadInventory, so its per-slot setup is sent
     // before the held weapon is equipped.
     if (idSlot == 26)
     {
-      Debug.Log((object) "Loading sierra 26");
-      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", (object) 26);
+      Debug.Log("Loading sierra 26");
+      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", 26);
     }
     if (idSlot == 28)
     {
-      Debug.Log((object) "Loading sierra 28");
-      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", (object) 28);
+      Debug.Log("Loading sierra 28");
+      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", 28);
     }
     if (idSlot == 30)
     {
-      Debug.Log((object) "Loading sierra 30");
-      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", (object) 30);
+      Debug.Log("Loading sierra 30");
+      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", 30);
     }
     if (idSlot == 31)
     {
-      Debug.Log((object) "Loading sierra 31");
-      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", (object) 31);
+      Debug.Log("Loading sierra 31");
+      this.WorkBench_Save.SendMessage("LoadWeapons_Sierra", 31);
     }
     this.LoadInventory();
     // The scene object named LoadGame_ is removed once the load is applied. Find returns null if

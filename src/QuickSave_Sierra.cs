@@ -579,7 +579,7 @@ public class QuickSave_Sierra : MonoBehaviour
     this.currentSaveID = idSlot;
     id = idSlot;
     CharacterController component = this.fpsPlayer.GetComponent<CharacterController>();
-    ((Collider) component).enabled = false;
+    component.enabled = false;
     // Only these four IDs read a slot file. For 27 or 29, mySave keeps whatever it held before, so
     // LoadData applies stale or default values.
     if (idSlot == 26)
@@ -868,7 +868,7 @@ public class QuickSave_Sierra : MonoBehaviour
       // This runs one second after the load finishes, so the autosave records the state just
       // restored rather than the half-built scene.
       StartCoroutine(this.QuickSave_AfterLoad());
-    ((Collider) component).enabled = true;
+    component.enabled = true;
     StartCoroutine(this.FadeOutBlack2());
   }
 

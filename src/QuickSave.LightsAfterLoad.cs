@@ -185,11 +185,11 @@ public partial class QuickSave : MonoBehaviour
         mySave[51] = PlayerDetails._PaintParts;
 
         System.DateTime dt = System.DateTime.Now;
-        mySave[60] = dt.Day;
-        mySave[61] = dt.Month;
-        mySave[62] = dt.Year;
-        mySave[63] = dt.Hour;
-        mySave[64] = dt.Minute;
+        mySave[(int)save_locations.current_day] = dt.Day;
+        mySave[(int)save_locations.current_month] = dt.Month;
+        mySave[(int)save_locations.current_year] = dt.Year;
+        mySave[(int)save_locations.current_hour] = dt.Hour;
+        mySave[(int)save_locations.current_minute] = dt.Minute;
 
         mySave[70] = PlayerDetails.mySanity;
         mySave[71] = PlayerDetails.CHANGED_DIFFICULTY;

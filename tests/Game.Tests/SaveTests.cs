@@ -158,7 +158,7 @@ namespace Game.Tests
             DateTime after = DateTime.Now;
 
             int[] slot = ES3.Load<int[]>("BENEATH", "MySaves/EndBauer/EndBauer_0/save.txt");
-            DateTime stamped = new DateTime(slot[62], slot[61], slot[60], slot[63], slot[64], 0);
+            DateTime stamped = new DateTime(slot[(int)save_locations.current_year], slot[(int)save_locations.current_month], slot[(int)save_locations.current_day], slot[(int)save_locations.current_hour], slot[(int)save_locations.current_minute], 0);
             Assert.InRange(stamped, new DateTime(before.Year, before.Month, before.Day, before.Hour, before.Minute, 0), after);
             Assert.Equal(stamped.ToString("yyyy/M/d   H:mm"), EndBauerMenuLabel());
         }

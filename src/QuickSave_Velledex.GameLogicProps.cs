@@ -288,8 +288,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         if (have_File_ == true)
         {
             id[] array = Object.FindObjectsOfType<id>();
-            id[] array3 = array;
-            foreach (id obj in array3)
+            foreach (id obj in array)
             {
                 ids = obj.GetComponent<id>();
                 int i = 0;
@@ -322,9 +321,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         id[] array = Object.FindObjectsOfType<id>();
         id ids;
         int Saveslot = 0;
-        id[] array2 = array;
-        id[] array3 = array2;
-        foreach (id obj in array3)
+        foreach (id obj in array)
         {
             ids = obj.GetComponent<id>();
             // The check is on the object name, not a tag. Renaming the prefab instance would stop
@@ -456,9 +453,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         Monitor_Impact[] array = Object.FindObjectsOfType<Monitor_Impact>();
         Monitor_Impact cabinet;
         int Saveslot = 0;
-        Monitor_Impact[] array2 = array;
-        Monitor_Impact[] array3 = array2;
-        foreach (Monitor_Impact obj in array3)
+        foreach (Monitor_Impact obj in array)
         {
             cabinet = obj.GetComponent<Monitor_Impact>();
             mySaveMonitors[Saveslot] = cabinet.ID;
@@ -849,9 +844,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         Cabinet1[] array = Object.FindObjectsOfType<Cabinet1>();
         Cabinet1 cabinet;
         int Saveslot = 0;
-        Cabinet1[] array2 = array;
-        Cabinet1[] array3 = array2;
-        foreach (Cabinet1 obj in array3)
+        foreach (Cabinet1 obj in array)
         {
             cabinet = obj.GetComponent<Cabinet1>();
             mySaveCabinets[Saveslot] = cabinet.ID;
@@ -958,9 +951,7 @@ public partial class QuickSave_Velledex : MonoBehaviour
         ItemsPick[] array = Object.FindObjectsOfType<ItemsPick>();
         ItemsPick cabinet;
         int Saveslot = 0;
-        ItemsPick[] array2 = array;
-        ItemsPick[] array3 = array2;
-        foreach (ItemsPick obj in array3)
+        foreach (ItemsPick obj in array)
         {
             cabinet = obj.GetComponent<ItemsPick>();
             myPickups[Saveslot] = cabinet.id;

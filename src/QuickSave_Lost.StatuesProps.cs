@@ -274,8 +274,7 @@ public partial class QuickSave_Lost : MonoBehaviour
 	{
 		id[] array = UnityEngine.Object.FindObjectsOfType<id>();
 		int num = 0;
-		id[] array2 = array;
-		foreach (id id in array2)
+		foreach (id id in array)
 		{
 			id component = id.GetComponent<id>();
 			if (component.name == "cement_break" && id.GetComponent<Renderer>() == null)
@@ -439,8 +438,7 @@ public partial class QuickSave_Lost : MonoBehaviour
 		{
 			myCulling.SendMessage("EnableAll_Lights");
 		}
-		ExplosiveBarrel[] array2 = array;
-		foreach (ExplosiveBarrel explosiveBarrel in array2)
+		foreach (ExplosiveBarrel explosiveBarrel in array)
 		{
 			ExplosiveBarrel component = explosiveBarrel.GetComponent<ExplosiveBarrel>();
 			mySaveBarrelExplode[num] = component.ID;

@@ -246,8 +246,7 @@ public class Talk_Radio : MonoBehaviour
 	{
 		// Before the antenna is fixed this is the short scene that ends on its own in Update at 3
 		// s. After it is fixed it is the long call that starts the Talk1 chain.
-		bool antenaFixed = this.AntenaFixed;
-		if (!antenaFixed)
+		if (!this.AntenaFixed)
 		{
 			this.theIcon.enabled = false;
 			this.oJogador.SendMessage("No_UICursor");
@@ -266,8 +265,7 @@ public class Talk_Radio : MonoBehaviour
 		}
 		else
 		{
-			bool flag = this.AntenaFixed;
-			if (flag)
+			if (this.AntenaFixed)
 			{
 				this.theIcon.enabled = false;
 				this.oJogador.SendMessage("No_UICursor");
@@ -395,11 +393,9 @@ public class Talk_Radio : MonoBehaviour
 	// Token: 0x06002DA0 RID: 11680 RVA: 0x0004EBA8 File Offset: 0x0004CDA8
 	private void Update()
 	{
-		bool flag = !this.AntenaFixed;
-		if (flag)
+		if (!this.AntenaFixed)
 		{
-			bool close_now = this.Close_now;
-			if (close_now)
+			if (this.Close_now)
 			{
 				this.pos = this.oJogador.transform.position;
 				this.rot = this.oJogador.transform.rotation;
@@ -411,13 +407,11 @@ public class Talk_Radio : MonoBehaviour
 				this.exitTime += Time.deltaTime;
 				// At 0.01 s the arms are hidden almost at once, so they do not show during the way
 				// back.
-				bool flag2 = (double)this.exitTime >= 0.01;
-				if (flag2)
+				if (this.exitTime >= 0.01)
 				{
 					this.Radio_Arms.active = false;
 				}
-				bool flag3 = (double)this.exitTime >= 0.4;
-				if (flag3)
+				if (this.exitTime >= 0.4)
 				{
 					this.Close_now = false;
 					// The view is handed back to the recoil rig, undoing the move to myCamera3
@@ -443,8 +437,7 @@ public class Talk_Radio : MonoBehaviour
 			}
 			else
 			{
-				bool open_now = this.Open_now;
-				if (open_now)
+				if (this.Open_now)
 				{
 					this.pos = this.oJogador.transform.position;
 					this.rot = this.oJogador.transform.rotation;
@@ -452,8 +445,7 @@ public class Talk_Radio : MonoBehaviour
 					this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera3.transform.rotation, Time.deltaTime * this.smooth);
 					// The view is attached to the scene camera only after 0.3 s of blending, so it
 					// does not jump.
-					bool flag4 = !this.Inside && (double)this.enterTime >= 0.3;
-					if (flag4)
+					if (!this.Inside && this.enterTime >= 0.3)
 					{
 						this.Inside = true;
 						this.oJogador.transform.parent = this.myCamera3.transform;
@@ -461,14 +453,12 @@ public class Talk_Radio : MonoBehaviour
 					this.enterTime += Time.deltaTime;
 					// The player line plays at 2 s and the scene starts closing at 3 s, so there
 					// is 1 s of the line left on screen.
-					bool flag5 = (double)this.enterTime >= 2.0 && !this.radio_talked;
-					if (flag5)
+					if (this.enterTime >= 2.0 && !this.radio_talked)
 					{
 						this.radio_talked = true;
 						this.noRadioTalk();
 					}
-					bool flag6 = (double)this.enterTime >= 3.0;
-					if (flag6)
+					if (this.enterTime >= 3.0)
 					{
 						this.Open_now = false;
 						this.Close_now = true;
@@ -478,17 +468,14 @@ public class Talk_Radio : MonoBehaviour
 		}
 		else
 		{
-			bool antenaFixed = this.AntenaFixed;
-			if (antenaFixed)
+			if (this.AntenaFixed)
 			{
 				// The prompt shows only while the player is closer than 3 units and the scene is
 				// not open.
 				this.aDistancia = Vector3.Distance(this.theIcon.transform.position, this.fpsPlayer.transform.position);
-				bool flag7 = !this.Open_now;
-				if (flag7)
+				if (!this.Open_now)
 				{
-					bool flag8 = (double)this.aDistancia < 3.0;
-					if (flag8)
+					if (this.aDistancia < 3.0)
 					{
 						this.theIcon.enabled = true;
 					}
@@ -497,21 +484,18 @@ public class Talk_Radio : MonoBehaviour
 						this.theIcon.enabled = false;
 					}
 				}
-				bool close_now2 = this.Close_now;
-				if (close_now2)
+				if (this.Close_now)
 				{
 					this.pos = this.oJogador.transform.position;
 					this.rot = this.oJogador.transform.rotation;
 					this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera_Pos, Time.deltaTime * this.smooth);
 					this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera_Rot, Time.deltaTime * this.smooth);
 					this.exitTime += Time.deltaTime;
-					bool flag9 = (double)this.exitTime >= 0.01;
-					if (flag9)
+					if (this.exitTime >= 0.01)
 					{
 						this.Radio_Arms2.active = false;
 					}
-					bool flag10 = (double)this.exitTime >= 0.4;
-					if (flag10)
+					if (this.exitTime >= 0.4)
 					{
 						this.Close_now = false;
 						this.Radio_Arms2.active = false;
@@ -538,15 +522,13 @@ public class Talk_Radio : MonoBehaviour
 				}
 				else
 				{
-					bool open_now2 = this.Open_now;
-					if (open_now2)
+					if (this.Open_now)
 					{
 						this.pos = this.oJogador.transform.position;
 						this.rot = this.oJogador.transform.rotation;
 						this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera4.transform.position, Time.deltaTime * this.smooth);
 						this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera4.transform.rotation, Time.deltaTime * this.smooth);
-						bool flag11 = !this.Inside && (double)this.enterTime >= 0.3;
-						if (flag11)
+						if (!this.Inside && this.enterTime >= 0.3)
 						{
 							this.Inside = true;
 							this.oJogador.transform.parent = this.myCamera4.transform;
@@ -554,31 +536,26 @@ public class Talk_Radio : MonoBehaviour
 						this.enterTime += Time.deltaTime;
 						// Each heli flag makes sure its step starts once, because this block runs
 						// on every frame after 19 s.
-						bool flag12 = (double)this.enterTime >= 19.0;
-						if (flag12)
+						if (this.enterTime >= 19.0)
 						{
-							bool flag13 = !this.heliStarted;
-							if (flag13)
+							if (!this.heliStarted)
 							{
 								this.heliStarted = true;
 								this.StartHeli1();
 							}
-							bool flag14 = this.enterTime >= 23.2f && !this.heliStarted2;
-							if (flag14)
+							if (this.enterTime >= 23.2f && !this.heliStarted2)
 							{
 								this.heliStarted2 = true;
 								base.StartCoroutine(this.Heli2());
 							}
 						}
-						bool flag15 = this.enterTime >= 44.4f;
-						if (flag15)
+						if (this.enterTime >= 44.4f)
 						{
 							// CrossFade is called on every frame from 44.4 s to 45 s, which lets
 							// the hand animation start 0.6 s before the scene starts closing.
 							this.myAnimatedHand.CrossFade("removeHand", 0.3f);
 						}
-						bool flag16 = (double)this.enterTime >= 45.0;
-						if (flag16)
+						if (this.enterTime >= 45.0)
 						{
 							this.Open_now = false;
 							this.Close_now = true;

@@ -139,12 +139,10 @@ public class Turn_Dead : MonoBehaviour
 	{
 		// Testing with Unity's bool operator is false once theIcon has been destroyed in
 		// OpenComputer.
-		bool flag = this.theIcon;
-		if (flag)
+		if (this.theIcon)
 		{
 			this.aDistancia = Vector3.Distance(this.theIcon.transform.position, this.fpsPlayer.transform.position);
-			bool flag2 = (double)this.aDistancia < 3.0;
-			if (flag2)
+			if (this.aDistancia < 3.0)
 			{
 				this.theIcon.enabled = true;
 			}
@@ -153,16 +151,14 @@ public class Turn_Dead : MonoBehaviour
 				this.theIcon.enabled = false;
 			}
 		}
-		bool close_now = this.Close_now;
-		if (close_now)
+		if (this.Close_now)
 		{
 			this.pos = this.oJogador.transform.position;
 			this.rot = this.oJogador.transform.rotation;
 			this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera_Pos, Time.deltaTime * this.smooth);
 			this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera_Rot, Time.deltaTime * this.smooth);
 			this.exitTime += Time.deltaTime;
-			bool flag3 = (double)this.exitTime >= 0.4;
-			if (flag3)
+			if (this.exitTime >= 0.4)
 			{
 				this.Close_now = false;
 				this.oJogador.transform.position = this.myCamera_Pos;
@@ -187,20 +183,17 @@ public class Turn_Dead : MonoBehaviour
 		}
 		else
 		{
-			bool open_now = this.Open_now;
-			if (open_now)
+			if (this.Open_now)
 			{
 				this.pos = this.oJogador.transform.position;
 				this.rot = this.oJogador.transform.rotation;
 				this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera2.transform.position, Time.deltaTime * this.smooth);
 				this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera2.transform.rotation, Time.deltaTime * this.smooth);
-				bool flag4 = this.enterTime >= 0.8f;
-				if (flag4)
+				if (this.enterTime >= 0.8f)
 				{
 					// IsPlaying is checked so the sound starts only once while this block runs
 					// each frame.
-					bool flag5 = !this._Soundfx.IsPlaying();
-					if (flag5)
+					if (!this._Soundfx.IsPlaying())
 					{
 						this._Soundfx.Play();
 					}
@@ -214,23 +207,20 @@ public class Turn_Dead : MonoBehaviour
 					this.mesh2.active = false;
 					this.mesh3.active = false;
 				}
-				bool flag6 = !this.Inside && (double)this.enterTime >= 0.3;
-				if (flag6)
+				if (!this.Inside && this.enterTime >= 0.3)
 				{
 					this.Inside = true;
 					this.oJogador.transform.parent = this.myCamera2.transform;
 				}
 				// The voice plays at 3.9 s and the scene starts closing at 7.3 s. playedV keeps it
 				// to a single play.
-				bool flag7 = this.enterTime >= 3.9f && !this.playedV;
-				if (flag7)
+				if (this.enterTime >= 3.9f && !this.playedV)
 				{
 					this.playedV = true;
 					this.PlayVoice();
 				}
 				this.enterTime += Time.deltaTime;
-				bool flag8 = (double)this.enterTime >= 7.3;
-				if (flag8)
+				if (this.enterTime >= 7.3)
 				{
 					this.short_sleeves.enabled = false;
 					this.hands.enabled = false;

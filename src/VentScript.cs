@@ -119,8 +119,7 @@ public class VentScript : MonoBehaviour
 		// same, so the set of active objects should not change while the player is in the vent.
 		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("SquadManager"))
 		{
-			bool active = gameObject.active;
-			if (active)
+			if (gameObject.active)
 			{
 				gameObject.SendMessage("PausePlatoon");
 			}
@@ -132,8 +131,7 @@ public class VentScript : MonoBehaviour
 	{
 		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("SquadManager"))
 		{
-			bool active = gameObject.active;
-			if (active)
+			if (gameObject.active)
 			{
 				gameObject.SendMessage("UnPause_Platoon");
 			}
@@ -168,16 +166,14 @@ public class VentScript : MonoBehaviour
 	// Token: 0x06003086 RID: 12422 RVA: 0x00059A90 File Offset: 0x00057C90
 	private void Update()
 	{
-		bool close_now = this.Close_now;
-		if (close_now)
+		if (this.Close_now)
 		{
 			this.pos = this.oJogador.transform.position;
 			this.rot = this.oJogador.transform.rotation;
 			this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera_Pos, Time.deltaTime * this.smooth);
 			this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera_Rot, Time.deltaTime * this.smooth);
 			this.exitTime += Time.deltaTime;
-			bool flag = (double)this.exitTime >= 0.4;
-			if (flag)
+			if (this.exitTime >= 0.4)
 			{
 				this.Close_now = false;
 				this.oJogador.transform.position = this.myCamera_Pos;
@@ -196,8 +192,7 @@ public class VentScript : MonoBehaviour
 				// It is set to true just before it is read, so the player always ends crouched
 				// after leaving the vent.
 				this.CrouchAfterOpen = true;
-				bool crouchAfterOpen = this.CrouchAfterOpen;
-				if (crouchAfterOpen)
+				if (this.CrouchAfterOpen)
 				{
 					this.fpsPlayer.SendMessage("pCrouch");
 				}
@@ -206,13 +201,11 @@ public class VentScript : MonoBehaviour
 		}
 		else
 		{
-			bool open_now = this.Open_now;
-			if (open_now)
+			if (this.Open_now)
 			{
 				// The arms are hidden for the first showArmsTime seconds (0.2 s by default).
 				this.showArms += Time.deltaTime;
-				bool flag2 = (double)this.showArms >= (double)this.showArmsTime;
-				if (flag2)
+				if (this.showArms >= this.showArmsTime)
 				{
 					this.short_sleeves.enabled = true;
 					this.hands.enabled = true;
@@ -223,8 +216,7 @@ public class VentScript : MonoBehaviour
 				// default.
 				this.oJogador.transform.position = Vector3.Lerp(this.pos, this.myCamera2.transform.position + this.myCamera2.transform.forward * this.cameraNudgeDistance, Time.deltaTime * this.smooth);
 				this.oJogador.transform.rotation = Quaternion.Lerp(this.rot, this.myCamera2.transform.rotation, Time.deltaTime * this.smooth);
-				bool flag3 = !this.Inside && (double)this.enterTime >= 0.3;
-				if (flag3)
+				if (!this.Inside && this.enterTime >= 0.3)
 				{
 					this.Inside = true;
 					// The sound starts when the player is attached to the camera. Release is
@@ -235,8 +227,7 @@ public class VentScript : MonoBehaviour
 					this.oJogador.transform.parent = this.myCamera2.transform;
 				}
 				this.enterTime += Time.deltaTime;
-				bool flag4 = (double)this.enterTime >= 4.8;
-				if (flag4)
+				if (this.enterTime >= 4.8)
 				{
 					this.short_sleeves.enabled = false;
 					this.hands.enabled = false;

@@ -7,18 +7,15 @@ public class updateFmodSounds : MonoBehaviour
 	// Token: 0x06004F0F RID: 20239 RVA: 0x00002229 File Offset: 0x00000429
 	public void update_Alarm(float tSpeed)
 	{
-		bool flag = this.sfxAlarm1;
-		if (flag)
+		if (this.sfxAlarm1)
 		{
 			this.sfxAlarm1.SetParameter("DoorStartLowpass", tSpeed, false);
 		}
-		bool flag2 = this.sfxAlarm2;
-		if (flag2)
+		if (this.sfxAlarm2)
 		{
 			this.sfxAlarm2.SetParameter("DoorStartLowpass", tSpeed, false);
 		}
-		bool flag3 = this.sfxOther;
-		if (flag3)
+		if (this.sfxOther)
 		{
 			this.sfxOther.SetParameter("DoorStartLowpass", tSpeed, false);
 		}
@@ -27,13 +24,11 @@ public class updateFmodSounds : MonoBehaviour
 	// Token: 0x06004F10 RID: 20240 RVA: 0x000b9b9c File Offset: 0x000b7d9c
 	private void Update()
 	{
-		bool flag = !this._done;
-		if (flag)
+		if (!this._done)
 		{
 			// At 0.5 per second the parameter rises from 0 to 1 in about 2 s.
 			this.speedU += Time.deltaTime * 0.5f;
-			bool flag2 = (double)this.speedU <= 1.0;
-			if (flag2)
+			if (this.speedU <= 1.0)
 			{
 				this.update_Alarm(this.speedU);
 			}
@@ -41,18 +36,15 @@ public class updateFmodSounds : MonoBehaviour
 			{
 				// A frame time can push speedU past 1, so 1 is set exactly here before the fade
 				// stops. Emitters left empty are skipped.
-				bool flag3 = this.sfxAlarm1;
-				if (flag3)
+				if (this.sfxAlarm1)
 				{
 					this.sfxAlarm1.SetParameter("DoorStartLowpass", 1f, false);
 				}
-				bool flag4 = this.sfxAlarm2;
-				if (flag4)
+				if (this.sfxAlarm2)
 				{
 					this.sfxAlarm2.SetParameter("DoorStartLowpass", 1f, false);
 				}
-				bool flag5 = this.sfxOther;
-				if (flag5)
+				if (this.sfxOther)
 				{
 					this.sfxOther.SetParameter("DoorStartLowpass", 1f, false);
 				}

@@ -8,8 +8,7 @@ public class UnlockfromC : MonoBehaviour
 	{
 		// Each call flips the lock, so calls must come in pairs. The starting state is locked,
 		// with the red light expected on.
-		bool locked = this.Locked;
-		if (locked)
+		if (this.Locked)
 		{
 			this.Locked = false;
 			this.tDoor.SendMessage("EnableDoor");

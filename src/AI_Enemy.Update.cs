@@ -437,7 +437,7 @@ public partial class AI_Enemy : MonoBehaviour
 								{
 									this._proceed = false;
 								}
-								else if ((double)Vector3.Distance(this.lastSprint_Position, base.transform.position) <= 0.1)
+								else if (Vector3.Distance(this.lastSprint_Position, base.transform.position) <= 0.1)
 								{
 									this._proceed = true;
 								}
@@ -525,7 +525,7 @@ public partial class AI_Enemy : MonoBehaviour
 								// With viewAngle 90 this is cos(45°) ≈ 0.707. A dot product above
 								// it means the run direction lies within 45° of the line to the
 								// camera.
-								float cosHalfAngle = Mathf.Cos(0.5f * viewAngle * 0.017453292f);
+								float cosHalfAngle = Mathf.Cos(0.5f * viewAngle * Mathf.Deg2Rad);
 								if (Vector3.Dot(moveDirection, toCameraNormalized) > cosHalfAngle)
 								{
 									this.aDistanciaV = 0f;
@@ -654,7 +654,7 @@ public partial class AI_Enemy : MonoBehaviour
 									this.AfterFlank_TurnAgressive = false;
 								}
 							}
-							else if ((double)this.aDistanciaV < 0.1)
+							else if (this.aDistanciaV < 0.1)
 							{
 								this.Run = false;
 								this.MOVE_Flanking = false;
@@ -1058,13 +1058,13 @@ public partial class AI_Enemy : MonoBehaviour
 										{
 											this.TimeShooting_Standing = 0f;
 											this.myNavMesh.speed = this.run_speed;
-											if ((double)this.myNavMesh.remainingDistance > 0.1)
+											if (this.myNavMesh.remainingDistance > 0.1)
 											{
 												this.myNavMesh.Resume();
 											}
 											this.myAnimator.SetBool("FireStanding", false);
 											this.myAnimator.SetBool("Run_Danger", true);
-											if ((double)this.myNavMesh.remainingDistance > 0.1 && !this.myAnimator.GetNextAnimatorStateInfo(0).IsName("Rifle_RunFwdLoop") && !this.myAnimator.GetCurrentAnimatorStateInfo(0).IsName("Rifle_RunFwdLoop"))
+											if (this.myNavMesh.remainingDistance > 0.1 && !this.myAnimator.GetNextAnimatorStateInfo(0).IsName("Rifle_RunFwdLoop") && !this.myAnimator.GetCurrentAnimatorStateInfo(0).IsName("Rifle_RunFwdLoop"))
 											{
 												this.myAnimator.CrossFade("Rifle_RunFwdLoop", 0.2f);
 											}
@@ -1081,7 +1081,7 @@ public partial class AI_Enemy : MonoBehaviour
 											this.AgressiveShooting += Time.deltaTime;
 											// One shot effect is fired every 0.7 s of accumulated
 											// frame time, and the accumulator resets on each shot.
-											if ((double)this.AgressiveShooting >= 0.7)
+											if (this.AgressiveShooting >= 0.7)
 											{
 												this.AgressiveShooting = 0f;
 												this.Shoot_FX2();
@@ -1091,7 +1091,7 @@ public partial class AI_Enemy : MonoBehaviour
 										{
 											this.TimeShooting_Standing += Time.deltaTime;
 											this.Run = false;
-											if ((double)this.TimeShooting_Standing <= 3.0)
+											if (this.TimeShooting_Standing <= 3.0)
 											{
 												if (this.myNavMesh.enabled)
 												{
@@ -1133,7 +1133,7 @@ public partial class AI_Enemy : MonoBehaviour
 													this.myAnimator.CrossFade("Moving_Agressive", 0.2f);
 												}
 												this.AgressiveShooting += Time.deltaTime;
-												if ((double)this.AgressiveShooting >= 0.7)
+												if (this.AgressiveShooting >= 0.7)
 												{
 													this.AgressiveShooting = 0f;
 													if (this.AimController)
@@ -1236,7 +1236,7 @@ public partial class AI_Enemy : MonoBehaviour
 												this._setAimController(this.AimPlayerH);
 											}
 											this.AgressiveShooting += Time.deltaTime;
-											if ((double)this.AgressiveShooting >= 0.7)
+											if (this.AgressiveShooting >= 0.7)
 											{
 												this.AgressiveShooting = 0f;
 												this.Run = false;
@@ -1249,7 +1249,7 @@ public partial class AI_Enemy : MonoBehaviour
 											// For the first 6 s at mid range (2 to 8 units) the
 											// soldier stands and fires. After that it strafes to a
 											// point 11 units to the player's side.
-											if ((double)this.TimeShooting_Standing <= 6.0)
+											if (this.TimeShooting_Standing <= 6.0)
 											{
 												if (this.myNavMesh.enabled)
 												{
@@ -1264,7 +1264,7 @@ public partial class AI_Enemy : MonoBehaviour
 												this.myAnimator.SetBool("Walk_Danger", false);
 												this.myAnimator.SetBool("Fire", true);
 												this.AgressiveShooting += Time.deltaTime;
-												if ((double)this.AgressiveShooting >= 0.7)
+												if (this.AgressiveShooting >= 0.7)
 												{
 													this.AgressiveShooting = 0f;
 													if (this.AimController)
@@ -1294,7 +1294,7 @@ public partial class AI_Enemy : MonoBehaviour
 												this.myNavMesh.speed = this.walk_speed_danger;
 												this.myAnimator.SetBool("Walk_Danger", true);
 												this.myAnimator.SetBool("FireStanding", false);
-												if ((double)this.myNavMesh.remainingDistance > 0.1 && !this.myAnimator.GetNextAnimatorStateInfo(0).IsName("Moving_Agressive") && !this.myAnimator.GetCurrentAnimatorStateInfo(0).IsName("Moving_Agressive"))
+												if (this.myNavMesh.remainingDistance > 0.1 && !this.myAnimator.GetNextAnimatorStateInfo(0).IsName("Moving_Agressive") && !this.myAnimator.GetCurrentAnimatorStateInfo(0).IsName("Moving_Agressive"))
 												{
 													this.myAnimator.CrossFade("Moving_Agressive", 0.2f);
 												}
@@ -1313,12 +1313,12 @@ public partial class AI_Enemy : MonoBehaviour
 													}
 													this.debugPrint();
 												}
-												if ((double)this.myNavMesh.remainingDistance > 0.1)
+												if (this.myNavMesh.remainingDistance > 0.1)
 												{
 													this.myNavMesh.Resume();
 												}
 												this.AgressiveShooting += Time.deltaTime;
-												if ((double)this.AgressiveShooting >= 0.7)
+												if (this.AgressiveShooting >= 0.7)
 												{
 													this.AgressiveShooting = 0f;
 													if (this.AimController)
@@ -1378,7 +1378,7 @@ public partial class AI_Enemy : MonoBehaviour
 									// After more than 20 s of static firing, the spot is abandoned
 									// and the cover is cleared. Aggression follows only if the
 									// soldier is neither bound to cover nor in close quarters.
-									if ((double)this.Timein_Stand_Fire_Static > 20.0)
+									if (this.Timein_Stand_Fire_Static > 20.0)
 									{
 										if (!this.Always_Stay_in_Cover && !this.CloseQuarters)
 										{
@@ -1395,7 +1395,7 @@ public partial class AI_Enemy : MonoBehaviour
 										// close player keeps the soldier in its firing phase.
 										this.TimeToShoot -= Time.deltaTime;
 										this.aDistanciaV = Vector3.Distance(base.transform.position, this.thePlayer.transform.position);
-										if ((double)this.aDistanciaV < 8.0)
+										if (this.aDistanciaV < 8.0)
 										{
 											this.TimeToShoot = 3f;
 										}
@@ -1562,7 +1562,7 @@ public partial class AI_Enemy : MonoBehaviour
 												// the countdown is held at 0.3; a spent burst pauses
 												// at −0.5 and stays idle down to −1, then restarts
 												// at 0.7.
-												if ((double)this.aDistanciaV < 8.0)
+												if (this.aDistanciaV < 8.0)
 												{
 													this.TimeToShoot = 0.3f;
 												}
@@ -1628,7 +1628,7 @@ public partial class AI_Enemy : MonoBehaviour
 								{
 									this.ReactionTime -= Time.deltaTime;
 									this.Timein_Stand_Fire_Static += Time.deltaTime;
-									if ((double)this.Timein_Stand_Fire_Static > 20.0)
+									if (this.Timein_Stand_Fire_Static > 20.0)
 									{
 										if (!this.Always_Stay_in_Cover && !this.CloseQuarters)
 										{
@@ -1642,7 +1642,7 @@ public partial class AI_Enemy : MonoBehaviour
 									{
 										this.TimeToShoot -= Time.deltaTime;
 										this.aDistanciaV = Vector3.Distance(base.transform.position, this.thePlayer.transform.position);
-										if ((double)this.aDistanciaV < 8.0)
+										if (this.aDistanciaV < 8.0)
 										{
 											// Being forced to 0 after the decrement keeps the
 											// value at or above 0, so a player within 8 units is
@@ -1841,7 +1841,7 @@ public partial class AI_Enemy : MonoBehaviour
 											this.myAnimator.CrossFade("Moving_Agressive", 0.2f);
 										}
 									}
-									else if ((double)this.aDistanciaV < 0.1)
+									else if (this.aDistanciaV < 0.1)
 									{
 										this.Run = false;
 										if (this.AimIK)
@@ -1897,7 +1897,7 @@ public partial class AI_Enemy : MonoBehaviour
 												this.go_Stand_Fire_Static = false;
 											}
 										}
-										else if ((double)this.oldDistanciaX == (double)this.aDistanciaX)
+										else if (this.oldDistanciaX == this.aDistanciaX)
 										{
 											this.Walking_Crouch = false;
 											if (this.AimIK)
@@ -1955,7 +1955,7 @@ public partial class AI_Enemy : MonoBehaviour
 														if (!this.InCover_And_Visible)
 														{
 															this.Visible_for += Time.deltaTime;
-															if ((double)this.Visible_for >= 1.5)
+															if (this.Visible_for >= 1.5)
 															{
 																this.Visible_for = 0f;
 																this.Search_for_Cover();
@@ -1983,7 +1983,7 @@ public partial class AI_Enemy : MonoBehaviour
 											// This roll happens only while the player is within 15
 											// units and the soldier is not already visible in
 											// cover.
-											if ((double)this.aDistanciaX < 15.0)
+											if (this.aDistanciaX < 15.0)
 											{
 												this.Visible_for += Time.deltaTime;
 												if (!this.Always_Stay_in_Cover)
@@ -2049,14 +2049,14 @@ public partial class AI_Enemy : MonoBehaviour
 											// The idle sub-state flips every 0.1 s. Outside alert,
 											// the timer restarts at −2 on the way out, so about
 											// 2.1 s pass before the next decision.
-											if ((double)this.myTime >= 0.1)
+											if (this.myTime >= 0.1)
 											{
 												this.OnSubIdle = true;
 												if (!this.InAlert)
 												{
 													this.myTime = 0f;
 												}
-												this.rndF = (float)UnityEngine.Random.Range(1, 100);
+												this.rndF = UnityEngine.Random.Range(1, 100);
 												this.rndF = 20f;
 											}
 										}
@@ -2068,7 +2068,7 @@ public partial class AI_Enemy : MonoBehaviour
 												this.AimController.enabled = true;
 												this._setAimController(this.AimPlayerH);
 											}
-											if ((double)this.myTime >= 0.1)
+											if (this.myTime >= 0.1)
 											{
 												this.OnSubIdle = false;
 												if (!this.InAlert)
@@ -2196,7 +2196,7 @@ public partial class AI_Enemy : MonoBehaviour
 												this.aDistanciaX = Vector3.Distance(base.transform.position, this.myNavMesh.destination);
 												// Within 0.1 units of the patrol point the soldier
 												// stops and waits 10 s before walking on.
-												if ((double)this.aDistanciaX < 0.1)
+												if (this.aDistanciaX < 0.1)
 												{
 													this._onWaiting = 10f;
 													this.OnWalking = false;
@@ -2248,7 +2248,7 @@ public partial class AI_Enemy : MonoBehaviour
 						if (!this.myNavMesh.enabled)
 						{
 							this.TimeDead += Time.deltaTime;
-							if ((double)this.TimeDead >= 0.7)
+							if (this.TimeDead >= 0.7)
 							{
 								this.TimeDead = 0f;
 								if (this.AimController)

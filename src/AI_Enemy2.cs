@@ -215,9 +215,8 @@ public class AI_Enemy2 : MonoBehaviour
 		{
 			return;
 		}
-		GameObject[] array = myCovers;
 		float magnitude;
-		foreach (GameObject gameObject in array)
+		foreach (GameObject gameObject in myCovers)
 		{
 			magnitude = Vector3.Distance(gameObject.transform.position, base.transform.position);
 			// Same distance band as Search_for_Cover: closer than CoverRadius_toSearch but farther
@@ -408,9 +407,8 @@ public class AI_Enemy2 : MonoBehaviour
 			}
 			if (myCovers != null)
 			{
-				GameObject[] array = myCovers;
 				float magnitude;
-				foreach (GameObject gameObject in array)
+				foreach (GameObject gameObject in myCovers)
 				{
 					magnitude = Vector3.Distance(gameObject.transform.position, base.transform.position);
 					// Only covers closer than CoverRadius_toSearch and farther than 1 unit are
@@ -743,7 +741,7 @@ public class AI_Enemy2 : MonoBehaviour
 				// the first hit.
 				if (!Imhit)
 				{
-					if ((float)Random.Range(0, 100) < 50f)
+					if (Random.Range(0, 100) < 50f)
 					{
 						myAnimator.Play("Hit_");
 					}
@@ -1741,7 +1739,7 @@ public class AI_Enemy2 : MonoBehaviour
 			}
 			myTime += Time.deltaTime;
 			// Every 5 seconds myTime wraps back to 0. The random roll it makes is thrown away.
-			if ((double)myTime >= 5.0)
+			if (myTime >= 5.0)
 			{
 				myTime = 0f;
 				_ = Random.Range(1, 100);

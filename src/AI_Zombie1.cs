@@ -1282,7 +1282,7 @@ public class AI_Zombie1 : MonoBehaviour
 				aDistancia_toTarget = Vector3.Distance(base.transform.position, myNavMesh.destination);
 				// Arrival threshold of 0.2 units. At priority 99 an idle zombie yields to almost
 				// every other agent.
-				if ((double)aDistancia_toTarget < 0.2)
+				if (aDistancia_toTarget < 0.2)
 				{
 					myNavMesh.Stop();
 					myNavMesh.avoidancePriority = 99;

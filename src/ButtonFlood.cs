@@ -93,13 +93,13 @@ public class ButtonFlood : MonoBehaviour
 				// Renames the floors by water depth, probably so other code can pick effects by
 				// floor name. From 0.6 to 1.0 the name is "water", and above 1.0 it is
 				// "water_deep".
-				if ((double)this.movex_ >= 0.6 && (double)this.movex_ <= 1.0)
+				if (this.movex_ >= 0.6 && this.movex_ <= 1.0)
 				{
 					this.floor1.gameObject.name = "water";
 					this.floor2.gameObject.name = "water";
 					this.floor3.gameObject.name = "water";
 				}
-				else if ((double)this.movex_ >= 1.0)
+				else if (this.movex_ >= 1.0)
 				{
 					this.floor1.gameObject.name = "water_deep";
 					this.floor2.gameObject.name = "water_deep";

@@ -144,10 +144,9 @@ public class GrenadeE : MonoBehaviour
                 // Only colliders with a Rigidbody are handled; everything else in range is
                 // skipped.
                 Collider[] array = Physics.OverlapSphere(this.transform.position, 4f);
-                Collider[] array2 = array;
-                for (int j = 0; j < array2.Length; j++)
+                for (int j = 0; j < array.Length; j++)
                 {
-                    Collider collider = array2[j];
+                    Collider collider = array[j];
                     Rigidbody component = collider.GetComponent<Rigidbody>();
                     if (component != null)
                     {

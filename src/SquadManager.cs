@@ -154,36 +154,29 @@ public class SquadManager : MonoBehaviour
 		this.CountSoldiers();
 		if (this.numSoldiers == 1f)
 		{
-			Vector3 vector = nPos;
 			EventInstance eventInstance = RuntimeManager.CreateInstance("event:/AI/Soldiers/NEW_BARKS/Soldiers_Worried_BeingShot");
-			eventInstance.set3DAttributes(RuntimeUtils.To3DAttributes(vector));
+			eventInstance.set3DAttributes(RuntimeUtils.To3DAttributes(nPos));
 			eventInstance.start();
 			eventInstance.release();
 		}
 		else if (this.numSoldiers == 2f)
 		{
-			Vector3 vector2 = nPos;
-			vector2 = nPos;
 			EventInstance eventInstance2 = RuntimeManager.CreateInstance("event:/AI/Soldiers/NEW_BARKS/Soldiers_Agressive_inCombat");
-			eventInstance2.set3DAttributes(RuntimeUtils.To3DAttributes(vector2));
+			eventInstance2.set3DAttributes(RuntimeUtils.To3DAttributes(nPos));
 			eventInstance2.start();
 			eventInstance2.release();
 		}
 		else if (this.numSoldiers == 3f)
 		{
-			Vector3 vector3 = nPos;
-			vector3 = nPos;
 			EventInstance eventInstance3 = RuntimeManager.CreateInstance("event:/AI/Soldiers/NEW_BARKS/Soldiers_Agressive_Angry");
-			eventInstance3.set3DAttributes(RuntimeUtils.To3DAttributes(vector3));
+			eventInstance3.set3DAttributes(RuntimeUtils.To3DAttributes(nPos));
 			eventInstance3.start();
 			eventInstance3.release();
 		}
 		else if (this.numSoldiers == 4f)
 		{
-			Vector3 vector4 = nPos;
-			vector4 = nPos;
 			EventInstance eventInstance4 = RuntimeManager.CreateInstance("event:/AI/Soldiers/NEW_BARKS/Soldiers_Agressive_Angry");
-			eventInstance4.set3DAttributes(RuntimeUtils.To3DAttributes(vector4));
+			eventInstance4.set3DAttributes(RuntimeUtils.To3DAttributes(nPos));
 			eventInstance4.start();
 			eventInstance4.release();
 		}
@@ -273,10 +266,9 @@ public class SquadManager : MonoBehaviour
 		}
 		if (this.belowthis_activateThat)
 		{
-			float num = this.numSoldiers;
 			// Activates the extra objects once the remaining count falls to below_that_number or
 			// lower.
-			if (num <= (float)this.below_that_number)
+			if (this.numSoldiers <= this.below_that_number)
 			{
 				this.belowthis_activateThat.active = true;
 				if (this.belowthis_activateThat2)
@@ -2078,7 +2070,7 @@ public class SquadManager : MonoBehaviour
 			{
 				num++;
 			}
-			if ((float)num != this.numSoldiers)
+			if (num != this.numSoldiers)
 			{
 				UnityEngine.Random.Range(0, 60);
 				this.PlayerFlashesOn = true;

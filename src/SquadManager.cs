@@ -2049,28 +2049,28 @@ public class SquadManager : MonoBehaviour
 	{
 		if (this.FlashLight_DontCare == false && this.PlayerFlashesOn == false)
 		{
-			int num = 0;
+			int alive = 0;
 			if (this.Soldier1 != null && this.Soldier1.name != "Dead" && this.Soldier1.name != "Dead2")
 			{
-				num++;
+				alive++;
 			}
 			if (this.Soldier2 != null && this.Soldier2.name != "Dead" && this.Soldier2.name != "Dead2")
 			{
-				num++;
+				alive++;
 			}
 			if (this.Soldier3 != null && this.Soldier3.name != "Dead" && this.Soldier3.name != "Dead2")
 			{
-				num++;
+				alive++;
 			}
 			if (this.Soldier4 != null && this.Soldier4.name != "Dead" && this.Soldier4.name != "Dead2")
 			{
-				num++;
+				alive++;
 			}
 			if (this.Soldier5 != null && this.Soldier5.name != "Dead" && this.Soldier5.name != "Dead2")
 			{
-				num++;
+				alive++;
 			}
-			if (num != this.numSoldiers)
+			if (alive != this.numSoldiers)
 			{
 				UnityEngine.Random.Range(0, 60);
 				this.PlayerFlashesOn = true;

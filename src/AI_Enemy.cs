@@ -299,10 +299,10 @@ public partial class AI_Enemy : MonoBehaviour
 	/// </summary>
 	public static float SqrDistance(Vector3 a, Vector3 b)
 	{
-		float num = a.x - b.x;
-		float num2 = a.y - b.y;
-		float num3 = a.z - b.z;
-		return num * num + num2 * num2 + num3 * num3;
+		float dx = a.x - b.x;
+		float dy = a.y - b.y;
+		float dz = a.z - b.z;
+		return dx * dx + dy * dy + dz * dz;
 	}
 
 	public void TurnAgressive_AfterFlank()
@@ -386,25 +386,25 @@ public partial class AI_Enemy : MonoBehaviour
 	/// </summary>
 	private Transform GetNearestObject(Transform hit, Vector3 hitPos)
 	{
-		// num holds the squared distance of the best match so far, starting at the square of 100,
-		// so every candidate is compared squared against squared.
-		float num = 100f * 100f;
+		// bestSqrDistance holds the squared distance of the best match so far, starting at the
+		// square of 100, so every candidate is compared squared against squared.
+		float bestSqrDistance = 100f * 100f;
 		Transform result = null;
-		foreach (Transform transform in hit.GetComponentsInChildren<Transform>())
+		foreach (Transform child in hit.GetComponentsInChildren<Transform>())
 		{
-			float num2 = AI_Enemy.SqrDistance(transform.position, hitPos);
-			if (num2 < num)
+			float sqrDistance = AI_Enemy.SqrDistance(child.position, hitPos);
+			if (sqrDistance < bestSqrDistance)
 			{
-				num = num2;
-				result = transform;
+				bestSqrDistance = sqrDistance;
+				result = child;
 			}
 		}
 		// The root is tested after its children, and GetComponentsInChildren already includes the
 		// root itself. Any tie therefore ends on the root.
-		float num3 = AI_Enemy.SqrDistance(hit.position, hitPos);
-		if (num3 < num)
+		float rootSqrDistance = AI_Enemy.SqrDistance(hit.position, hitPos);
+		if (rootSqrDistance < bestSqrDistance)
 		{
-			num = num3;
+			bestSqrDistance = rootSqrDistance;
 			result = hit;
 		}
 		return result;
@@ -453,36 +453,36 @@ public partial class AI_Enemy : MonoBehaviour
 		// Yaw of the normal in degrees, with 57.29578 converting radians to degrees. The extra 180
 		// flips it so the effect faces the other way. For example, normal (1,0,0) gives atan2(1,0)
 		// = 90 degrees, plus 180, which is 270.
-		float num = Mathf.Atan2(this.hit_Normal.x, this.hit_Normal.z) * 57.29578f + 180f;
+		float angle = Mathf.Atan2(this.hit_Normal.x, this.hit_Normal.z) * 57.29578f + 180f;
 		// Random.Range with int bounds excludes the upper bound, so this picks index 0 to 7.
 		// BloodFX must hold at least 8 entries or the next line throws.
-		int num2 = UnityEngine.Random.Range(0, 8);
+		int effectIdx = UnityEngine.Random.Range(0, 8);
 		// The extra 90 degrees of yaw on top of the normal's angle.
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.BloodFX[num2], this.hit_Point, Quaternion.Euler(0f, num + 90f, 0f));
+		GameObject instance = UnityEngine.Object.Instantiate<GameObject>(this.BloodFX[effectIdx], this.hit_Point, Quaternion.Euler(0f, angle + 90f, 0f));
 		// Taken from the spawned effect; it is only dereferenced inside the branch below. A
 		// BloodFX prefab without BFX_BloodSettings throws there.
-		BFX_BloodSettings component = gameObject.GetComponent<BFX_BloodSettings>();
+		BFX_BloodSettings settings = instance.GetComponent<BFX_BloodSettings>();
 		Transform nearestObject = this.GetNearestObject(this.hit_Root, this.hit_Point);
 		if (nearestObject != null)
 		{
-			Transform transform = UnityEngine.Object.Instantiate<GameObject>(this.BloodAttach).transform;
-			transform.position = this.hit_Point;
-			transform.localRotation = Quaternion.identity;
-			transform.localScale = Vector3.one * UnityEngine.Random.Range(0.75f, 1.2f);
+			Transform attachBloodInstance = UnityEngine.Object.Instantiate<GameObject>(this.BloodAttach).transform;
+			attachBloodInstance.position = this.hit_Point;
+			attachBloodInstance.localRotation = Quaternion.identity;
+			attachBloodInstance.localScale = Vector3.one * UnityEngine.Random.Range(0.75f, 1.2f);
 			// The up vector is the reverse of the camera's forward direction, which fixes the
 			// attached decal's roll relative to the viewer. The 90 degree X rotation on the next
 			// line then lays it along the surface.
-			transform.LookAt(this.hit_Point + this.hit_Normal, -this.myCamera.transform.forward);
-			transform.Rotate(90f, 0f, 0f);
+			attachBloodInstance.LookAt(this.hit_Point + this.hit_Normal, -this.myCamera.transform.forward);
+			attachBloodInstance.Rotate(90f, 0f, 0f);
 			// Parenting after placement keeps the world position and rotation, so the decal
 			// follows the bone it is attached to.
-			transform.transform.parent = nearestObject;
+			attachBloodInstance.transform.parent = nearestObject;
 			// Blood pools at the soldier's feet height, not at the height of the hit.
-			component.GroundHeight = base.transform.position.y;
+			settings.GroundHeight = base.transform.position.y;
 		}
 		// The camera object must have a SetVolumetricBlood receiver. SendMessage logs an error if
 		// none exists.
-		this.myCamera.SendMessage("SetVolumetricBlood", gameObject);
+		this.myCamera.SendMessage("SetVolumetricBlood", instance);
 	}
 
 	/// <summary>

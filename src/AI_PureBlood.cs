@@ -341,57 +341,57 @@ public class AI_PureBlood : MonoBehaviour
 			return;
 		}
 
-		var num = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
-		var num2 = Random.Range(0, 8);
-		var gameObject = Instantiate(BloodFX[num2], hit_Point, Quaternion.Euler(0f, num + 90f, 0f));
+		var angle = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
+		var effectIdx = Random.Range(0, 8);
+		var instance = Instantiate(BloodFX[effectIdx], hit_Point, Quaternion.Euler(0f, angle + 90f, 0f));
 		var eventInstance = RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
 		eventInstance.set3DAttributes(RuntimeUtils.To3DAttributes(transform.position));
 		eventInstance.start();
 		eventInstance.release();
-		var component = gameObject.GetComponent<BFX_BloodSettings>();
+		var settings = instance.GetComponent<BFX_BloodSettings>();
 		var nearestObject = GetNearestObject(hit_Root, hit_Point);
 		if (nearestObject != null)
 		{
-			var transform = Instantiate(BloodAttach).transform;
-			transform.position = hit_Point;
-			transform.localRotation = Quaternion.identity;
-			transform.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
-			transform.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
-			transform.Rotate(90f, 0f, 0f);
-			transform.transform.parent = nearestObject;
-			component.GroundHeight = this.transform.position.y;
+			var attachBloodInstance = Instantiate(BloodAttach).transform;
+			attachBloodInstance.position = hit_Point;
+			attachBloodInstance.localRotation = Quaternion.identity;
+			attachBloodInstance.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
+			attachBloodInstance.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
+			attachBloodInstance.Rotate(90f, 0f, 0f);
+			attachBloodInstance.transform.parent = nearestObject;
+			settings.GroundHeight = this.transform.position.y;
 		}
 
-		myCamera.SendMessage("SetVolumetricBlood", gameObject);
+		myCamera.SendMessage("SetVolumetricBlood", instance);
 	}
 
 	// Token: 0x060038AF RID: 14511 RVA: 0x0031CA28 File Offset: 0x0031AC28
 	private void ProcessBloodMelee()
 	{
-		var num = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
-		var num2 = Random.Range(0, 8);
+		var angle = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
+		var effectIdx = Random.Range(0, 8);
 		var vector = transform.position;
 		vector.y += 1f;
-		var gameObject = Instantiate(BloodFX[num2], vector, Quaternion.Euler(0f, num + 90f, 0f));
+		var instance = Instantiate(BloodFX[effectIdx], vector, Quaternion.Euler(0f, angle + 90f, 0f));
 		var eventInstance = RuntimeManager.CreateInstance("event:/Player/Weapons/Hits/MutantCrowbar_Hit");
 		eventInstance.set3DAttributes(RuntimeUtils.To3DAttributes(transform.position));
 		eventInstance.start();
 		eventInstance.release();
-		var component = gameObject.GetComponent<BFX_BloodSettings>();
+		var settings = instance.GetComponent<BFX_BloodSettings>();
 		var nearestObject = GetNearestObject(hit_Root, hit_Point);
 		if (nearestObject != null)
 		{
-			var transform = Instantiate(BloodAttach).transform;
-			transform.position = hit_Point;
-			transform.localRotation = Quaternion.identity;
-			transform.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
-			transform.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
-			transform.Rotate(90f, 0f, 0f);
-			transform.transform.parent = nearestObject;
-			component.GroundHeight = this.transform.position.y;
+			var attachBloodInstance = Instantiate(BloodAttach).transform;
+			attachBloodInstance.position = hit_Point;
+			attachBloodInstance.localRotation = Quaternion.identity;
+			attachBloodInstance.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
+			attachBloodInstance.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
+			attachBloodInstance.Rotate(90f, 0f, 0f);
+			attachBloodInstance.transform.parent = nearestObject;
+			settings.GroundHeight = this.transform.position.y;
 		}
 
-		myCamera.SendMessage("SetVolumetricBlood", gameObject);
+		myCamera.SendMessage("SetVolumetricBlood", instance);
 	}
 
 	// Token: 0x060038B0 RID: 14512 RVA: 0x0031CBA6 File Offset: 0x0031ADA6
@@ -557,28 +557,28 @@ public class AI_PureBlood : MonoBehaviour
 			return;
 		}
 
-		var num = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
+		var angle = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
 		Random.Range(0, 8);
-		var gameObject = Instantiate(BloodFX[14], hit_Point, Quaternion.Euler(0f, num + 90f, 0f));
+		var instance = Instantiate(BloodFX[14], hit_Point, Quaternion.Euler(0f, angle + 90f, 0f));
 		var eventInstance = RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
 		eventInstance.set3DAttributes(RuntimeUtils.To3DAttributes(transform.position));
 		eventInstance.start();
 		eventInstance.release();
-		var component = gameObject.GetComponent<BFX_BloodSettings>();
+		var settings = instance.GetComponent<BFX_BloodSettings>();
 		var nearestObject = GetNearestObject(hit_Root, hit_Point);
 		if (nearestObject != null)
 		{
-			var transform = Instantiate(BloodAttach).transform;
-			transform.position = hit_Point;
-			transform.localRotation = Quaternion.identity;
-			transform.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
-			transform.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
-			transform.Rotate(90f, 0f, 0f);
-			transform.transform.parent = nearestObject;
-			component.GroundHeight = this.transform.position.y;
+			var attachBloodInstance = Instantiate(BloodAttach).transform;
+			attachBloodInstance.position = hit_Point;
+			attachBloodInstance.localRotation = Quaternion.identity;
+			attachBloodInstance.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
+			attachBloodInstance.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
+			attachBloodInstance.Rotate(90f, 0f, 0f);
+			attachBloodInstance.transform.parent = nearestObject;
+			settings.GroundHeight = this.transform.position.y;
 		}
 
-		myCamera.SendMessage("SetVolumetricBlood", gameObject);
+		myCamera.SendMessage("SetVolumetricBlood", instance);
 	}
 
 	// Token: 0x060038BE RID: 14526 RVA: 0x0031CED4 File Offset: 0x0031B0D4
@@ -588,28 +588,28 @@ public class AI_PureBlood : MonoBehaviour
 		theHeadShot = true;
 		if (hit.point.x != 0f && hit.point.y != 0f && hit.point.z != 0f)
 		{
-			var num = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
+			var angle = Mathf.Atan2(hit_Normal.x, hit_Normal.z) * 57.29578f + 180f;
 			Random.Range(0, 8);
-			var gameObject = Instantiate(BloodFX[14], hit_Point, Quaternion.Euler(0f, num + 90f, 0f));
+			var instance = Instantiate(BloodFX[14], hit_Point, Quaternion.Euler(0f, angle + 90f, 0f));
 			var eventInstance = RuntimeManager.CreateInstance("event:/AI/Zombie/New/ImpactGore");
 			eventInstance.set3DAttributes(RuntimeUtils.To3DAttributes(transform.position));
 			eventInstance.start();
 			eventInstance.release();
-			var component = gameObject.GetComponent<BFX_BloodSettings>();
+			var settings = instance.GetComponent<BFX_BloodSettings>();
 			var nearestObject = GetNearestObject(hit_Root, hit_Point);
 			if (nearestObject != null)
 			{
-				var transform = Instantiate(BloodAttach).transform;
-				transform.position = hit_Point;
-				transform.localRotation = Quaternion.identity;
-				transform.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
-				transform.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
-				transform.Rotate(90f, 0f, 0f);
-				transform.transform.parent = nearestObject;
-				component.GroundHeight = this.transform.position.y;
+				var attachBloodInstance = Instantiate(BloodAttach).transform;
+				attachBloodInstance.position = hit_Point;
+				attachBloodInstance.localRotation = Quaternion.identity;
+				attachBloodInstance.localScale = Vector3.one * Random.Range(0.75f, 1.2f);
+				attachBloodInstance.LookAt(hit_Point + hit_Normal, -myCamera.transform.forward);
+				attachBloodInstance.Rotate(90f, 0f, 0f);
+				attachBloodInstance.transform.parent = nearestObject;
+				settings.GroundHeight = this.transform.position.y;
 			}
 
-			myCamera.SendMessage("SetVolumetricBlood", gameObject);
+			myCamera.SendMessage("SetVolumetricBlood", instance);
 		}
 
 		if (!Jumping)

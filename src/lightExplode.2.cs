@@ -13,12 +13,12 @@ public class lightExplode : MonoBehaviour {
 
     void ExplosionNoise()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("SquadManager");
-		foreach (GameObject gameObject in array)
+		GameObject[] squads = GameObject.FindGameObjectsWithTag("SquadManager");
+		foreach (GameObject squad in squads)
 		{
-			if (Vector3.Distance(transform.position, gameObject.transform.position) < 15f)
+			if (Vector3.Distance(transform.position, squad.transform.position) < 15f)
 			{
-				gameObject.SendMessage("Alert");
+				squad.SendMessage("Alert");
 			}
 		}
 	}
@@ -32,25 +32,24 @@ public class lightExplode : MonoBehaviour {
             this.ExplosionNoise();
             Instantiate(this.theExplosion, this.transform.position, Quaternion.identity);
            
-                Collider[] array2 = Physics.OverlapSphere(this.transform.position, 1f);
-                Collider[] array3 = array2;
-                for (int l = 0; l < array3.Length; l++)
+                Collider[] colliders = Physics.OverlapSphere(this.transform.position, 1f);
+                for (int l = 0; l < colliders.Length; l++)
                 {
-                    Collider collider = array3[l];
-                    Rigidbody component = collider.GetComponent<Rigidbody>();
-                    if (component != null)
+                    Collider collider = colliders[l];
+                    Rigidbody body = collider.GetComponent<Rigidbody>();
+                    if (body != null)
                     {
                     // Each component ranges from 0 to 1, so the push never points along negative
                     // x, y or z. At most it is about (80, 80, 80).
                     float x = UnityEngine.Random.Range(0f,1f);
                     float y = UnityEngine.Random.Range(0f, 1f);
                     float z = UnityEngine.Random.Range(0f, 1f);
-                    Vector3 v1 = new Vector3();
-                    v1.x = x;
-                    v1.y = y;
-                    v1.z = z;
+                    Vector3 push = new Vector3();
+                    push.x = x;
+                    push.y = y;
+                    push.z = z;
 
-                        component.AddForce(v1 * 80);
+                        body.AddForce(push * 80);
                     }
                 
 

@@ -179,8 +179,8 @@ public partial class AI_Enemy : MonoBehaviour
                 Shoot_away = false;
                 if (Physics.Raycast(t_ray.origin, t_ray.direction, out hit, 82.2f))
                 {
-                    string name2 = hit.collider.gameObject.name;
-                    Shoot_away = name2 == "Player" || name2 == "Main Camera" || name2 == "WeaponCamera";
+                    string directHitName = hit.collider.gameObject.name;
+                    Shoot_away = directHitName == "Player" || directHitName == "Main Camera" || directHitName == "WeaponCamera";
                 }
                 if (Shoot_away)
                 {

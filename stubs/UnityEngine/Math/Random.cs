@@ -53,8 +53,7 @@ namespace UnityEngine
         {
             get
             {
-                Vector3 d = onUnitSphere;
-                return d * (float)Math.Pow(value, 1.0 / 3.0);
+                return onUnitSphere * (float)Math.Pow(value, 1.0 / 3.0);
             }
         }
         public static Vector3 onUnitSphere

@@ -50,7 +50,7 @@ namespace UnityEngine
         public static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             float mag = axis.magnitude;
-            if (mag < 1E-06f) return identity;
+            if (mag < kEpsilon) return identity;
             return AngleAxisNormalized(angle, axis.x / mag, axis.y / mag, axis.z / mag);
         }
 
@@ -141,14 +141,14 @@ namespace UnityEngine
         public static Quaternion FromToRotation(Vector3 fromDirection, Vector3 toDirection)
         {
             float fm = fromDirection.magnitude, tm = toDirection.magnitude;
-            if (fm < 1E-06f || tm < 1E-06f) return identity;
+            if (fm < kEpsilon || tm < kEpsilon) return identity;
             Vector3 a = fromDirection / fm, b = toDirection / tm;
             float d = Vector3.Dot(a, b);
             if (d > 0.999999f) return identity;
             if (d < -0.999999f)
             {
                 Vector3 axis = Vector3.Cross(Vector3.right, a);
-                if (axis.sqrMagnitude < 1E-06f) axis = Vector3.Cross(Vector3.up, a);
+                if (axis.sqrMagnitude < kEpsilon) axis = Vector3.Cross(Vector3.up, a);
                 return AngleAxis(180f, axis);
             }
             Vector3 c = Vector3.Cross(a, b);

@@ -41,7 +41,7 @@ namespace UnityEngine
         static List<Collider> Colliders()
         {
             var r = new List<Collider>();
-            foreach (Object o in Engine.FindObjects(typeof(Collider), false)) if (((Collider)o).enabled) r.Add((Collider)o);
+            foreach (Collider o in Engine.FindObjects(typeof(Collider), false)) if (o.enabled) r.Add(o);
             return r;
         }
 

@@ -432,8 +432,8 @@ public partial class QuickSave_Lost : MonoBehaviour
 	{
 		ExplosiveBarrel[] array = UnityEngine.Object.FindObjectsOfType<ExplosiveBarrel>();
 		int num = 0;
-		// All lights are enabled before FindObjectsOfType, likely so culled barrels are active and
-		// get found. Culling is turned back on after the save.
+		// All lights are enabled here, after FindObjectsOfType has already run. Culling is turned
+		// back on after the save.
 		if ((bool)myCulling)
 		{
 			myCulling.SendMessage("EnableAll_Lights");

@@ -94,6 +94,15 @@ public class DynamicTypographyByContent : MonoBehaviour
     {
         // The base position is captured on every enable, so the nudge is applied from the
         // unmodified position and does not build up.
+        CaptureBase();
+        ApplyNow();
+        // Storing the text after applying stops LateUpdate from reapplying on the next frame.
+        _lastText = tmp ? tmp.text : null;
+    }
+
+    /// <summary>Stores the unnudged position that the vertical nudge is taken from.</summary>
+    void CaptureBase()
+    {
         if (_hasRT)
         {
             _origAnchoredPos = _rt.anchoredPosition;
@@ -103,9 +112,6 @@ public class DynamicTypographyByContent : MonoBehaviour
             _origLocalPos = transform.localPosition;
         }
         _baseCaptured = true;
-        ApplyNow();
-        // Storing the text after applying stops LateUpdate from reapplying on the next frame.
-        _lastText = tmp ? tmp.text : null;
     }
 
     void OnDisable()
@@ -212,19 +218,11 @@ public class DynamicTypographyByContent : MonoBehaviour
 
         if (applyVerticalNudge)
         {
+            // Called before Awake and OnEnable have run (in the editor), it takes the base first.
             if (!_baseCaptured)
             {
-                _rt = GetComponent<RectTransform>();
-                _hasRT = _rt != null;
-                if (_hasRT)
-                {
-                    _origAnchoredPos = _rt.anchoredPosition;
-                }
-                else
-                {
-                    _origLocalPos = transform.localPosition;
-                }
-                _baseCaptured = true;
+                Awake();
+                CaptureBase();
             }
             if (_hasRT)
             {

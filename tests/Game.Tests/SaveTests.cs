@@ -118,12 +118,7 @@ namespace Game.Tests
             save.PlayerDetails = player;
             player._WeaponParts = 6;
             player._PaintParts = 2;
-            OnSave checkpoint = SceneBuilder.Create<OnSave>("Save_Point");
-            checkpoint.thePlayer = save.gameObject;
-            checkpoint.saveID = 1;
-            checkpoint.saveFloorID = 1;
-            checkpoint.saveLevelID = 1;
-            WalkInto(checkpoint);
+            WalkInto(Checkpoint(save, 1, 1, 1));
 
             player._WeaponParts = 0;
             player._PaintParts = 0;
@@ -292,7 +287,7 @@ namespace Game.Tests
             return save;
         }
 
-        static OnSave Checkpoint(QuickSave_Sierra save, int id, int floor, int level)
+        static OnSave Checkpoint(MonoBehaviour save, int id, int floor, int level)
         {
             OnSave checkpoint = SceneBuilder.Create<OnSave>("Save_Point");
             checkpoint.thePlayer = save.gameObject;

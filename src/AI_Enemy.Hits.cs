@@ -713,7 +713,8 @@ public partial class AI_Enemy : MonoBehaviour
 	}
 	void Kill100(Vector3 hitPoint)
 	{
-		// Outside combat this hit always does 150, ahead of any dynamic override.
+		// Outside combat this hit always does 150, ahead of any dynamic override; in combat the
+		// dynamic value, else 30.
 		if (!inCombat) {
             hit_Damage = 150;
             Kill(hitPoint);
@@ -729,6 +730,10 @@ public partial class AI_Enemy : MonoBehaviour
                 hit_Damage += 10;
             }
         }																			
+        else
+        {
+            hit_Damage = 30;
+        }
         Kill(hitPoint);
 
 	}

@@ -116,6 +116,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void Knife_swing_on_a_soldier_in_combat_takes_its_fixed_30()
+        {
+            BuildPlayer(-2, 0);
+            AI_Enemy soldier = Soldier(1.2f);
+            soldier.inCombat = true;
+
+            Click();
+            Manager.SendMessage("Knife_Shooting");   // the swing's clip event (SwayTest.KnifeAttack)
+
+            Assert.Equal(130f, soldier.Health);   // 30 of 160
+        }
+
+        [Fact]
         public void Knife_swing_strikes_the_zombie_part_ahead_with_the_swing_id()
         {
             BuildPlayer(-2, 0);

@@ -681,9 +681,9 @@ public class AI_Enemy2 : MonoBehaviour
 		int num = hit_Damage;
 		if (!Dead)
 		{
-			// Death is checked before damage is subtracted. The hit that brings Health to 0 or
-			// below only plays a reaction, and the next hit turns the soldier into a ragdoll. With
-			// 100 health and 50 damage, that takes three calls.
+			// The hit that brings Health to 0 or below calls Kill again, which takes this branch
+			// and turns the soldier into a ragdoll. With 100 health and 50 damage, that takes two
+			// hits.
 			if (Health <= 0f)
 			{
 				if ((bool)myHitObject)
@@ -730,6 +730,11 @@ public class AI_Enemy2 : MonoBehaviour
 			{
 				Debug.Log(num);
 				Health -= num;
+				if (Health <= 0f)
+				{
+					Kill(hitPoint);
+					return;
+				}
 				// After health drops to 80 or below, each hit has a 10% chance to make the platoon
 				// react.
 				if (Health <= 80f && Random.Range(0, 100) < 10)

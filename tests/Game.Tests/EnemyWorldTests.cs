@@ -95,6 +95,22 @@ namespace Game.Tests
             Assert.InRange(player.myHealth, 93f, 95f);
         }
 
+        [Fact]
+        public void Soldier_hit_down_to_zero_health_dies_on_that_hit()
+        {
+            AI_Enemy2 soldier = SceneBuilder.Create<AI_Enemy2>("Soldier");
+            AIhit spine = SceneBuilder.Create<AIhit>("Spine");   // his hit relay
+            spine.mother = soldier.gameObject;
+            Runtime.Frame();
+
+            spine.SendMessage("EnemyHit50", Vector3.zero);   // 50 of his 100
+            Assert.Equal("Soldier", soldier.name);
+            spine.SendMessage("EnemyHit50", Vector3.zero);
+
+            Assert.Equal("Dead", soldier.name);
+            Assert.False(soldier.myNavMesh.enabled);
+        }
+
         // ---- world objects ----
 
         [Fact]

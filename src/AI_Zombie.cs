@@ -3,7 +3,7 @@ using RootMotion.FinalIK;
 
 /// <summary>
 /// Zombie hit reaction: every hit takes 20 health and plays a short stagger; the ragdoll switches
-/// on only on a hit that lands after health has reached zero.
+/// on with the hit that brings health to zero.
 /// </summary>
 public class AI_Zombie : MonoBehaviour
 {
@@ -32,12 +32,13 @@ public class AI_Zombie : MonoBehaviour
     private void Kill(Vector3 hitPoint)
     {
 
-        // The ragdoll needs one extra hit after health reaches zero, so with 100 health the sixth
-        // hit enables it.
+        // The hit that brings health to zero calls Kill again, which enables the ragdoll, so with
+        // 100 health the fifth hit does.
         if (Health <= 0) { ragdollUtility.EnableRagdoll(); }
 		else
 		{
             Health -= 20;
+            if (Health <= 0) { Kill(hitPoint); return; }
 
             // A hit during the stagger does not restart the animation or the 0.8 s timer; it only
             // stops the agent again.

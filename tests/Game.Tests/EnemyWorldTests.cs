@@ -111,6 +111,18 @@ namespace Game.Tests
             Assert.False(soldier.myNavMesh.enabled);
         }
 
+        [Fact]
+        public void Zombie_hit_down_to_zero_health_falls_as_a_ragdoll_on_that_hit()
+        {
+            AI_Zombie zombie = SceneBuilder.Create<AI_Zombie>("Zombie");
+            Runtime.Frame();
+
+            for (int hit = 1; hit <= 5; hit++)   // 20 of its 100 each
+                zombie.SendMessage("Kill", Vector3.zero);
+
+            Assert.True(zombie.ragdollUtility.isRagdoll);
+        }
+
         // ---- world objects ----
 
         [Fact]

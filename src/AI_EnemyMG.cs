@@ -1277,6 +1277,7 @@ void DoneHit(){
 	void Kill_Grenade(Vector3 hitPoint)
 	{
 		hit_Damage -= 200;
+		KillGrenade();
 	}
 
 	void Set_Dead_name(){

@@ -123,6 +123,20 @@ namespace Game.Tests
             Assert.True(zombie.ragdollUtility.isRagdoll);
         }
 
+        [Fact]
+        public void Minigun_soldier_caught_in_a_grenade_blast_dies()
+        {
+            AI_EnemyMG soldier = SceneBuilder.Create<AI_EnemyMG>("Soldier");
+            AIhit spine = SceneBuilder.Create<AIhit>("Spine");   // his hit relay
+            spine.mother = soldier.gameObject;
+            Runtime.Frame();
+
+            spine.SendMessage("EnemyHit_Grenade", Vector3.one);   // as a blast within 2 m sends it
+
+            Assert.True(soldier.Health <= 0f);
+            Assert.Equal("Dead", soldier.name);
+        }
+
         // ---- world objects ----
 
         [Fact]

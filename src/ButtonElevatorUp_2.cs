@@ -139,10 +139,10 @@ public class ButtonElevatorUp_2 : MonoBehaviour
             // done is set before Save_Level, so a second press during the fade cannot save or load
             // twice.
             done = true;
-            Save_Level();
 
             if (!_Locked)
             {
+                Save_Level();
                 myButton.material = BlueHand;
                 StartCoroutine(backGreen());
             }

@@ -1,6 +1,7 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.Host;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -103,6 +104,30 @@ namespace Game.Tests
 
             Assert.Equal(opens, button.myDoor.GetBool("Open"));
             Assert.Same(opens ? button.GreenHand : button.RedHand, button.myButton.material);
+        }
+
+        [Theory]
+        [InlineData(false, true, "LoadBravedex1")]
+        [InlineData(true, false, "Level")]   // locked: refused
+        public void The_vial_elevator_button_saves_and_leaves_only_when_unlocked(bool locked, bool saved, string scene)
+        {
+            SceneManager.LoadScene("Level");
+            Runtime.Frame();
+            BuildPlayer();
+            Manager.CarryVial = true;
+            QuickSave_Bravedex save = Manager.gameObject.AddComponent<QuickSave_Bravedex>();
+            SceneBuilder.Fill(save);
+            ButtonElevatorUp_2 button = SceneBuilder.Create<ButtonElevatorUp_2>("ElevatorButton");
+            button.theManager = Manager;
+            button.myPlayer = Manager.gameObject;
+            button._Locked = locked;
+            Runtime.Frame();
+
+            button.SendMessage("Open");
+            Seconds(3f);
+
+            Assert.Equal(saved, ES3.FileExists("MySave/save.txt"));
+            Assert.Equal(scene, SceneManager.GetActiveScene().name);
         }
 
         [Fact]

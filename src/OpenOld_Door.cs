@@ -52,10 +52,8 @@ public class OpenOld_Door : MonoBehaviour {
             }
             Inventory.active=false;
             myMedal.active=true;
-            // The glow fades in right away while the medal sequence runs; the glow coroutine
-            // starts again after the rotation, so the door-open step is scheduled twice.
+            // The glow fades in after the medal's rotation, which then opens the door.
             StartCoroutine(PlayMedalSequence());
-            StartCoroutine(_ShowGlow());
         }
     }
 

@@ -154,12 +154,30 @@ namespace Game.Tests
             Runtime.Frame();
 
             door.gameObject.SendMessage("OpenComputer");   // the player's interact on it
-            Seconds(3f);
+            Seconds(7f);   // the slot, the medal's turn, the glow, then the door
 
             if (medalSlot >= 0)
                 slots[medalSlot] = -1;
             Assert.Equal(slots, Manager._InventoryID);
             Assert.Equal(medalSlot >= 0, door.myAnimator.GetBool("open"));
+        }
+
+        [Fact]
+        public void The_old_door_opens_and_leaves_the_camera_where_it_stood()
+        {
+            BuildPlayer();
+            Manager._InventoryID = new[] { Medal, -1, -1, -1, -1 };
+            OpenOld_Door door = SceneBuilder.Create<OpenOld_Door>("OldDoor");
+            door.myManager = Manager;
+            door.mainCamera = Manager.GetComponent<Camera>();
+            Runtime.Frame();
+            Vector3 stood = door.mainCamera.transform.localPosition;
+
+            door.gameObject.SendMessage("OpenComputer");   // the player's interact on it
+            Seconds(12f);   // every shake over
+
+            Assert.True(door.myAnimator.GetBool("open"));
+            Assert.Equal(stood, door.mainCamera.transform.localPosition);
         }
 
         [Theory]

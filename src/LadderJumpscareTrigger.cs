@@ -39,22 +39,21 @@ public class LadderJumpscareTrigger : MonoBehaviour
         if (objectToActivate != null)
             objectToActivate.SetActive(true);
 
-        if (screenFade != null)
-        {
-            StartCoroutine(Flash_Seq());
-        }
+        StartCoroutine(Flash_Seq());
     }
 
     /// <summary>
-    /// The visible object stays up for 5 seconds before the flash, the hide and the sound; this
-    /// only runs when screenFade is set.
+    /// The visible object stays up for 5 seconds before the flash, the hide and the sound; the
+    /// flash only when screenFade is set.
     /// </summary>
     IEnumerator Flash_Seq()
     {
         yield return new WaitForSeconds(5);
-        screenFade.Flash();
+        if (screenFade != null)
+            screenFade.Flash();
 
-        objectToActivate.SetActive(false);
+        if (objectToActivate != null)
+            objectToActivate.SetActive(false);
         if (!string.IsNullOrEmpty(fmodEventPath))
         {
             RuntimeManager.PlayOneShot(fmodEventPath, transform.position);

@@ -194,6 +194,20 @@ namespace Game.Tests
             Assert.True(Quaternion.Angle(Quaternion.Euler(0f, 90f, 0f), camera.transform.rotation) < 0.1f);
         }
 
+        [Fact]
+        public void A_ladder_jumpscare_with_no_screen_fade_hides_its_scare_after_5_seconds()
+        {
+            LadderJumpscareTrigger scare = SceneBuilder.Create<LadderJumpscareTrigger>("LadderScare");
+            scare.screenFade = null;   // the optional fade left unassigned
+            Runtime.Frame();
+
+            scare.SendMessage("TriggerJumpscare");
+            Assert.True(scare.objectToActivate.activeSelf);
+            Seconds(5.5f);
+
+            Assert.False(scare.objectToActivate.activeSelf);
+        }
+
         // ---- enemies ----
 
         [Fact]

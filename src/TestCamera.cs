@@ -91,7 +91,7 @@ public class TestCamera : MonoBehaviour
             TargetVertical = Mathf.Lerp(TargetVertical, targetVertical, Smooth);
             // Zoom is multiplicative: scroll 0.1 with ZoomSpeed 3 shrinks the distance by 30
             // percent.
-            TargetDistance *= 1f - (Input.mouseScrollDelta.y * ZoomSpeed);
+            TargetDistance *= 1f - (Input.GetAxis("Mouse ScrollWheel") * ZoomSpeed);
             TargetDistance = Mathf.Clamp(TargetDistance, MinZoom, MaxZoom);
             
             if (Input.GetKey(KeyCode.Escape))

@@ -265,5 +265,20 @@ namespace Game.Tests
             Assert.Equal(3, smg.WeaponColorID);
             Assert.Same(smg.Skin_White, smg.smg_body_render.material);
         }
+
+        [Fact]
+        public void One_wheel_notch_zooms_the_orbit_camera_a_step_in_not_to_its_nearest()
+        {
+            TestCamera orbit = SceneBuilder.Create<TestCamera>("OrbitCamera");
+            Press(KeyCode.Mouse0);   // a click takes the mouse
+            InputState.mouseScrollDelta = new Vector2(0f, 1f);   // one notch in, as the engine reports it
+            InputState.SetAxis("Mouse ScrollWheel", 0.1f);
+            Runtime.Frame();
+            InputState.SetAxis("Mouse ScrollWheel", 0f);
+
+            Seconds(10f);
+
+            Assert.InRange(orbit.CurrentDistance, 21f, 22f);   // 30 less 30 percent, nearly reached
+        }
     }
 }

@@ -354,13 +354,14 @@ public class Bravedex_FixedLoc : MonoBehaviour
     }
 
     /// <summary>
-    /// Ids 165 to 174 belong to Laptop10. LOG1 and LOG2 are opened for the update, and only LOG2 is
-    /// hidden again, so LOG1 stays showing. LOG3 is not toggled here.
+    /// Ids 165 to 174 belong to Laptop10. All three logs are opened for the update, and LOG2 and
+    /// LOG3 are hidden again, so LOG1 stays showing.
     /// </summary>
     public void Process_Laptop10()
     {
         Laptop10_LOG1_GAMEOBJECT.active = true;
         Laptop10_LOG2_GAMEOBJECT.active = true;
+        Laptop10_LOG3_GAMEOBJECT.active = true;
 
 
         //GetIObjID_HELP_TEXT
@@ -392,6 +393,7 @@ public class Bravedex_FixedLoc : MonoBehaviour
         myUI.SendMessage("GetIObjID_HELP_TEXT", stringID);
 
         Laptop10_LOG2_GAMEOBJECT.active = false;
+        Laptop10_LOG3_GAMEOBJECT.active = false;
     }
 
 
@@ -880,7 +882,7 @@ public class Bravedex_FixedLoc : MonoBehaviour
     /// <summary>
     /// This is the reply handler for GetIObjID_HELP_TEXT. The incoming text goes to the single
     /// object mapped to the current stringID; at most one branch matches. Ids with no branch are
-    /// ignored. These include 43, 44, 141, 143 to 149, 160 to 164, 170, 171, 185 and 187 to
+    /// ignored. These include 43, 44, 141, 143 to 149, 160 to 164, 185 and 187 to
     /// 449. The Laptop2 email and Laptop5 holders are opened before the dispatch and closed after
     /// it, whatever the id.
     /// </summary>
@@ -1561,6 +1563,16 @@ public class Bravedex_FixedLoc : MonoBehaviour
                 {
 					ChangeFont_At_Runtime(Laptop10_LOGS2_TextBody);
                     Laptop10_LOGS2_TextBody.SendMessage("UpdateText", myIncomingString);
+                }
+                if (stringID == 170)
+                {
+					ChangeFont_At_Runtime(Laptop10_LOGS3_TextHeader);
+                    Laptop10_LOGS3_TextHeader.SendMessage("UpdateText", myIncomingString);
+                }
+                if (stringID == 171)
+                {
+					ChangeFont_At_Runtime(Laptop10_LOGS3_TextBody);
+                    Laptop10_LOGS3_TextBody.SendMessage("UpdateText", myIncomingString);
                 }
                 if (stringID == 172)
                 {

@@ -221,6 +221,34 @@ namespace Game.Tests
             Assert.Equal("Communications OK", texts.Visor.GetComponent<TextMeshProUGUI>().text);
         }
 
+        [Fact]
+        public void Bravedex_laptop10s_third_log_takes_its_header_and_body_from_the_text_table()
+        {
+            xml_Bravedex bravedex = SceneBuilder.Create<xml_Bravedex>("UI");
+            languageSelection language = bravedex.gameObject.AddComponent<languageSelection>();
+            language.xmlTarget = bravedex.gameObject;
+            language.languageID = 2;
+            language.xml_German = new TextAsset("<texts><level>" +
+                "<object name=\"Laptop10_LOGS3_TextHeader\">Protokoll 3</object>" +
+                "<object name=\"Laptop10_LOGS3_TextBody\">Der Reaktor ist aus</object>" +
+                "</level></texts>");
+            Bravedex_FixedLoc texts = bravedex.gameObject.AddComponent<Bravedex_FixedLoc>();
+            SceneBuilder.Fill(texts);
+            texts.myUI = bravedex.gameObject;
+            texts.Laptop10_LOG3_GAMEOBJECT.SetActive(false);   // the third log shows on its button
+            texts.Laptop10_LOGS3_TextHeader = Text("Header3");
+            texts.Laptop10_LOGS3_TextBody = Text("Body3");
+            texts.Laptop10_LOGS3_TextHeader.transform.SetParent(texts.Laptop10_LOG3_GAMEOBJECT.transform);
+            texts.Laptop10_LOGS3_TextBody.transform.SetParent(texts.Laptop10_LOG3_GAMEOBJECT.transform);
+            Seconds(1.1f);   // the languageSelection hands the table its file after a second
+
+            bravedex.SendMessage("Process_Laptop10");   // as the laptop asks once its delay is over
+
+            Assert.Equal("Protokoll 3", texts.Laptop10_LOGS3_TextHeader.GetComponent<TextMeshProUGUI>().text);
+            Assert.Equal("Der Reaktor ist aus", texts.Laptop10_LOGS3_TextBody.GetComponent<TextMeshProUGUI>().text);
+            Assert.False(texts.Laptop10_LOG3_GAMEOBJECT.activeSelf);
+        }
+
         static PLAYBACK_STATE State(EventInstance voice)
         {
             PLAYBACK_STATE state;

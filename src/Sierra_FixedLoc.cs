@@ -229,8 +229,7 @@ public class Sierra_FixedLoc : MonoBehaviour
     }
 
     /// <summary>
-    /// Handles security-screen strings 38-59. Only 47-59 have a target in Send_Localize_Text, so
-    /// replies for 38-46 are dropped.
+    /// Handles the email-screen strings 38-46 and the security-screen strings 47-59.
     /// </summary>
     public void Process_Laptop2()
     {
@@ -359,6 +358,51 @@ public class Sierra_FixedLoc : MonoBehaviour
             {
                 ChangeFont_At_Runtime(UI_BRACE_IMPACT);
                 UI_BRACE_IMPACT.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 38)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_TITLE_ACCESS);
+                UI_LAPTOP2_UI_TITLE_ACCESS.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 39)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_EMAIL_TEXT_HEADER1);
+                UI_LAPTOP2_UI_EMAIL_TEXT_HEADER1.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 40)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_EMAIL_TEXT_BODY1);
+                UI_LAPTOP2_UI_EMAIL_TEXT_BODY1.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 41)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_EMAIL_TEXT_SIGNATURE1);
+                UI_LAPTOP2_UI_EMAIL_TEXT_SIGNATURE1.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 42)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_EMAIL_TEXT_HEADER2);
+                UI_LAPTOP2_UI_EMAIL_TEXT_HEADER2.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 43)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_EMAIL_TEXT_BODY2);
+                UI_LAPTOP2_UI_EMAIL_TEXT_BODY2.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 44)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_EMAIL_TEXT_SIGNATURE2);
+                UI_LAPTOP2_UI_EMAIL_TEXT_SIGNATURE2.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 45)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL1);
+                UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL1.SendMessage("UpdateText", myIncomingString);
+            }
+            if (stringID == 46)
+            {
+                ChangeFont_At_Runtime(UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL2);
+                UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL2.SendMessage("UpdateText", myIncomingString);
             }
             if (stringID == 47)
             {

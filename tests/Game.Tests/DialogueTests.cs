@@ -249,6 +249,30 @@ namespace Game.Tests
             Assert.False(texts.Laptop10_LOG3_GAMEOBJECT.activeSelf);
         }
 
+        [Fact]
+        public void Sierras_laptop2_email_screen_takes_its_labels_from_the_text_table()
+        {
+            xml_Sierra sierra = SceneBuilder.Create<xml_Sierra>("UI");
+            languageSelection language = sierra.gameObject.AddComponent<languageSelection>();
+            language.xmlTarget = sierra.gameObject;
+            language.languageID = 2;
+            language.xml_German = new TextAsset("<texts><level>" +
+                "<object name=\"UI_LAPTOP2_UI_TITLE_ACCESS\">Posteingang</object>" +
+                "<object name=\"UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL2\">Nachricht 2</object>" +
+                "</level></texts>");
+            Sierra_FixedLoc texts = sierra.gameObject.AddComponent<Sierra_FixedLoc>();
+            SceneBuilder.Fill(texts);
+            texts.myUI = sierra.gameObject;
+            texts.UI_LAPTOP2_UI_TITLE_ACCESS = Text("TitleAccess");
+            texts.UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL2 = Text("ButtonEmail2");
+            Seconds(1.1f);   // the languageSelection hands the table its file after a second
+
+            sierra.SendMessage("Process_Laptop2");   // as the laptop asks once its delay is over
+
+            Assert.Equal("Posteingang", texts.UI_LAPTOP2_UI_TITLE_ACCESS.GetComponent<TextMeshProUGUI>().text);
+            Assert.Equal("Nachricht 2", texts.UI_LAPTOP2_UI_BUTTON_TEXT_EMAIL2.GetComponent<TextMeshProUGUI>().text);
+        }
+
         static PLAYBACK_STATE State(EventInstance voice)
         {
             PLAYBACK_STATE state;

@@ -286,7 +286,7 @@ public partial class QuickSave_Ivanov1 : MonoBehaviour
 
 		if (idSlot == 1)
 		{
-			mySave = ES3.Load<int[]>("BENEATH", "MySaves/Ivanov/Ivanov_0/save.txt");
+			mySave = ES3.Load<int[]>("BENEATH", "MySaves/Ivanov/Ivanov_1/save.txt");
 			
 		}
 

@@ -316,5 +316,28 @@ namespace Game.Tests
             menuObject.SetActive(true);
             return label.txt_new.text;
         }
+
+        [Fact]
+        public void Loading_the_Ivanov_slot_of_checkpoint_1_brings_back_that_checkpoint_and_not_the_chapter_start()
+        {
+            QuickSave_Ivanov1 save = SceneBuilder.Create<QuickSave_Ivanov1>("Main Camera");
+            save.fpsPlayer.AddComponent<CharacterController>();
+            player_manager player = save.gameObject.AddComponent<player_manager>();
+            SceneBuilder.Fill(player);
+            save.PlayerDetails = player;
+            int[] start = new int[100];   // the chapter's start, as Mivazo's last checkpoint saves it
+            start[0] = 3;
+            start[1] = 2;
+            start[2] = -2;
+            start[42] = 100;
+            ES3.Save<int[]>("BENEATH", start, "MySaves/Ivanov/Ivanov_0/save.txt");
+            player.myHealth = 57f;
+            WalkInto(Checkpoint(save, 1, 3, 3));
+
+            player.myHealth = 100f;
+            save.SendMessage("QuickLoad_ID_from_SaveSlot", 1);   // as from_saveI1 sends the menu's slot
+
+            Assert.Equal(57f, player.myHealth);
+        }
     }
 }

@@ -339,5 +339,22 @@ namespace Game.Tests
 
             Assert.Equal(57f, player.myHealth);
         }
+
+        [Fact]
+        public void Quick_loading_Cysatro_checkpoint_45_leaves_the_elevator_button_down()
+        {
+            QuickSave_Cysatro save = SceneBuilder.Create<QuickSave_Cysatro>("Main Camera");
+            save.fpsPlayer.AddComponent<CharacterController>();
+            Botao_Elevador button = save.BOTAO_ELEVADOR.AddComponent<Botao_Elevador>();
+            int[] checkpoint = new int[100];
+            checkpoint[0] = 2;
+            checkpoint[2] = 45;
+            checkpoint[42] = 80;   // health
+            ES3.Save<int[]>("BENEATH", checkpoint, SaveFile);
+
+            save.SendMessage("QuickLoad_ID", 45);   // as the chapter's from_save sends it
+
+            Assert.True(button.Down);
+        }
     }
 }

@@ -28,7 +28,8 @@ public partial class QuickSave : MonoBehaviour
     /// </summary>
     public int[] myGlass;
     /// <summary>
-    /// IDs of broken wood pieces. The array is filled and read the same way as myGlass.
+    /// IDs of broken wood pieces, written from index 0 and read the same way as myGlass. Entries
+    /// past the last broken piece are marked unused with int.MinValue.
     /// </summary>
     public int[] myWood;
 
@@ -683,11 +684,15 @@ public partial class QuickSave : MonoBehaviour
             if (o.GetComponent<Renderer>() == null) //Already destroyed?
             {
                 myId = o.GetComponent<id>();
-                // myWood must be at least as long as the number of broken pieces. Stale entries
-                // past j are saved as well.
+                // myWood must be at least as long as the number of broken pieces.
                 myWood[j] = myId.ID;
                 j++;
             }
+        }
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = j; k < myWood.Length; k++)
+        {
+            myWood[k] = int.MinValue;
         }
 
         if (id == 3)

@@ -3888,6 +3888,11 @@ public class QuickSaveW : MonoBehaviour
                 b++;
             }
         }
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = b; k < myWood.Length; k++)
+        {
+            myWood[k] = int.MinValue;
+        }
 
         if (id == 2)
         {

@@ -367,7 +367,8 @@ public partial class QuickSave_Bauer : MonoBehaviour
 
 	/// <summary>
 	/// Collects the ID of every "Wood"-tagged object that has no Renderer left, one ID per entry,
-	/// then writes the list to the quick slot and the named folder under key BENEATH_Wood.
+	/// marks the entries after them unused with int.MinValue, then writes the list to the quick
+	/// slot and the named folder under key BENEATH_Wood.
 	/// </summary>
 	public void SaveWood(int id)
 	{
@@ -383,6 +384,11 @@ public partial class QuickSave_Bauer : MonoBehaviour
 				myWood[pos] = component.ID;
 				pos++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = pos; k < myWood.Length; k++)
+		{
+			myWood[k] = int.MinValue;
 		}
 		if (id == 1)
 		{

@@ -601,6 +601,11 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 				num++;
 			}
 		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < this.myWoodd.Length; k++)
+		{
+			this.myWoodd[k] = int.MinValue;
+		}
 		if (idd == 1)
 		{
 			ES3.Save<int[]>("BENEATH_Wood", this.myWoodd, "MySave/bravedex_saveW3.txt");

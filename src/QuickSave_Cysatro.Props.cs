@@ -140,6 +140,10 @@ public partial class QuickSave_Cysatro : MonoBehaviour
 				g++;
 			}
 		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = g; k < myWood.Length; k++) {
+			myWood [k] = int.MinValue;
+		}
 		if (idd == 1) {
 			ES3.Save<int[]> ("BENEATH_Wood", myWood, "MySave/cysatro_saveW1.txt");
 		} else if (idd == 2) {

@@ -1199,8 +1199,8 @@ public partial class QuickSave_Velledex : MonoBehaviour
                 if (dtaa != null)
                 {
                     // The scan covers indices 0 to 589, so myWood must have at least 590 entries.
-                    // Unfilled slots keep their default value of 0, so any board whose ID is 0
-                    // also matches and is stripped.
+                    // SaveWood marks the slots past the broken boards with -1, so no board with
+                    // ID 0 matches them.
                     for (int i = 0; i < 590; i++)
                     {
                         if (myWood[i] == dtaa.ID)

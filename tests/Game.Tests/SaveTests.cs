@@ -356,5 +356,37 @@ namespace Game.Tests
 
             Assert.True(button.Down);
         }
+
+        [Theory]
+        [InlineData("Mivazo", 3)]
+        [InlineData("MivazoW", 1)]
+        [InlineData("Bauer", 1)]
+        [InlineData("Bravedex", 1)]
+        [InlineData("Cysatro", 1)]
+        public void A_whole_plank_with_ID_0_stays_whole_after_the_chapter_saves_and_loads_its_broken_wood(string chapter, int level)
+        {
+            MonoBehaviour save = chapter switch
+            {
+                "Mivazo" => SceneBuilder.Create<QuickSave>("Main Camera"),
+                "MivazoW" => SceneBuilder.Create<QuickSaveW>("Main Camera"),
+                "Bauer" => SceneBuilder.Create<QuickSave_Bauer>("Main Camera"),
+                "Bravedex" => SceneBuilder.Create<QuickSave_Bravedex>("Main Camera"),
+                _ => SceneBuilder.Create<QuickSave_Cysatro>("Main Camera"),
+            };
+            if (save is QuickSave mivazo)
+                mivazo.myWood = new int[600];   // sized in the scene, as the other chapters size theirs
+            GameObject broken = Plank(5);
+            UnityEngine.Object.Destroy(broken.GetComponent<Renderer>());   // shot to pieces
+            GameObject whole = Plank(0);
+            Runtime.Frame();
+
+            save.SendMessage("SaveWood", level);
+            save.SendMessage("LoadWood", level);
+            Runtime.Frame();
+
+            Assert.Null(broken.GetComponent<Collider>());
+            Assert.NotNull(whole.GetComponent<Renderer>());
+            Assert.NotNull(whole.GetComponent<Collider>());
+        }
     }
 }

@@ -23,13 +23,12 @@ public partial class QuickSave : MonoBehaviour
     /// </summary>
     public int[] mySaveMonitors;
     /// <summary>
-    /// IDs of broken glass pieces, written from index 0. Entries past the last broken piece keep
-    /// whatever the array held before.
+    /// IDs of broken glass pieces, written from index 0. Entries past the last broken piece are
+    /// marked unused with int.MinValue.
     /// </summary>
     public int[] myGlass;
     /// <summary>
-    /// IDs of broken wood pieces, written from index 0 and read the same way as myGlass. Entries
-    /// past the last broken piece are marked unused with int.MinValue.
+    /// IDs of broken wood pieces. The array is filled and read the same way as myGlass.
     /// </summary>
     public int[] myWood;
 
@@ -591,6 +590,11 @@ public partial class QuickSave : MonoBehaviour
                 myGlass[j] = myId.ID;
                 j++;
             }
+        }
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = j; k < myGlass.Length; k++)
+        {
+            myGlass[k] = int.MinValue;
         }
 
         // The main save is always written for chapters 3 to 5, whether or not a custom slot is

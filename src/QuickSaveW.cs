@@ -3821,6 +3821,11 @@ public class QuickSaveW : MonoBehaviour
                 b++;
             }
         }
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = b; k < myGlass.Length; k++)
+        {
+            myGlass[k] = int.MinValue;
+        }
 
         if (id == 2)
         {

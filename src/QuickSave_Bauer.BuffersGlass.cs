@@ -40,12 +40,16 @@ public partial class QuickSave_Bauer : MonoBehaviour
             if (g.GetComponent<Renderer>() == null)
             {
                 myID = g.GetComponent<id>();
-                // More than 600 broken panes overflows myGlass. Entries past n keep whatever a
-                // previous call left there.
+                // More than 600 broken panes overflows myGlass.
                 myGlass[n] = myID.ID;
                 n++;
             }
             
+        }
+        // Entries past the broken panes found now are marked unused, so no pane matches them.
+        for (int k = n; k < myGlass.Length; k++)
+        {
+            myGlass[k] = int.MinValue;
         }
 
         if(id == 1)

@@ -489,11 +489,15 @@ public partial class QuickSave_Bravedex : MonoBehaviour
 			if (gameObject.GetComponent<Renderer>() == null)
 			{
 				id id = gameObject.GetComponent<id>();
-				// Only the first num slots are overwritten. Slots past the broken count keep what
-				// the array already held, and writing beyond myGlass's length throws.
+				// Writing beyond myGlass's length throws.
 				this.myGlass[num] = id.ID;
 				num++;
 			}
+		}
+		// Entries past the broken pieces found now are marked unused, so no piece matches them.
+		for (int k = num; k < this.myGlass.Length; k++)
+		{
+			this.myGlass[k] = int.MinValue;
 		}
 		// The fixed MySave file is always written for ids 1 to 3. A copy then goes to the custom
 		// folder only when currentSaveID maps to one.

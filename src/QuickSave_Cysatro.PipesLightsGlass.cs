@@ -939,6 +939,11 @@ public partial class QuickSave_Cysatro : MonoBehaviour
                 j++;
             }
         }
+        // Entries past the broken pieces found now are marked unused, so no piece matches them.
+        for (int k = j; k < myGlass.Length; k++)
+        {
+            myGlass[k] = int.MinValue;
+        }
 
         // Always written to the same general file, whatever save slot is active.
         ES3.Save<int[]>("BENEATH_Glass", myGlass, "MySave/cysatro_saveGl1.txt");

@@ -365,14 +365,7 @@ namespace Game.Tests
         [InlineData("Cysatro", 1)]
         public void A_whole_plank_with_ID_0_stays_whole_after_the_chapter_saves_and_loads_its_broken_wood(string chapter, int level)
         {
-            MonoBehaviour save = chapter switch
-            {
-                "Mivazo" => SceneBuilder.Create<QuickSave>("Main Camera"),
-                "MivazoW" => SceneBuilder.Create<QuickSaveW>("Main Camera"),
-                "Bauer" => SceneBuilder.Create<QuickSave_Bauer>("Main Camera"),
-                "Bravedex" => SceneBuilder.Create<QuickSave_Bravedex>("Main Camera"),
-                _ => SceneBuilder.Create<QuickSave_Cysatro>("Main Camera"),
-            };
+            MonoBehaviour save = Chapter(chapter);
             if (save is QuickSave mivazo)
                 mivazo.myWood = new int[600];   // sized in the scene, as the other chapters size theirs
             GameObject broken = Plank(5);
@@ -387,6 +380,56 @@ namespace Game.Tests
             Assert.Null(broken.GetComponent<Collider>());
             Assert.NotNull(whole.GetComponent<Renderer>());
             Assert.NotNull(whole.GetComponent<Collider>());
+        }
+
+        [Theory]
+        [InlineData("Mivazo", 3)]
+        [InlineData("MivazoW", 1)]
+        [InlineData("Bauer", 1)]
+        [InlineData("Bravedex", 1)]
+        [InlineData("Cysatro", 1)]
+        public void A_whole_pane_with_ID_0_stays_whole_after_the_chapter_saves_and_loads_its_broken_glass(string chapter, int level)
+        {
+            MonoBehaviour save = Chapter(chapter);
+            if (save is QuickSave mivazo)
+                mivazo.myGlass = new int[600];   // sized in the scene, as the other chapters size theirs
+            GameObject broken = Pane(5);
+            UnityEngine.Object.Destroy(broken.GetComponent<Renderer>());   // shot out
+            GameObject whole = Pane(0);
+            Runtime.Frame();
+
+            save.SendMessage("SaveGlass", level);
+            save.SendMessage("LoadGlass", level);
+            Runtime.Frame();
+
+            Assert.Null(broken.GetComponent<Collider>());
+            Assert.NotNull(whole.GetComponent<Renderer>());
+            Assert.NotNull(whole.GetComponent<Collider>());
+        }
+
+        /// <summary>The save object of the chapter named, on the camera as its scene holds it.</summary>
+        static MonoBehaviour Chapter(string name)
+        {
+            return name switch
+            {
+                "Mivazo" => SceneBuilder.Create<QuickSave>("Main Camera"),
+                "MivazoW" => SceneBuilder.Create<QuickSaveW>("Main Camera"),
+                "Bauer" => SceneBuilder.Create<QuickSave_Bauer>("Main Camera"),
+                "Bravedex" => SceneBuilder.Create<QuickSave_Bravedex>("Main Camera"),
+                _ => SceneBuilder.Create<QuickSave_Cysatro>("Main Camera"),
+            };
+        }
+
+        /// <summary>A breakable pane: tagged Glass, with its ID (as id and as Glasser), collider and renderer.</summary>
+        static GameObject Pane(int id)
+        {
+            GameObject pane = SceneBuilder.CreateObject("Pane");
+            pane.tag = "Glass";
+            pane.AddComponent<id>().ID = id;
+            pane.AddComponent<Glasser>().ID = id;
+            pane.AddComponent<BoxCollider>();
+            pane.AddComponent<MeshRenderer>();
+            return pane;
         }
     }
 }
